@@ -1,0 +1,8 @@
+using ATTRIB_TYPE;
+
+/// <summary>
+/// 成就原型类
+/// </summary>
+public class AchievementPrototype : BaseDataPrototype
+{
+};

@@ -1,0 +1,12 @@
+using UnityEngine;
+using SolnoVia;
+
+namespace BlackJack
+{
+    /// <summary>
+    /// Holds no state or behaviour.
+    /// </summary>
+    public class BlackJackGame
+    {
+    }
+}

@@ -1,0 +1,1021 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+namespace SolnoVia
+{
+    public sealed partial class ProtobufSerializer : TypeModel
+    {
+        /// <summary>
+        /// Reads one KPI entry. Field 1 holds the type and field 3 the value; field 2 and every
+        /// other number go to extension data.
+        /// </summary>
+        private static MsgKPI Read(MsgKPI object_, ProtoReader source)
+        {
+            // This holds the mapped enum. It starts at 0 but is only stored once one of the four
+            // cases has set it.
+            TKPIType kpiType = 0;
+            // ReadFieldHeader returns 0 at the end of the current message or sub-item, and that
+            // ends the loop.
+            for (int field; (field = source.ReadFieldHeader()) > 0; )
+            {
+                switch (field)
+                {
+                    case 1:
+                        if (object_ == null)
+                        {
+                            // The instance is created lazily when the first field arrives.
+                            // NoteObject registers it with the reader before any member is set.
+                            MsgKPI created = new MsgKPI();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        int rawValue = source.ReadInt32();
+                        // Only raw values 1 to 4 map to a TKPIType. A raw value of 0, a negative
+                        // number or anything above 4 goes to ThrowEnumException, so the whole read
+                        // fails instead of storing an unknown type.
+                        switch (rawValue)
+                        {
+                            case 1:
+                                kpiType = TKPIType.TKT_PLAYER_RECHARGE;
+                                break;
+                            case 2:
+                                kpiType = TKPIType.TKT_PAOWA_BLOCK;
+                                break;
+                            case 3:
+                                kpiType = TKPIType.TKT_3;
+                                break;
+                            case 4:
+                                kpiType = TKPIType.TKT_4;
+                                break;
+                            default:
+                                // ThrowEnumException throws, so the assignment after this switch
+                                // never runs with an unmapped value.
+                                source.ThrowEnumException(typeof(TKPIType), rawValue);
+                                break;
+                        }
+                        object_.kpi_type = kpiType;
+                        object_.kpi_typeSpecified = true;
+                        continue;
+                    case 3:
+                        if (object_ == null)
+                        {
+                            MsgKPI created = new MsgKPI();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        // The signed-variant hint makes the 64-bit read undo zigzag encoding. The
+                        // varint 1 reads as -1 and 2 reads as 1; without the hint the same bytes
+                        // would be taken as plain two's-complement values.
+                        source.Hint(WireType.SignedVariant);
+                        long kpiValue = source.ReadInt64();
+                        object_.kpi_value = kpiValue;
+                        object_.kpi_valueSpecified = true;
+                        continue;
+                }
+                // A field number not handled above is kept as extension data instead of being
+                // dropped, so it survives a later Write.
+                if (object_ == null)
+                {
+                    MsgKPI created = new MsgKPI();
+                    ProtoReader.NoteObject(created, source);
+                    object_ = created;
+                }
+                source.AppendExtensionData(object_);
+            }
+            // An empty message still yields a new, registered instance, so callers never receive
+            // null.
+            if (object_ == null)
+            {
+                MsgKPI created = new MsgKPI();
+                ProtoReader.NoteObject(created, source);
+                object_ = created;
+            }
+            return object_;
+        }
+        private static void Write(MsgKPICount object_, ProtoWriter dest)
+        {
+            // Only the exact type is accepted. An instance of a derived class throws, because this
+            // writer emits only the fields declared here.
+            if (object_.GetType() != typeof(MsgKPICount))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgKPICount), object_.GetType());
+            }
+            List<MsgKPI> items = object_.kpi_count;
+            if (items != null)
+            {
+                List<MsgKPI> list = items;
+                foreach (MsgKPI item in list)
+                {
+                    // Each element is written as its own length-delimited field 1 entry with tag
+                    // byte 10, not as one packed block. An empty or null list writes nothing.
+                    ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+                    // StartSubItem and EndSubItem must bracket the nested write so that the length
+                    // prefix matches the element's byte count. Leaving out either call produces a
+                    // stream that cannot be read back.
+                    SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+                    Write(item, dest);
+                    ProtoWriter.EndSubItem(token, dest);
+                }
+            }
+            // Unknown fields captured during a read are written back after the known ones. A
+            // message passed through this code keeps fields it does not model.
+            ProtoWriter.AppendExtensionData(object_, dest);
+        }
+        /// <summary>
+        /// The list comes from repeated field 1 entries. No count is sent on the wire; the number
+        /// of elements is the number of entries that appear.
+        /// </summary>
+        private static MsgKPICount Read(MsgKPICount object_, ProtoReader source)
+        {
+            for (int field; (field = source.ReadFieldHeader()) > 0; )
+            {
+                switch (field)
+                {
+                    case 1:
+                        if (object_ == null)
+                        {
+                            MsgKPICount created = new MsgKPICount();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        List<MsgKPI> items = object_.kpi_count;
+                        if (items == null)
+                        {
+                            items = new List<MsgKPI>();
+                        }
+                        int listField = source.FieldNumber;
+                        // Consecutive entries with the same field number are read in one pass.
+                        // TryReadFieldHeader consumes the next header only when it matches;
+                        // otherwise the outer loop sees it. Entries separated by other fields
+                        // re-enter this case.
+                        do
+                        {
+                            List<MsgKPI> target = items;
+                            SubItemToken token = ProtoReader.StartSubItem(source);
+                            // Passing null makes the nested reader build a fresh MsgKPI for each
+                            // entry, even for an empty sub-message. That reader never returns
+                            // null, so no list element is null.
+                            MsgKPI item = Read(null, source);
+                            ProtoReader.EndSubItem(token, source);
+                            target.Add(item);
+                        } while (source.TryReadFieldHeader(listField));
+                        continue;
+                }
+                if (object_ == null)
+                {
+                    MsgKPICount created = new MsgKPICount();
+                    ProtoReader.NoteObject(created, source);
+                    object_ = created;
+                }
+                source.AppendExtensionData(object_);
+            }
+            if (object_ == null)
+            {
+                MsgKPICount created = new MsgKPICount();
+                ProtoReader.NoteObject(created, source);
+                object_ = created;
+            }
+            return object_;
+        }
+        private static void Write(MsgLoadPlayer object_, ProtoWriter dest)
+        {
+            if (object_.GetType() != typeof(MsgLoadPlayer))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgLoadPlayer), object_.GetType());
+            }
+            // The field is emitted only when its Specified flag is set. A set flag with value 0
+            // still writes the field, and a clear flag omits it whatever the value.
+            if (object_.player_idxSpecified)
+            {
+                uint value = object_.player_idx;
+                // Tag byte 8 is followed by a plain varint. For example, a player_idx of 300 is
+                // sent as the two bytes 0xAC 0x02.
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(value, dest);
+            }
+            ProtoWriter.AppendExtensionData(object_, dest);
+        }
+        private static MsgLoadPlayer Read(MsgLoadPlayer object_, ProtoReader source)
+        {
+            for (int field; (field = source.ReadFieldHeader()) > 0; )
+            {
+                switch (field)
+                {
+                    case 1:
+                        if (object_ == null)
+                        {
+                            MsgLoadPlayer created = new MsgLoadPlayer();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        uint value = source.ReadUInt32();
+                        object_.player_idx = value;
+                        object_.player_idxSpecified = true;
+                        continue;
+                }
+                if (object_ == null)
+                {
+                    MsgLoadPlayer created = new MsgLoadPlayer();
+                    ProtoReader.NoteObject(created, source);
+                    object_ = created;
+                }
+                source.AppendExtensionData(object_);
+            }
+            if (object_ == null)
+            {
+                MsgLoadPlayer created = new MsgLoadPlayer();
+                ProtoReader.NoteObject(created, source);
+                object_ = created;
+            }
+            return object_;
+        }
+        private static void Write(MsgLogin object_, ProtoWriter dest)
+        {
+            if (object_.GetType() != typeof(MsgLogin))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgLogin), object_.GetType());
+            }
+            if (object_.tokenSpecified)
+            {
+                string token = object_.token;
+                // A null token is skipped even when tokenSpecified is set, so the field is then
+                // absent on the wire.
+                if (token != null)
+                {
+                    ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+                    // WriteString encodes UTF-8 behind a length prefix, so the byte length can
+                    // exceed the character count.
+                    ProtoWriter.WriteString(token, dest);
+                }
+            }
+            if (object_.versionSpecified)
+            {
+                uint version = object_.version;
+                // version is sent as four fixed little-endian bytes whatever its size, so a
+                // version of 1 costs four bytes here instead of one.
+                ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
+                ProtoWriter.WriteUInt32(version, dest);
+            }
+            ProtoWriter.AppendExtensionData(object_, dest);
+        }
+        /// <summary>
+        /// Reads a login message: field 1 is the token and field 2 the version, and either may be
+        /// absent.
+        /// </summary>
+        private static MsgLogin Read(MsgLogin object_, ProtoReader source)
+        {
+            for (int field; (field = source.ReadFieldHeader()) > 0; )
+            {
+                switch (field)
+                {
+                    case 1:
+                        if (object_ == null)
+                        {
+                            MsgLogin created = new MsgLogin();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        string token = source.ReadString();
+                        if (token != null)
+                        {
+                            object_.token = token;
+                        }
+                        // The flag is set on every field 1 occurrence, and the last occurrence in
+                        // the stream wins.
+                        object_.tokenSpecified = true;
+                        continue;
+                    case 2:
+                        if (object_ == null)
+                        {
+                            MsgLogin created = new MsgLogin();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        // ReadUInt32 follows the wire type in the header. It decodes the four-byte
+                        // form the writer uses for field 2 as well as a varint.
+                        uint version = source.ReadUInt32();
+                        object_.version = version;
+                        object_.versionSpecified = true;
+                        continue;
+                }
+                if (object_ == null)
+                {
+                    MsgLogin created = new MsgLogin();
+                    ProtoReader.NoteObject(created, source);
+                    object_ = created;
+                }
+                source.AppendExtensionData(object_);
+            }
+            if (object_ == null)
+            {
+                MsgLogin created = new MsgLogin();
+                ProtoReader.NoteObject(created, source);
+                object_ = created;
+            }
+            return object_;
+        }
+        private static void Write(MsgLookMail object_, ProtoWriter dest)
+        {
+            if (object_.GetType() != typeof(MsgLookMail))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgLookMail), object_.GetType());
+            }
+            if (object_.idxSpecified)
+            {
+                ulong idx = object_.idx;
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+                ProtoWriter.WriteUInt64(idx, dest);
+            }
+            ProtoWriter.AppendExtensionData(object_, dest);
+        }
+        /// <summary>
+        /// The mail index is a 64-bit varint, so values up to 2^64-1 take at most ten bytes.
+        /// </summary>
+        private static MsgLookMail Read(MsgLookMail object_, ProtoReader source)
+        {
+            for (int field; (field = source.ReadFieldHeader()) > 0; )
+            {
+                switch (field)
+                {
+                    case 1:
+                        if (object_ == null)
+                        {
+                            MsgLookMail created = new MsgLookMail();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        ulong idx = source.ReadUInt64();
+                        object_.idx = idx;
+                        object_.idxSpecified = true;
+                        continue;
+                }
+                if (object_ == null)
+                {
+                    MsgLookMail created = new MsgLookMail();
+                    ProtoReader.NoteObject(created, source);
+                    object_ = created;
+                }
+                source.AppendExtensionData(object_);
+            }
+            if (object_ == null)
+            {
+                MsgLookMail created = new MsgLookMail();
+                ProtoReader.NoteObject(created, source);
+                object_ = created;
+            }
+            return object_;
+        }
+        /// <summary>
+        /// Writes the two counts first as fields 1 and 2, then each common mail as field 3 and each
+        /// system mail as field 4. The reader accepts these fields in any order.
+        /// </summary>
+        private static void Write(MsgMailList object_, ProtoWriter dest)
+        {
+            if (object_.GetType() != typeof(MsgMailList))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgMailList), object_.GetType());
+            }
+            if (object_.commonSizeSpecified)
+            {
+                uint commonSize = object_.commonSize;
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(commonSize, dest);
+            }
+            if (object_.systemSizeSpecified)
+            {
+                uint systemSize = object_.systemSize;
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(systemSize, dest);
+            }
+            List<MsgCommonMail> commonItems = object_.commonList;
+            List<MsgCommonMail> commonList;
+            SubItemToken subToken;
+            if (commonItems != null)
+            {
+                commonList = commonItems;
+                foreach (MsgCommonMail commonMail in commonList)
+                {
+                    // Common mails use field 3 and system mails use field 4. Swapping the numbers
+                    // would put each mail into the other list on read.
+                    ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+                    subToken = ProtoWriter.StartSubItem(commonMail, dest);
+                    Write(commonMail, dest);
+                    ProtoWriter.EndSubItem(subToken, dest);
+                }
+            }
+            List<MsgSystemMail> systemItems = object_.systemList;
+            if (systemItems != null)
+            {
+                List<MsgSystemMail> systemList = systemItems;
+                foreach (MsgSystemMail systemMail in systemList)
+                {
+                    ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+                    subToken = ProtoWriter.StartSubItem(systemMail, dest);
+                    Write(systemMail, dest);
+                    ProtoWriter.EndSubItem(subToken, dest);
+                }
+            }
+            ProtoWriter.AppendExtensionData(object_, dest);
+        }
+        private static MsgMailList Read(MsgMailList object_, ProtoReader source)
+        {
+            for (int field; (field = source.ReadFieldHeader()) > 0; )
+            {
+                // One local serves both count fields, and each case assigns it before use.
+                uint size;
+                switch (field)
+                {
+                    case 1:
+                        if (object_ == null)
+                        {
+                            MsgMailList created = new MsgMailList();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        size = source.ReadUInt32();
+                        object_.commonSize = size;
+                        object_.commonSizeSpecified = true;
+                        continue;
+                    case 2:
+                        if (object_ == null)
+                        {
+                            MsgMailList created = new MsgMailList();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        size = source.ReadUInt32();
+                        object_.systemSize = size;
+                        object_.systemSizeSpecified = true;
+                        continue;
+                    case 3:
+                        if (object_ == null)
+                        {
+                            MsgMailList created = new MsgMailList();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        List<MsgCommonMail> commonList = object_.commonList;
+                        if (commonList == null)
+                        {
+                            commonList = new List<MsgCommonMail>();
+                        }
+                        // Keeps field 3 so the loop below stops at the first header with a
+                        // different number.
+                        int listField = source.FieldNumber;
+                        do
+                        {
+                            List<MsgCommonMail> commonTarget = commonList;
+                            SubItemToken subToken = ProtoReader.StartSubItem(source);
+                            MsgCommonMail commonMail = Read(null, source);
+                            ProtoReader.EndSubItem(subToken, source);
+                            commonTarget.Add(commonMail);
+                        } while (source.TryReadFieldHeader(listField));
+                        continue;
+                    case 4:
+                        if (object_ == null)
+                        {
+                            MsgMailList created = new MsgMailList();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        List<MsgSystemMail> systemList = object_.systemList;
+                        if (systemList == null)
+                        {
+                            systemList = new List<MsgSystemMail>();
+                        }
+                        // Reuses listField for field 4, which is read run by run in the same way
+                        // as the common list.
+                        listField = source.FieldNumber;
+                        do
+                        {
+                            List<MsgSystemMail> systemTarget = systemList;
+                            SubItemToken subToken = ProtoReader.StartSubItem(source);
+                            MsgSystemMail systemMail = Read(null, source);
+                            ProtoReader.EndSubItem(subToken, source);
+                            systemTarget.Add(systemMail);
+                        } while (source.TryReadFieldHeader(listField));
+                        continue;
+                }
+                if (object_ == null)
+                {
+                    MsgMailList created = new MsgMailList();
+                    ProtoReader.NoteObject(created, source);
+                    object_ = created;
+                }
+                source.AppendExtensionData(object_);
+            }
+            if (object_ == null)
+            {
+                MsgMailList created = new MsgMailList();
+                ProtoReader.NoteObject(created, source);
+                object_ = created;
+            }
+            return object_;
+        }
+        private static void Write(MsgPart object_, ProtoWriter dest)
+        {
+            if (object_.GetType() != typeof(MsgPart))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgPart), object_.GetType());
+            }
+            if (object_.msg_idxSpecified)
+            {
+                uint msgIdx = object_.msg_idx;
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(msgIdx, dest);
+            }
+            if (object_.part_idxSpecified)
+            {
+                uint partIdx = object_.part_idx;
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(partIdx, dest);
+            }
+            if (object_.part_maxSpecified)
+            {
+                uint partMax = object_.part_max;
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(partMax, dest);
+            }
+            if (object_.msg_nameSpecified)
+            {
+                string msgName = object_.msg_name;
+                if (msgName != null)
+                {
+                    ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+                    ProtoWriter.WriteString(msgName, dest);
+                }
+            }
+            if (object_.msg_bodySpecified)
+            {
+                // The body is raw bytes with a length prefix. A null array is skipped even when
+                // msg_bodySpecified is set; an empty array writes a zero length.
+                byte[] msgBody = object_.msg_body;
+                if (msgBody != null)
+                {
+                    ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+                    ProtoWriter.WriteBytes(msgBody, dest);
+                }
+            }
+            ProtoWriter.AppendExtensionData(object_, dest);
+        }
+        /// <summary>
+        /// Reads one message fragment. Fields 1 to 3 are plain varint counters, field 4 is the name
+        /// and field 5 the body bytes.
+        /// </summary>
+        private static MsgPart Read(MsgPart object_, ProtoReader source)
+        {
+            for (int field; (field = source.ReadFieldHeader()) > 0; )
+            {
+                uint value;
+                switch (field)
+                {
+                    case 1:
+                        if (object_ == null)
+                        {
+                            MsgPart created = new MsgPart();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        value = source.ReadUInt32();
+                        object_.msg_idx = value;
+                        object_.msg_idxSpecified = true;
+                        continue;
+                    case 2:
+                        if (object_ == null)
+                        {
+                            MsgPart created = new MsgPart();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        value = source.ReadUInt32();
+                        object_.part_idx = value;
+                        object_.part_idxSpecified = true;
+                        continue;
+                    case 3:
+                        if (object_ == null)
+                        {
+                            MsgPart created = new MsgPart();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        value = source.ReadUInt32();
+                        object_.part_max = value;
+                        object_.part_maxSpecified = true;
+                        continue;
+                    case 4:
+                        if (object_ == null)
+                        {
+                            MsgPart created = new MsgPart();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        string msgName = source.ReadString();
+                        if (msgName != null)
+                        {
+                            object_.msg_name = msgName;
+                        }
+                        object_.msg_nameSpecified = true;
+                        continue;
+                    case 5:
+                        if (object_ == null)
+                        {
+                            MsgPart created = new MsgPart();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        // AppendBytes joins the new bytes onto any msg_body already present. A
+                        // message that carries field 5 twice therefore ends with both payloads
+                        // concatenated, not just the last one.
+                        byte[] msgBody = ProtoReader.AppendBytes(object_.msg_body, source);
+                        if (msgBody != null)
+                        {
+                            object_.msg_body = msgBody;
+                        }
+                        object_.msg_bodySpecified = true;
+                        continue;
+                }
+                if (object_ == null)
+                {
+                    MsgPart created = new MsgPart();
+                    ProtoReader.NoteObject(created, source);
+                    object_ = created;
+                }
+                source.AppendExtensionData(object_);
+            }
+            if (object_ == null)
+            {
+                MsgPart created = new MsgPart();
+                ProtoReader.NoteObject(created, source);
+                object_ = created;
+            }
+            return object_;
+        }
+        /// <summary>
+        /// The fields are written in ascending number from 1 to 16. Each one is emitted only when
+        /// its Specified flag is set, and strings are also skipped when null.
+        /// </summary>
+        private static void Write(MsgPlayerInfo object_, ProtoWriter dest)
+        {
+            if (object_.GetType() != typeof(MsgPlayerInfo))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgPlayerInfo), object_.GetType());
+            }
+            if (object_.pidSpecified)
+            {
+                ulong pid = object_.pid;
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+                ProtoWriter.WriteUInt64(pid, dest);
+            }
+            if (object_.nameSpecified)
+            {
+                string name = object_.name;
+                if (name != null)
+                {
+                    ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+                    ProtoWriter.WriteString(name, dest);
+                }
+            }
+            if (object_.levelSpecified)
+            {
+                uint level = object_.level;
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(level, dest);
+            }
+            if (object_.vip_expSpecified)
+            {
+                // A double always takes eight fixed bytes after tag byte 33, which is field 4 with
+                // the fixed64 wire type.
+                double vipExp = object_.vip_exp;
+                ProtoWriter.WriteFieldHeader(4, WireType.Fixed64, dest);
+                ProtoWriter.WriteDouble(vipExp, dest);
+            }
+            if (object_.moneySpecified)
+            {
+                long money = object_.money;
+                // Zigzag encoding keeps small negative amounts short. A plain varint of -1 would
+                // take ten bytes, while zigzag sends it as the single byte 1.
+                ProtoWriter.WriteFieldHeader(5, WireType.SignedVariant, dest);
+                ProtoWriter.WriteInt64(money, dest);
+            }
+            if (object_.sexSpecified)
+            {
+                uint sex = object_.sex;
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(sex, dest);
+            }
+            if (object_.flag_bitSpecified)
+            {
+                ulong flagBit = object_.flag_bit;
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+                ProtoWriter.WriteUInt64(flagBit, dest);
+            }
+            if (object_.usernameSpecified)
+            {
+                string username = object_.username;
+                if (username != null)
+                {
+                    ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
+                    ProtoWriter.WriteString(username, dest);
+                }
+            }
+            if (object_.channel_idSpecified)
+            {
+                uint channelId = object_.channel_id;
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(channelId, dest);
+            }
+            if (object_.roulette_moneySpecified)
+            {
+                uint rouletteMoney = object_.roulette_money;
+                ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(rouletteMoney, dest);
+            }
+            if (object_.roulette_rateSpecified)
+            {
+                float rouletteRate = object_.roulette_rate;
+                // The float is sent as four fixed bytes after tag byte 93, which is field 11 with
+                // the fixed32 wire type.
+                ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, dest);
+                ProtoWriter.WriteSingle(rouletteRate, dest);
+            }
+            if (object_.roulette_money_timeSpecified)
+            {
+                uint rouletteMoneyTime = object_.roulette_money_time;
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(rouletteMoneyTime, dest);
+            }
+            if (object_.roulette_rate_timeSpecified)
+            {
+                uint rouletteRateTime = object_.roulette_rate_time;
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(rouletteRateTime, dest);
+            }
+            if (object_.uidSpecified)
+            {
+                uint uid = object_.uid;
+                ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(uid, dest);
+            }
+            if (object_.watch_ads_numberSpecified)
+            {
+                uint watchAdsNumber = object_.watch_ads_number;
+                ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(watchAdsNumber, dest);
+            }
+            if (object_.watch_ads_timeSpecified)
+            {
+                uint watchAdsTime = object_.watch_ads_time;
+                ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(watchAdsTime, dest);
+            }
+            ProtoWriter.AppendExtensionData(object_, dest);
+        }
+        /// <summary>
+        /// Reads all sixteen player fields. A field that is absent leaves both its member and its
+        /// Specified flag untouched, so callers can tell an omitted value from a sent zero.
+        /// </summary>
+        private static MsgPlayerInfo Read(MsgPlayerInfo object_, ProtoReader source)
+        {
+            for (int field; (field = source.ReadFieldHeader()) > 0; )
+            {
+                // These locals are shared across cases by type, and each case assigns one before
+                // storing it.
+                ulong longValue;
+                string text;
+                uint value;
+                switch (field)
+                {
+                    case 1:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        longValue = source.ReadUInt64();
+                        object_.pid = longValue;
+                        object_.pidSpecified = true;
+                        continue;
+                    case 2:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        text = source.ReadString();
+                        if (text != null)
+                        {
+                            object_.name = text;
+                        }
+                        object_.nameSpecified = true;
+                        continue;
+                    case 3:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        value = source.ReadUInt32();
+                        object_.level = value;
+                        object_.levelSpecified = true;
+                        continue;
+                    case 4:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        // ReadDouble reads the eight-byte form the writer emits for field 4.
+                        double vipExp = source.ReadDouble();
+                        object_.vip_exp = vipExp;
+                        object_.vip_expSpecified = true;
+                        continue;
+                    case 5:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        // This follows the same zigzag rule as the writer's field 5: -1 travels as
+                        // 1, 1 as 2 and -2 as 3. Dropping the hint would misread every value,
+                        // negative or not.
+                        source.Hint(WireType.SignedVariant);
+                        long money = source.ReadInt64();
+                        object_.money = money;
+                        object_.moneySpecified = true;
+                        continue;
+                    case 6:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        value = source.ReadUInt32();
+                        object_.sex = value;
+                        object_.sexSpecified = true;
+                        continue;
+                    case 7:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        longValue = source.ReadUInt64();
+                        object_.flag_bit = longValue;
+                        object_.flag_bitSpecified = true;
+                        continue;
+                    case 8:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        text = source.ReadString();
+                        if (text != null)
+                        {
+                            object_.username = text;
+                        }
+                        object_.usernameSpecified = true;
+                        continue;
+                    case 9:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        value = source.ReadUInt32();
+                        object_.channel_id = value;
+                        object_.channel_idSpecified = true;
+                        continue;
+                    case 10:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        value = source.ReadUInt32();
+                        object_.roulette_money = value;
+                        object_.roulette_moneySpecified = true;
+                        continue;
+                    case 11:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        // ReadSingle reads the four-byte form written for field 11. Only single
+                        // precision survives, about seven significant digits.
+                        float rouletteRate = source.ReadSingle();
+                        object_.roulette_rate = rouletteRate;
+                        object_.roulette_rateSpecified = true;
+                        continue;
+                    case 12:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        value = source.ReadUInt32();
+                        object_.roulette_money_time = value;
+                        object_.roulette_money_timeSpecified = true;
+                        continue;
+                    case 13:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        value = source.ReadUInt32();
+                        object_.roulette_rate_time = value;
+                        object_.roulette_rate_timeSpecified = true;
+                        continue;
+                    case 14:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        value = source.ReadUInt32();
+                        object_.uid = value;
+                        object_.uidSpecified = true;
+                        continue;
+                    case 15:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        value = source.ReadUInt32();
+                        object_.watch_ads_number = value;
+                        object_.watch_ads_numberSpecified = true;
+                        continue;
+                    case 16:
+                        if (object_ == null)
+                        {
+                            MsgPlayerInfo created = new MsgPlayerInfo();
+                            ProtoReader.NoteObject(created, source);
+                            object_ = created;
+                        }
+                        value = source.ReadUInt32();
+                        object_.watch_ads_time = value;
+                        object_.watch_ads_timeSpecified = true;
+                        continue;
+                }
+                if (object_ == null)
+                {
+                    MsgPlayerInfo created = new MsgPlayerInfo();
+                    ProtoReader.NoteObject(created, source);
+                    object_ = created;
+                }
+                source.AppendExtensionData(object_);
+            }
+            if (object_ == null)
+            {
+                MsgPlayerInfo created = new MsgPlayerInfo();
+                ProtoReader.NoteObject(created, source);
+                object_ = created;
+            }
+            return object_;
+        }
+        /// <summary>
+        /// Writes a bet: pour goes out as field 1 and num as field 2. Both are plain varints and
+        /// are emitted only when flagged.
+        /// </summary>
+        private static void Write(MsgPour object_, ProtoWriter dest)
+        {
+            if (object_.GetType() != typeof(MsgPour))
+            {
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgPour), object_.GetType());
+            }
+            if (object_.pourSpecified)
+            {
+                uint pour = object_.pour;
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(pour, dest);
+            }
+            if (object_.numSpecified)
+            {
+                uint count = object_.num;
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+                ProtoWriter.WriteUInt32(count, dest);
+            }
+            ProtoWriter.AppendExtensionData(object_, dest);
+        }
+    }
+}
