@@ -9,13 +9,6 @@ namespace SolnoVia
 	public sealed partial class ProtobufSerializer : TypeModel
 	{
 		/// <summary>
-		/// Each number here is the key that Serialize and Deserialize switch on. A type's entry
-		/// must equal its case number in both switches, or it will be written as one type and read
-		/// back as another.
-		/// </summary>
-		static readonly Dictionary<Type, int> knownTypes;
-
-		/// <summary>
 		/// Writes a TPokerModle as field 1 with a varint value. Only the listed members pass;
 		/// anything else throws.
 		/// </summary>
@@ -591,7 +584,7 @@ namespace SolnoVia
 		/// <summary>
 		/// Maps a runtime type to the key used by Serialize and Deserialize.
 		/// </summary>
-		protected int GetKeyImpl(Type type)
+		protected override int GetKeyImpl(Type type)
 		{
 			int num;
 			// The lookup is by exact Type, so a derived type or a type not listed in knownTypes
@@ -609,7 +602,7 @@ namespace SolnoVia
 		/// Dispatches to the typed Write for the given key. The key and the runtime type of value
 		/// must agree.
 		/// </summary>
-		protected internal void Serialize(int key, object value, ProtoWriter dest)
+		protected override void Serialize(int key, object value, ProtoWriter dest)
 		{
 			// An unmatched key falls through and writes nothing, with no error. For the enum keys,
 			// a null value throws NullReferenceException on unboxing, and a value of the wrong
@@ -850,7 +843,7 @@ namespace SolnoVia
 		/// <summary>
 		/// Dispatches to the typed Read for the given key and returns the result boxed.
 		/// </summary>
-		protected internal object Deserialize(int key, object value, ProtoReader source)
+		protected override object Deserialize(int key, object value, ProtoReader source)
 		{
 			// The key is expected to come from GetKeyImpl. A non-null value of a different type
 			// than the key's cast throws InvalidCastException.

@@ -23,7 +23,7 @@ namespace SolnoVia
 			if (a.valSpecified)
 			{
 				bool val = a.val;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				ProtoWriter.WriteBoolean(val, b);
 			}
 			// Unknown fields kept from an earlier read go out after the known ones, so a message
@@ -168,13 +168,13 @@ namespace SolnoVia
 			if (a.pidSpecified)
 			{
 				ulong pid = a.pid;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				ProtoWriter.WriteUInt64(pid, b);
 			}
 			if (a.rankSpecified)
 			{
 				uint rank = a.rank;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 				ProtoWriter.WriteUInt32(rank, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
@@ -255,13 +255,13 @@ namespace SolnoVia
 			if (a.coinSpecified)
 			{
 				uint coin = a.coin;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 				ProtoWriter.WriteUInt32(coin, b);
 			}
 			if (a.last_enterSpecified)
 			{
 				uint last_enter = a.last_enter;
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 				ProtoWriter.WriteUInt32(last_enter, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
@@ -411,7 +411,7 @@ namespace SolnoVia
 			if (a.pidSpecified)
 			{
 				ulong pid = a.pid;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				ProtoWriter.WriteUInt64(pid, b);
 			}
 			if (a.textSpecified)
@@ -437,7 +437,7 @@ namespace SolnoVia
 			if (a.channelSpecified)
 			{
 				TMsgChannel channel = a.channel;
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 				switch (channel)
 				{
 				case TMsgChannel.TMsgChannel_World:
@@ -454,7 +454,7 @@ namespace SolnoVia
 			if (a.channel_idSpecified)
 			{
 				uint channel_id = a.channel_id;
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
 				ProtoWriter.WriteUInt32(channel_id, b);
 			}
 			if (a.usernameSpecified)
@@ -616,7 +616,7 @@ namespace SolnoVia
 			{
 				foreach (ulong item in commonList)
 				{
-					ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+					ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 					ProtoWriter.WriteUInt64(item, b);
 				}
 			}
@@ -625,7 +625,7 @@ namespace SolnoVia
 			{
 				foreach (ulong item2 in systemList)
 				{
-					ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+					ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 					ProtoWriter.WriteUInt64(item2, b);
 				}
 			}
@@ -670,7 +670,7 @@ namespace SolnoVia
 						SubItemToken token = ProtoReader.StartSubItem(b);
 						// HasSubValue stops at the end of the packed block's declared length, so a
 						// block with no values adds nothing.
-						while (ProtoReader.HasSubValue(WireType.Varint, b))
+						while (ProtoReader.HasSubValue(WireType.Variant, b))
 						{
 							list.Add(b.ReadUInt64());
 						}
@@ -701,7 +701,7 @@ namespace SolnoVia
 					else
 					{
 						SubItemToken token2 = ProtoReader.StartSubItem(b);
-						while (ProtoReader.HasSubValue(WireType.Varint, b))
+						while (ProtoReader.HasSubValue(WireType.Variant, b))
 						{
 							list.Add(b.ReadUInt64());
 						}
@@ -739,19 +739,19 @@ namespace SolnoVia
 			if (a.mailidSpecified)
 			{
 				ulong mailid = a.mailid;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				ProtoWriter.WriteUInt64(mailid, b);
 			}
 			if (a.sendidSpecified)
 			{
 				ulong sendid = a.sendid;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 				ProtoWriter.WriteUInt64(sendid, b);
 			}
 			if (a.recvidSpecified)
 			{
 				ulong recvid = a.recvid;
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 				ProtoWriter.WriteUInt64(recvid, b);
 			}
 			if (a.nameSpecified)
@@ -784,7 +784,7 @@ namespace SolnoVia
 			if (a.sendtimeSpecified)
 			{
 				uint sendtime = a.sendtime;
-				ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
 				ProtoWriter.WriteUInt32(sendtime, b);
 			}
 			// reward and sendtime are uint varints. A value of 0 with its flag set is still
@@ -792,7 +792,7 @@ namespace SolnoVia
 			if (a.rewardSpecified)
 			{
 				uint reward = a.reward;
-				ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
 				ProtoWriter.WriteUInt32(reward, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
@@ -1011,7 +1011,7 @@ namespace SolnoVia
 			if (a.idxSpecified)
 			{
 				ulong idx = a.idx;
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				ProtoWriter.WriteUInt64(idx, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);
@@ -1074,7 +1074,7 @@ namespace SolnoVia
 			if (a.param_0Specified)
 			{
 				uint param_ = a.param_0;
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 				ProtoWriter.WriteUInt32(param_, b);
 			}
 			ProtoWriter.AppendExtensionData(a, b);

@@ -157,7 +157,7 @@ namespace SolnoVia
                             // Passing null makes the nested reader build a fresh MsgKPI for each
                             // entry, even for an empty sub-message. That reader never returns
                             // null, so no list element is null.
-                            MsgKPI item = Read(null, source);
+                            MsgKPI item = Read((MsgKPI)null, source);
                             ProtoReader.EndSubItem(token, source);
                             target.Add(item);
                         } while (source.TryReadFieldHeader(listField));
@@ -468,7 +468,7 @@ namespace SolnoVia
                         {
                             List<MsgCommonMail> commonTarget = commonList;
                             SubItemToken subToken = ProtoReader.StartSubItem(source);
-                            MsgCommonMail commonMail = Read(null, source);
+                            MsgCommonMail commonMail = Read((MsgCommonMail)null, source);
                             ProtoReader.EndSubItem(subToken, source);
                             commonTarget.Add(commonMail);
                         } while (source.TryReadFieldHeader(listField));
@@ -492,7 +492,7 @@ namespace SolnoVia
                         {
                             List<MsgSystemMail> systemTarget = systemList;
                             SubItemToken subToken = ProtoReader.StartSubItem(source);
-                            MsgSystemMail systemMail = Read(null, source);
+                            MsgSystemMail systemMail = Read((MsgSystemMail)null, source);
                             ProtoReader.EndSubItem(subToken, source);
                             systemTarget.Add(systemMail);
                         } while (source.TryReadFieldHeader(listField));

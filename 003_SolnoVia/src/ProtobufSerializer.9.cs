@@ -87,7 +87,7 @@ namespace SolnoVia {
         private static void Write(TErrorType value, ProtoBuf.ProtoWriter writer) {
             // The header goes out before the value is checked, so when an undefined value throws,
             // field 1's header has already been written to this writer.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if (value == 0) {
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             } else if (value == (TErrorType)1) {
@@ -295,7 +295,7 @@ namespace SolnoVia {
         /// below must keep exactly this list, or a value written here cannot be read back.
         /// </summary>
         private static void Write(TEvent value, ProtoBuf.ProtoWriter writer) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if (value == 0) {
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             } else if (value == (TEvent)1) {
@@ -534,7 +534,7 @@ namespace SolnoVia {
         /// Field 1, varint, as with the other enum writers. Only 1 to 4 are accepted.
         /// </summary>
         private static void Write(TKPIType value, ProtoBuf.ProtoWriter writer) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             // 0 is not in the accepted set, so a TKPIType left at its default value throws here
             // instead of being written.
             if (value == (TKPIType)1) {
@@ -582,7 +582,7 @@ namespace SolnoVia {
         /// before writing. The Read below must accept the same two numbers.
         /// </summary>
         private static void Write(TMailType value, ProtoBuf.ProtoWriter writer) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if (value == (TMailType)1) {
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
             } else if (value == (TMailType)2) {
@@ -619,7 +619,7 @@ namespace SolnoVia {
         /// accepts the same pair.
         /// </summary>
         private static void Write(TMsgChannel value, ProtoBuf.ProtoWriter writer) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if (value == 0) {
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             } else if (value == (TMsgChannel)1) {
@@ -655,7 +655,7 @@ namespace SolnoVia {
         /// throws.
         /// </summary>
         private static void Write(TPlayerFlagBit value, ProtoBuf.ProtoWriter writer) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             if (value == 0) {
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
             } else if (value == (TPlayerFlagBit)1) {

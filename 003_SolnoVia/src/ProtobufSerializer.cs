@@ -17,7 +17,7 @@ namespace SolnoVia
             // The field header goes out before the switch, so every value, including a rejected
             // one, first gets field number 1 with the Varint wire type. Reading code must expect
             // this field as a varint.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             // Each case is matched on an enum member, but the number it writes is fixed in the
             // case body. Renumbering a member changes which case it lands in, not the code sent.
             // Changing a literal here changes what the peer receives for that member.
