@@ -200,6 +200,11 @@ public class AudioManager
         }
     }
 
+    public void PlayBackgroundAudio(string fileName)
+    {
+        PlayBackgroundAudio(fileName, 0);
+    }
+
     public void PlayBackgroundAudioOneShot(string fileName)
     {
         if (backgroundState)

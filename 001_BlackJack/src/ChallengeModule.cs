@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using SolnoVia;
 using Net;
-using MelraTix.Asset;
-using DG.DemiLib;
 using ProtoBuf;
 
 /// <summary>

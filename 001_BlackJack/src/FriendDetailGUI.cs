@@ -3,7 +3,6 @@ using Net;
 using ProtoBuf;
 using UnityEngine;
 using System;
-using Util;
 
 /// <summary>
 /// Profile window for one player, filled according to PlayerDataModule.OpenDetailFromType: from the

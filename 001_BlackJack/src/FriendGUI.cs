@@ -1,10 +1,7 @@
 using UnityEngine;
-using Json;
 using SolnoVia;
-using iBoxDB.LocalServer;
 using System.Collections.Generic;
 using System;
-using Util;
 
 /// <summary>
 /// Slide-out panel with the friend list and friend request list; cells are reused and only added or

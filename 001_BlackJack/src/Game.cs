@@ -407,6 +407,11 @@ public class Game : MonoBehaviour, IGame
         return result;
     }
 
+    public void CreateScene(string fileName, Type sceneType)
+    {
+        CreateScene(fileName, sceneType, null);
+    }
+
     /// <summary>
     /// The old scene and its asset bundles are released before the new load starts. The scene
     /// object is only built one frame after Application.LoadLevel is called, and CurScene is null

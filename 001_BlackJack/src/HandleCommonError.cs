@@ -1,6 +1,5 @@
 using UnityEngine;
 using SolnoVia;
-using MelraTix.Asset;
 using Net;
 using Error;
 using System;

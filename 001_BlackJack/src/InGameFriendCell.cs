@@ -1,9 +1,7 @@
 using UnityEngine;
-using Json;
 using SolnoVia;
 using System.Collections.Generic;
 using System;
-using Util;
 
 /// <summary>
 /// One friend entry in the in-game list, showing name, avatar and a Facebook badge for channel 10.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Protocol;
 //引用XML命名空间
 
 /// <summary>

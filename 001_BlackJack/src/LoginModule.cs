@@ -11,7 +11,6 @@ using SolnoVia;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System.Reflection;
-using UnityEngine.SocialPlatforms;
 using System.Security.Cryptography;
 public class LoginModule : BaseObject {
 	public const string LOGINMODULE_LOADUPDATERES = "LOGINMODULE_LOADUPDATERES";

@@ -1,4 +1,3 @@
-using P31RestKit;
 using System.Collections.Generic;
 /// <summary>
 /// One entry of the defence log: an attack another player made on this player, built from a server

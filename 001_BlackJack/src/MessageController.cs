@@ -157,6 +157,11 @@ public class MessageController
         SendNotification(new Notification(NotificationNames, sender, content, dicParams), isMapping);
     }
      
+    public void SendNotification(string NotificationNames, object sender)
+    {
+        SendNotification(new Notification(NotificationNames, sender, null), false);
+    }
+
     public void SendNotification(string NotificationNames, object sender, object content)
     {
         SendNotification(new Notification(NotificationNames, sender, content), false);

@@ -20,6 +20,14 @@ public class Notification : IEnumerable<KeyValuePair<string, object>>
     //消息的发送者
     public object Sender { get; private set; }
 
+    public Notification(string name) : this(name, null, null)
+    {
+    }
+
+    public Notification(string name, object sender) : this(name, sender, null)
+    {
+    }
+
     /// <summary>
     /// 根据name来进行不同的处理
     /// </summary>
@@ -75,6 +83,11 @@ public class Notification : IEnumerable<KeyValuePair<string, object>>
     }
 
     public void Send(bool isMapping)
+    {
+        MessageController.Instance.SendNotification(this, isMapping);
+    }
+
+    public void Send(bool isMapping, bool isRepeat)
     {
         MessageController.Instance.SendNotification(this, isMapping);
     }

@@ -148,6 +148,7 @@ public class SDKScript : MonoBehaviour
         string message = tp[1];
         if (code.Equals("1"))
         {
+            PlatformTools.GetIns().OnInitResult(message);
         }
     }
     public void loginCb(string msg)
@@ -172,6 +173,7 @@ public class SDKScript : MonoBehaviour
 
         if (code.Equals("1"))
         {
+            PlatformTools.GetIns().OnLoginResult(id, username, name, email);
         }
     }
 
@@ -194,6 +196,7 @@ public class SDKScript : MonoBehaviour
 
         if (code.Equals("1"))
         {
+            PlatformTools.GetIns().OnPayResult(txid, pid);
         }
     }
 
@@ -239,7 +242,7 @@ public class SDKScript : MonoBehaviour
     {
 
         // The debug button is drawn only while the log level is Debug.
-        if (GameDebug.logLevel == GameDebug.LogLevel.Debug)
+        if (GameDebug.logLevel == GameDebug.LogLevel.DEBUG)
         {
             if (GUI.Button(new Rect(0, 160, 100, 30), "debug"))
             {

@@ -1,4 +1,3 @@
-using CSProtocol;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -53,7 +52,7 @@ namespace BlackJack
 
         /// <summary>
         /// False until the local role's entry has been merged, and whenever that entry's Type is
-        /// not EType.Play.
+        /// not EnumPlayerType.EnumPlayer.
         /// </summary>
         public bool IsCanPlay
         {
@@ -61,7 +60,7 @@ namespace BlackJack
             {
                 if (Star == null)
                     return false;
-                if (Star.Type != EType.Play)
+                if (Star.Type != EnumPlayerType.EnumPlayer)
                     return false;
                 return true;
             }

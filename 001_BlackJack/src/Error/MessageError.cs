@@ -1,7 +1,6 @@
 using UnityEngine;
 using SolnoVia;
 using Net;
-using MelraTix.Asset;
 
 
 namespace Error

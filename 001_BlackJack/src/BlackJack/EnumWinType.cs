@@ -1,0 +1,13 @@
+namespace BlackJack
+{
+    /// <summary>
+    /// A player's result for the round, worked out from the balance before and after settling.
+    /// </summary>
+    public enum EnumWinType
+    {
+        EnumNone,
+        EnumWIn,
+        EnumLose,
+        EnumPush,
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Event arguments of the framework's load-completed events.
+/// </summary>
+public class ExtEventArgs : EventArgs
+{
+    public ExtEventArgs()
+    {
+    }
+}
