@@ -1,11 +1,101 @@
+using System;
+using UnityEngine;
+
 /// <summary>
-/// The lobby HUD (Prefab/CasinoUI/CasinoMainGUI). MainChooseGUI opens and closes it through
-/// UIManager by its EnumUIType; nothing else calls it yet.
+/// The lobby HUD (Prefab/CasinoUI/CasinoMainGUI), opened by MainChooseGUI: the player's name, coins
+/// and VIP level, the unread-mail flag, the timed reward's countdown, and a button for each lobby
+/// screen.
 /// </summary>
 public class CasinoMainGUI : BaseUI
 {
+    public UILabel LblName;
+    public UILabel LblMoney;
+    public UILabel LblVipLevel;
+    public UILabel LblRewardTime;
+    public GameObject MailFlag;
+    public UIButton BtnStore;
+    public UIButton BtnMail;
+    public UIButton BtnRank;
+    public UIButton BtnFortune;
+    public UIButton BtnOption;
+    public UIButton BtnFaceBook;
+    public UIButton BtnVip;
+    public UIButton BtnReward;
+
     public override EnumUIType GetUIType()
     {
         return EnumUIType.CasinoMainGUI;
+    }
+
+    protected override void OnLoad()
+    {
+        MessageController.Instance.AddNotification(NotificationNames.REFRESH_MONEY_GUI, RefreshPlayer);
+        MessageController.Instance.AddNotification(NotificationNames.REFRESH_PLAYER_NAME, RefreshPlayer);
+        MessageController.Instance.AddNotification(NotificationNames.REFRESH_MAIL_FLAG, RefreshMailFlag);
+        UIManager.SetButtonEventHandler(BtnStore.gameObject, EnumButtonEvent.OnClick, OpenStore, 0, 0);
+        UIManager.SetButtonEventHandler(BtnMail.gameObject, EnumButtonEvent.OnClick, OpenMail, 0, 0);
+        UIManager.SetButtonEventHandler(BtnRank.gameObject, EnumButtonEvent.OnClick, OpenRank, 0, 0);
+        UIManager.SetButtonEventHandler(BtnFortune.gameObject, EnumButtonEvent.OnClick, OpenUIByButton, (int)EnumUIType.FortuneGUI, 0);
+        UIManager.SetButtonEventHandler(BtnOption.gameObject, EnumButtonEvent.OnClick, OpenUIByButton, (int)EnumUIType.OptionGUI, 0);
+        UIManager.SetButtonEventHandler(BtnFaceBook.gameObject, EnumButtonEvent.OnClick, OpenUIByButton, (int)EnumUIType.FaceBookGUI, 0);
+        UIManager.SetButtonEventHandler(BtnVip.gameObject, EnumButtonEvent.OnClick, OpenUIByButton, (int)EnumUIType.CasinoVIPGUI, 0);
+        UIManager.SetButtonEventHandler(BtnReward.gameObject, EnumButtonEvent.OnClick, GetReward, 0, 0);
+        MailFlag.SetActive(false);
+        RefreshPlayer(null);
+        base.OnLoad();
+    }
+
+    protected override void OnRelease()
+    {
+        MessageController.Instance.RemoveNotification(NotificationNames.REFRESH_MONEY_GUI, RefreshPlayer);
+        MessageController.Instance.RemoveNotification(NotificationNames.REFRESH_PLAYER_NAME, RefreshPlayer);
+        MessageController.Instance.RemoveNotification(NotificationNames.REFRESH_MAIL_FLAG, RefreshMailFlag);
+        base.OnRelease();
+    }
+
+    void Update()
+    {
+        // The timed reward counts down from the last claim the server reported.
+        reward rewardModule = ModuleManager.Instance.GetModule<reward>();
+        int left = rewardModule.GetSurplusTime();
+        LblRewardTime.text = left > 0 ? rewardModule.timeToString(left) : "FREE";
+    }
+
+    void RefreshPlayer(Notification notify)
+    {
+        PlayerDataModule module = ModuleManager.Instance.GetModule<PlayerDataModule>();
+        LblName.text = Game.Instance.GameState["roleName"].ToString();
+        LblMoney.text = module.GetShortMoney(Convert.ToInt64(Game.Instance.GameState["roleMoney"]));
+        LblVipLevel.text = "VIP " + ModuleManager.Instance.GetModule<CasinoVIPModule>().GetVipLevel();
+    }
+
+    void RefreshMailFlag(Notification notify)
+    {
+        MailFlag.SetActive(Convert.ToBoolean(notify.Content));
+    }
+
+    void OpenStore(ButtonScript obj, object args, int param1, int param2)
+    {
+        ModuleManager.Instance.GetModule<StoreModule>().AskStoreData();
+    }
+
+    void OpenMail(ButtonScript obj, object args, int param1, int param2)
+    {
+        ModuleManager.Instance.GetModule<MailModule>().sendRequestMail();
+    }
+
+    void OpenRank(ButtonScript obj, object args, int param1, int param2)
+    {
+        ModuleManager.Instance.GetModule<RankModule>().SendAskMoneyRank();
+    }
+
+    void OpenUIByButton(ButtonScript obj, object args, int param1, int param2)
+    {
+        UIManager.GetInstance().OpenUI((EnumUIType)param1);
+    }
+
+    void GetReward(ButtonScript obj, object args, int param1, int param2)
+    {
+        ModuleManager.Instance.GetModule<reward>().SendGetReward();
     }
 }

@@ -691,6 +691,7 @@ public class Game : MonoBehaviour, IGame
         Instance.GameState["roleMoney"] = 0;
         Instance.GameState["roleVipExp"] = 0;
         Instance.GameState["roleChannle"] = 0;
+        Instance.GameState["rewardtime"] = 0;
 
         Instance.GameState["LastFortuneCoin"] = 0;
         Instance.GameState["LastFortuneRate"] = 0;

@@ -107,8 +107,6 @@ public class LoginModule : BaseObject {
 		MessageController.Instance.AddNotification("login_newPlayer", ResponseNewPlayerData);
 		MessageController.Instance.AddNotification("login_initModules", ResponseLoginInitModulesData);
 		MessageController.Instance.AddNotification("completeNewPlayerGameLevel", ResponseCompleteNewPlayerGameLevelData);
-		RSA.FromXmlString(NET_PRIVATE_KEY); 
-		loginKey = signData(Utilities.GetMD5Hash32(PlatformTools.GetIns().GetMacAddress()));
 		base.OnLoad();
 	}
 
@@ -272,7 +270,7 @@ public class LoginModule : BaseObject {
 	{
 		try
 		{
-			WWW www = new WWW("http://203.0.113.10/serverlist.xml");
+			WWW www = new WWW(Config.ServerListUrl);
 
 			Game.Instance.StartCoroutine( WaitForRequestXml(www));
 			
@@ -469,6 +467,8 @@ public class LoginModule : BaseObject {
 		form.AddField("deviceid",PlatformTools.GetIns().GetAndroidID());
 		if(user.loginChannel == TChannel.TC_TEST)
 		{
+				RSA.FromXmlString(NET_PRIVATE_KEY); 
+				loginKey = signData(Utilities.GetMD5Hash32(PlatformTools.GetIns().GetMacAddress()));
 				form.AddField("sig",loginKey);
 		}
 		Game.Instance.GameState["roleChannle"] =  Convert.ToInt32(user.loginChannel);

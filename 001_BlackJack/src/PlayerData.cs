@@ -72,7 +72,7 @@ public class PlayerData : BaseObject
         }
         try
         {
-            WWW localWWW = new WWW("http://notice.example/notice.xml");
+            WWW localWWW = new WWW(Config.NoticeUrl);
             Game.Instance.StartCoroutine(this.WaitForRequestXml(localWWW));
         }
         catch (Exception)

@@ -377,15 +377,3 @@ namespace UnityEngine
         }
     }
 }
-
-namespace UnityEngine.SocialPlatforms
-{
-    public enum UserState
-    {
-        Online,
-        OnlineAndAway,
-        OnlineAndBusy,
-        Offline,
-        Playing
-    }
-}

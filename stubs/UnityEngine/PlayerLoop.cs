@@ -110,6 +110,17 @@ namespace UnityEngine
             return condition();
         }
 
+        /// <summary>
+        /// Creates a root object of the current scene from a plain prefab description (the
+        /// host's scene table uses it; the object is named as the description's first line).
+        /// </summary>
+        public static GameObject CreateRoot(string name, string[] description)
+        {
+            GameObject root = (GameObject)Object.Instantiate(PrefabBuilder.Build(description, name));
+            root.name = name;
+            return root;
+        }
+
         public static IEnumerable<GameObject> RootObjects
         {
             get

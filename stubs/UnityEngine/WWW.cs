@@ -76,9 +76,8 @@ namespace UnityEngine
         {
             get
             {
-                byte[] b = bytes;
-                int skip = b.Length >= 3 && b[0] == 0xEF && b[1] == 0xBB && b[2] == 0xBF ? 3 : 0;
-                return Encoding.UTF8.GetString(b, skip, b.Length - skip);
+                // A byte-order mark stays in the text as its first character, as in Unity 4.
+                return Encoding.UTF8.GetString(bytes);
             }
         }
 

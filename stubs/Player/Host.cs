@@ -1,0 +1,160 @@
+// Stand-in for the Unity player: creates what the game's start scene holds, hands the engine the
+// scene table, and answers the typed commands (show, click, type) on the running game.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using UnityEngine;
+
+namespace Player
+{
+    public static class Host
+    {
+        public const float FrameTime = 1f / 30f;
+
+        /// <summary>
+        /// Starts the game as the Unity player would: data kept under dataPath, the server list and
+        /// notices fetched from serverUrl (the server stand-in's HTTP address).
+        /// </summary>
+        public static void Start(string dataPath, string serverUrl)
+        {
+            PlayerLoop.Reset();
+            Directory.CreateDirectory(dataPath);
+            PlayerLoop.DataPath = dataPath;
+            if (!serverUrl.EndsWith("/"))
+                serverUrl += "/";
+            Config.ServerListUrl = serverUrl + "serverlist.xml";
+            Config.NoticeUrl = serverUrl + "notice.xml";
+            CymevelSDK.Install();
+
+            // The scenes the code loads, each with the root objects its scripts need there.
+            PlayerLoop.Scenes["6003001"] = delegate { };
+            PlayerLoop.Scenes["LoginScene"] = delegate { CreateScene("LoginScene"); };
+            PlayerLoop.Scenes["BlackJackScene"] = delegate { CreateScene("BlackJackScene"); };
+            PlayerLoop.Scenes["jiuguan"] = delegate { };
+            PlayerLoop.Scenes["MainGameScene"] = delegate { };
+
+            // The SDK's answers come to this object by name, in every scene.
+            GameObject sdk = new GameObject("SDKScript");
+            sdk.AddComponent<SDKScript>();
+            UnityEngine.Object.DontDestroyOnLoad(sdk);
+            GameObject game = new GameObject("Game");
+            game.SetActive(false);
+            Game script = game.AddComponent<Game>();
+            script.m_rBoradMessageUI = Resources.Load("Prefab/UI/BoradMessageUI") as GameObject;
+            game.SetActive(true);
+        }
+
+        /// <summary>
+        /// A scene's root objects are described in Scenes/NAME.prefab beside the host.
+        /// </summary>
+        static void CreateScene(string name)
+        {
+            string file = Path.Combine(AppContext.BaseDirectory, "Scenes", name + ".prefab");
+            if (File.Exists(file))
+                PlayerLoop.CreateRoot(name, File.ReadAllLines(file));
+        }
+
+        public static void Wait(float seconds)
+        {
+            for (float t = 0; t < seconds; t += FrameTime)
+                PlayerLoop.Step(FrameTime);
+        }
+
+        /// <summary>
+        /// The object at PATH, names separated by '/'; a clone also answers to its name without
+        /// "(Clone)".
+        /// </summary>
+        public static GameObject Find(string path)
+        {
+            string[] names = path.Split('/');
+            foreach (GameObject root in PlayerLoop.RootObjects)
+            {
+                if (!root.activeInHierarchy || !Matches(root, names[0]))
+                    continue;
+                Transform at = root.transform;
+                for (int i = 1; i < names.Length && at != null; i++)
+                {
+                    Transform next = null;
+                    foreach (Transform child in at)
+                    {
+                        if (child.gameObject.activeInHierarchy && Matches(child.gameObject, names[i]))
+                        {
+                            next = child;
+                            break;
+                        }
+                    }
+                    at = next;
+                }
+                if (at != null)
+                    return at.gameObject;
+            }
+            return null;
+        }
+
+        static bool Matches(GameObject go, string name)
+        {
+            return go.name == name || go.name == name + "(Clone)";
+        }
+
+        public static bool Click(string path)
+        {
+            GameObject go = Find(path);
+            if (go == null)
+                return false;
+            go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+            return true;
+        }
+
+        public static bool Type(string path, string text)
+        {
+            GameObject go = Find(path);
+            UIInput input = go == null ? null : go.GetComponent<UIInput>();
+            if (input == null)
+                return false;
+            input.value = text;
+            return true;
+        }
+
+        /// <summary>
+        /// The tree of active objects with each label's text, sprite name, toggle and input value.
+        /// </summary>
+        public static string Show()
+        {
+            StringBuilder text = new StringBuilder();
+            foreach (GameObject root in PlayerLoop.RootObjects)
+            {
+                if (root.activeInHierarchy && root.name != "Game" && root.name != "SDKScript")
+                    Show(root.transform, 0, text);
+            }
+            return text.ToString();
+        }
+
+        static void Show(Transform at, int depth, StringBuilder text)
+        {
+            GameObject go = at.gameObject;
+            text.Append(' ', depth * 2).Append(go.name);
+            UILabel label = go.GetComponent<UILabel>();
+            if (label != null)
+                text.Append(" \"").Append(label.text).Append('"');
+            UISprite sprite = go.GetComponent<UISprite>();
+            if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName))
+                text.Append(" sprite=").Append(sprite.spriteName);
+            UIToggle toggle = go.GetComponent<UIToggle>();
+            if (toggle != null)
+                text.Append(toggle.value ? " [on]" : " [off]");
+            UIInput input = go.GetComponent<UIInput>();
+            if (input != null)
+                text.Append(" input=\"").Append(input.value).Append('"');
+            UIButton button = go.GetComponent<UIButton>();
+            if (button != null && !button.isEnabled)
+                text.Append(" (disabled)");
+            text.Append('\n');
+            foreach (Transform child in at)
+            {
+                if (child.gameObject.activeInHierarchy)
+                    Show(child, depth + 1, text);
+            }
+        }
+    }
+}
