@@ -1,8 +1,10 @@
 // Stand-in for the Unity player: creates what the game's start scene holds, hands the engine the
 // scene table, and answers the typed commands (show, click, type) on the running game.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using UnityEngine;
 
@@ -19,6 +21,7 @@ namespace Player
         public static void Start(string dataPath, string serverUrl)
         {
             PlayerLoop.Reset();
+            ResetStatics();
             Directory.CreateDirectory(dataPath);
             PlayerLoop.DataPath = dataPath;
             if (!serverUrl.EndsWith("/"))
@@ -43,6 +46,57 @@ namespace Player
             Game script = game.AddComponent<Game>();
             script.m_rBoradMessageUI = Resources.Load("Prefab/UI/BoradMessageUI") as GameObject;
             game.SetActive(true);
+        }
+
+        /// <summary>
+        /// Ends the game as closing the app does.
+        /// </summary>
+        public static void Stop()
+        {
+            Application.Quit();
+        }
+
+        static Dictionary<FieldInfo, object> s_FirstStatics;
+
+        /// <summary>
+        /// Gives every static field of the game and the plug-ins the value it had before the first
+        /// start, so that a game started again in the same process (as the tests do) starts afresh:
+        /// collections that were empty then are emptied, other values put back (collections that
+        /// held something then are left as they are).
+        /// </summary>
+        static void ResetStatics()
+        {
+            if (s_FirstStatics == null)
+            {
+                s_FirstStatics = new Dictionary<FieldInfo, object>();
+                foreach (Assembly assembly in new[] { typeof(Game).Assembly, typeof(CymevelSDK).Assembly })
+                {
+                    foreach (Type type in assembly.GetTypes())
+                    {
+                        if (type.IsGenericTypeDefinition)
+                            continue;
+                        foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        {
+                            object value = field.IsLiteral ? null : field.GetValue(null);
+                            ICollection collection = value as ICollection;
+                            if (!field.IsLiteral && (collection == null || collection.Count == 0))
+                                s_FirstStatics[field] = value;
+                        }
+                    }
+                }
+                return;
+            }
+            foreach (KeyValuePair<FieldInfo, object> first in s_FirstStatics)
+            {
+                if (!first.Key.IsInitOnly)
+                    first.Key.SetValue(null, first.Value);
+                IList list = first.Value as IList;
+                IDictionary dictionary = first.Value as IDictionary;
+                if (list != null && !list.IsFixedSize)
+                    list.Clear();
+                else if (dictionary != null)
+                    dictionary.Clear();
+            }
         }
 
         /// <summary>
