@@ -1,5 +1,6 @@
 // Stand-in game server: the TCP side (NetManager's framing, connections, the command table) and start/stop.
 using System;
+using System.Reflection;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -189,7 +190,13 @@ namespace GameServer
         public GameServer()
         {
             State = new State();
-            Login.Register(this);
+            // Each area of the game (Login.cs, ...) is a static class with Register(GameServer).
+            foreach (Type type in typeof(GameServer).Assembly.GetTypes())
+            {
+                MethodInfo register = type.IsAbstract && type.IsSealed ? type.GetMethod("Register", new[] { typeof(GameServer) }) : null;
+                if (register != null)
+                    register.Invoke(null, new object[] { this });
+            }
         }
 
         public void AddCommand(string name, Need need, CommandHandler handler)

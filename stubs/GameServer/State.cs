@@ -9,7 +9,7 @@ namespace GameServer
     /// <summary>
     /// One account of the login page (keyed by its usr) and the role it owns once created.
     /// </summary>
-    public class Player
+    public partial class Player
     {
         public string Account;
         public uint Uid;
@@ -45,7 +45,7 @@ namespace GameServer
         public string Open;
     }
 
-    public class State
+    public partial class State
     {
         public const long NewPlayerMoney = 50000;
         public const uint FacebookChannel = 10;
