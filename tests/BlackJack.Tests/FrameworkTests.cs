@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using Player;
+using UnityEngine;
+using Xunit;
+
+namespace BlackJack.Tests
+{
+    /// <summary>
+    /// The framework rules the jobs rest on, on a running game.
+    /// </summary>
+    public class FrameworkTests
+    {
+        class Probe : BaseObject, IUpdate
+        {
+            public readonly List<EnumObjectState> States = new List<EnumObjectState>();
+            public int Updates;
+            public int Finished;
+
+            public Probe()
+            {
+                AutoRegisterToModuleManager = true;
+                StateChanged += (sender, newState, oldState) => States.Add(newState);
+            }
+
+            public void OnUpdate(float deltaTime)
+            {
+                Updates++;
+            }
+
+            public EnumUpdateOrder Order
+            {
+                get { return EnumUpdateOrder.First; }
+            }
+
+            public void Done(BaseObject obj)
+            {
+                Finished++;
+            }
+        }
+
+        [Fact]
+        public void ModuleLoadsRegistersUpdatesAndItsTimerFinishesOnce()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                Probe probe = new Probe();
+
+                probe.Load();
+                Assert.Equal(new[] { EnumObjectState.Loading, EnumObjectState.Ready }, probe.States);
+                Assert.Same(probe, ModuleManager.Instance.GetModule<Probe>());
+                PlayerLoop.Step(Host.FrameTime);
+                Assert.True(probe.Updates > 0);
+
+                // Already due by the server's clock: Game.CountdownComputing runs it on its next tick.
+                DateTime due = new DateTime(1970, 1, 1).AddSeconds(Game.Instance.GetCurrentServerTime() - 1);
+                probe.AddTimeCountdown(due, probe.Done);
+                for (int i = 0; i < 75; i++)
+                    PlayerLoop.Step(Host.FrameTime);
+                Assert.Equal(1, probe.Finished);
+                Assert.Empty(probe.TimeList);
+
+                ModuleManager.Instance.UnRegisterModule(probe);
+                Assert.Null(ModuleManager.Instance.GetModule<Probe>());
+                Assert.Equal(EnumObjectState.None, probe.States[probe.States.Count - 1]);
+                int updates = probe.Updates;
+                PlayerLoop.Step(Host.FrameTime);
+                Assert.Equal(updates, probe.Updates);
+            }
+        }
+
+        [Fact]
+        public void UIOpensFromItsPrefabAndButtonsCallTheirHandlersWithTheirParameters()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                UIManager.GetInstance().OpenUI(EnumUIType.MtMessageBoxGUI);
+                PlayerLoop.Step(Host.FrameTime);
+                MtMessageBoxGUI box = UIManager.GetInstance().GetUI<MtMessageBoxGUI>(EnumUIType.MtMessageBoxGUI);
+                Assert.NotNull(box);
+                Assert.NotNull(box.ErrorLabel);
+
+                List<object[]> calls = new List<object[]>();
+                UIManager.SetButtonEventHandler(box.ConfirmButton.gameObject, EnumButtonEvent.OnClick,
+                    (obj, args, param1, param2) => calls.Add(new object[] { obj, param1, param2 }), 7, 9);
+                Assert.True(Host.Click("MtMessageBoxGUI/ConfirmButton"));
+                object[] call = Assert.Single(calls);
+                Assert.Same(box.ConfirmButton.GetComponent<ButtonScript>(), call[0]);
+                Assert.Equal(7, call[1]);
+                Assert.Equal(9, call[2]);
+
+                // Its close button closes it through the handler the screen registered.
+                Assert.True(Host.Click("MtMessageBoxGUI/CloseButton"));
+                PlayerLoop.Step(Host.FrameTime);
+                Assert.False(UIManager.GetInstance().IsOPenState(EnumUIType.MtMessageBoxGUI));
+                Assert.Null(Host.Find("MtMessageBoxGUI"));
+            }
+        }
+    }
+}
