@@ -32,6 +32,7 @@ public class CasinoMainGUI : BaseUI
         MessageController.Instance.AddNotification(NotificationNames.REFRESH_MONEY_GUI, RefreshPlayer);
         MessageController.Instance.AddNotification(NotificationNames.REFRESH_PLAYER_NAME, RefreshPlayer);
         MessageController.Instance.AddNotification(NotificationNames.REFRESH_MAIL_FLAG, RefreshMailFlag);
+        Game.Instance.GameState.GameStateDataChanged += PlayerDataChanged;
         UIManager.SetButtonEventHandler(BtnStore.gameObject, EnumButtonEvent.OnClick, OpenStore, 0, 0);
         UIManager.SetButtonEventHandler(BtnMail.gameObject, EnumButtonEvent.OnClick, OpenMail, 0, 0);
         UIManager.SetButtonEventHandler(BtnRank.gameObject, EnumButtonEvent.OnClick, OpenRank, 0, 0);
@@ -40,6 +41,7 @@ public class CasinoMainGUI : BaseUI
         UIManager.SetButtonEventHandler(BtnFaceBook.gameObject, EnumButtonEvent.OnClick, OpenUIByButton, (int)EnumUIType.FaceBookGUI, 0);
         UIManager.SetButtonEventHandler(BtnVip.gameObject, EnumButtonEvent.OnClick, OpenUIByButton, (int)EnumUIType.CasinoVIPGUI, 0);
         UIManager.SetButtonEventHandler(BtnReward.gameObject, EnumButtonEvent.OnClick, GetReward, 0, 0);
+        UIManager.SetButtonEventHandler(LblName.gameObject, EnumButtonEvent.OnClick, OpenOwnDetail, 0, 0);
         MailFlag.SetActive(false);
         RefreshPlayer(null);
         base.OnLoad();
@@ -50,7 +52,17 @@ public class CasinoMainGUI : BaseUI
         MessageController.Instance.RemoveNotification(NotificationNames.REFRESH_MONEY_GUI, RefreshPlayer);
         MessageController.Instance.RemoveNotification(NotificationNames.REFRESH_PLAYER_NAME, RefreshPlayer);
         MessageController.Instance.RemoveNotification(NotificationNames.REFRESH_MAIL_FLAG, RefreshMailFlag);
+        Game.Instance.GameState.GameStateDataChanged -= PlayerDataChanged;
         base.OnRelease();
+    }
+
+    // Replies that only set GameState (AM, SPLY, ...) send no notification.
+    void PlayerDataChanged(string key, object newValue, object oldValue, EnumOperation operation)
+    {
+        if (key == "roleMoney" || key == "roleName" || key == "roleVipExp")
+        {
+            RefreshPlayer(null);
+        }
     }
 
     void Update()
@@ -92,6 +104,15 @@ public class CasinoMainGUI : BaseUI
     void OpenUIByButton(ButtonScript obj, object args, int param1, int param2)
     {
         UIManager.GetInstance().OpenUI((EnumUIType)param1);
+    }
+
+    // The player's own profile; its RPI answer offers the rename.
+    void OpenOwnDetail(ButtonScript obj, object args, int param1, int param2)
+    {
+        PlayerDataModule module = ModuleManager.Instance.GetModule<PlayerDataModule>();
+        module.GameOutsideOpenDetail();
+        module.SendAskPlyDataOutside((ulong)Game.Instance.GameState["roleID"]);
+        module.SendAskPlyKPIOutside((ulong)Game.Instance.GameState["roleID"]);
     }
 
     void GetReward(ButtonScript obj, object args, int param1, int param2)

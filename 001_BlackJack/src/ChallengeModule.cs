@@ -48,6 +48,7 @@ public class ChallengeModule : BaseObject
         NetManager.GetInstance().AddCallback("RRT", new MsgHandler(RevcCurChalInfo));
         NetManager.GetInstance().AddCallback("RP", new MsgHandler(RevcPrizePool));
         NetManager.GetInstance().AddCallback("BJC_JRF", new MsgHandler(RevcTakeOffMoney));
+        MessageController.Instance.AddNotification("SHOW_MY_RANK_DATA", ShowMyEndRank);
 
         base.OnLoad();
 
@@ -355,6 +356,17 @@ public class ChallengeModule : BaseObject
         m_ChalEndShareDetail.sMoney = reward.ToString();
         m_ChalEndShareDetail.sRank = rank.ToString();
 
+    }
+    // A finished tournament the player took part in shows its rank and prize.
+    void ShowMyEndRank(Notification notify)
+    {
+        MsgRankingTop rank_data = notify.Content as MsgRankingTop;
+        if (rank_data == null || rank_data.my_rank == 0)
+        {
+            return;
+        }
+        SetChalEndShareData(rank_data.my_rank, rank_data.my_reward);
+        UIManager.GetInstance().OpenUI(EnumUIType.ChallengeShowRankGUI);
     }
     //暂存分享数据
     public ChallengeEndShareDetail GetShareDetail()

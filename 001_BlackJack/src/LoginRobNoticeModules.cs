@@ -164,8 +164,7 @@ public class MailModule : BaseObject
 	/// </summary>
 	public static UInt64 mSystemTimeOut = 7*24*60*60*1000;
 	/// <summary>
-	/// Compared in GetMaillist against an age measured in seconds, so the threshold is 604,800,000
-	/// seconds.
+	/// Seven days in milliseconds, compared in GetMaillist against the mail's age in milliseconds.
 	/// </summary>
 	public static UInt64 mCommonTimeOut = 7*24*60*60*1000 ;
 	
@@ -269,11 +268,9 @@ public class MailModule : BaseObject
 	{
 		mMaillist.Clear();
 
-		// DateTime is immutable and AddSeconds returns a new value that is discarded here and
-		// below, so end1 and start1 both stay at the epoch and the computed age is always zero.
 		Int64 currentime = Game.Instance.GetCurrentServerTime(); 
         System.DateTime end1 = System.DateTime.Parse("01/01/1970");
-        end1.AddSeconds(currentime);//end1时间为现在时间
+        end1 = end1.AddSeconds(currentime);//end1时间为现在时间
 		UInt64 roleid = (UInt64)Game.Instance.GameState["roleID"];
 		//判断是否过期
 		for (int i=mCommonMail.Count-1; i>=0; i--)
@@ -281,10 +278,10 @@ public class MailModule : BaseObject
 			KeyValuePair<UInt64, RecvMailData> pair = mCommonMail.ElementAt(i);
 
             System.DateTime start1 = System.DateTime.Parse("01/01/1970");
-            start1.AddSeconds(pair.Value.sendtime);//start1时间为发送邮件时间
+            start1 = start1.AddSeconds(pair.Value.sendtime);//start1时间为发送邮件时间
             //两个时间间隔=开始时间-结束时间
 			TimeSpan timeSpan = end1.Subtract(start1);
-			UInt64 timeout = (UInt64)timeSpan.TotalSeconds;
+			UInt64 timeout = (UInt64)timeSpan.TotalMilliseconds;
 			if (timeout >= mCommonTimeOut)
 			{
 				db.UnityDBCS.GetInstance().onDeleteCommonMail(roleid, pair.Value.mailID);

@@ -1,5 +1,5 @@
 using System;
-using System.Collections;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Xml;
 using db;
@@ -24,6 +24,8 @@ public class PlatformTools
     private bool initialized = false;
     private JoyAccountType loginType = JoyAccountType.EXPRESS;
     private string payAccountId = string.Empty;
+    // Purchases sent to the game server and not answered yet.
+    private List<GooglePay> sentPays = new List<GooglePay>();
 
     public static PlatformTools GetIns()
     {
@@ -63,9 +65,11 @@ public class PlatformTools
     #region SDK start and login
     /// <summary>
     /// Starts the SDK; once it answers, the automatic login begins (CHECK_FACEBOOK_AUTO_LOGIN).
+    /// A new login resends every stored purchase, so none counts as on its way.
     /// </summary>
     public void InitAndroidSDK()
     {
+        sentPays.Clear();
         SDKScript.init();
     }
 
@@ -192,31 +196,30 @@ public class PlatformTools
     }
 
     /// <summary>
-    /// Asks the game server to credit the purchase (StoreModule's SBUY); the stored row is
-    /// dropped on the next frame, after the caller's walk over m_google.
+    /// Asks the game server to credit the purchase (StoreModule's SBUY) unless it is already on its
+    /// way; the stored row is dropped when the server answers SBUY, so an unanswered purchase is
+    /// resent at the next sync.
     /// </summary>
     public void resendGooglePay(GooglePay pay)
     {
         StoreModule store = ModuleManager.Instance.GetModule<StoreModule>();
-        if (store == null)
+        if (store == null || sentPays.Exists(p => p.orderId == pay.orderId))
         {
             return;
         }
+        Net.NetManager.GetInstance().AddCallback("SBUY", OnBuyAnswered);
+        sentPays.Add(pay);
         store.SendBuyMoney(pay.sku);
-        if (Game.Instance != null)
-        {
-            Game.Instance.StartCoroutine(DeletePayNextFrame(pay));
-        }
-        else
-        {
-            UnityDBCS.GetInstance().onDeleteGooglePay(pay);
-        }
     }
 
-    private IEnumerator DeletePayNextFrame(GooglePay pay)
+    // SBUY answers come in the order the purchases were sent.
+    private void OnBuyAnswered(Net.Message msg)
     {
-        yield return null;
-        UnityDBCS.GetInstance().onDeleteGooglePay(pay);
+        if (sentPays.Count > 0)
+        {
+            UnityDBCS.GetInstance().onDeleteGooglePay(sentPays[0]);
+            sentPays.RemoveAt(0);
+        }
     }
     #endregion
 
@@ -266,11 +269,11 @@ public class PlatformTools
     }
 
     /// <summary>
-    /// There is no browser in this build; the link is logged.
+    /// Opens the link in the device's browser.
     /// </summary>
     public void openUrl(string url)
     {
-        Debug.Log("open url: " + url);
+        Application.OpenURL(url);
     }
     #endregion
 }

@@ -120,7 +120,7 @@ public class RoomChatGUI : BaseUI
         // Assumes the current scene is a BlackJack.GameScene; from any other scene gameScene is
         // null and the next line throws.
         BlackJack.GameScene gameScene = Game.Instance.GetCurScene() as BlackJack.GameScene;
-        string name = gameScene.IfPlayerInGame(msg.pid);
+        string name = gameScene != null ? gameScene.IfPlayerInGame(msg.pid) : msg.username; // lobby: no table names
         chatCell.IsSound = false;
         chatCell.pid = msg.pid;
         chatCell.rolename = name;
@@ -145,7 +145,7 @@ public class RoomChatGUI : BaseUI
         MsgChat msg = (MsgChat)notify.Content;
         ChatInfoClass chatCell = new ChatInfoClass();
         BlackJack.GameScene gameScene = Game.Instance.GetCurScene() as BlackJack.GameScene;
-        string name = gameScene.IfPlayerInGame(msg.pid);
+        string name = gameScene != null ? gameScene.IfPlayerInGame(msg.pid) : msg.username; // lobby: no table names
         chatCell.IsSound = true;
         chatCell.voice = msg.voice;
         chatCell.pid = msg.pid;

@@ -205,14 +205,15 @@ namespace GameServer
         }
 
         /// <summary>
-        /// guestname=the guest account, session=the Facebook login name, bind=l2s to keep the guest's
-        /// data. The Facebook login then opens the guest's account ("sucess"); when the Facebook login
-        /// already has a role of its own, the first request answers "select" so the player chooses.
+        /// guestname=the guest account (else the guest online, see State.OnlineGuest), session=the
+        /// Facebook access token, bind=l2s to keep the guest's data. The Facebook login then opens the
+        /// guest's account ("sucess"); when the Facebook login already has a role of its own, the
+        /// first request answers "select" so the player chooses.
         /// </summary>
         private string BindPage(NameValueCollection form)
         {
-            Player guest = State.FindAccount(form["guestname"] ?? string.Empty);
-            string facebook = form["session"];
+            Player guest = State.FindAccount(form["guestname"] ?? string.Empty) ?? State.OnlineGuest();
+            string facebook = State.FacebookUser(form["session"]);
             if (guest == null || string.IsNullOrEmpty(facebook))
                 return "fail";
             string choice = form["bind"];

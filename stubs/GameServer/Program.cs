@@ -27,6 +27,8 @@ namespace GameServer
             }
             GameServer server = new GameServer();
             server.Start(tcpPort, httpPort);
+            Lobby.AddSampleNotices(server.State);
+            server.State.SampleMail = true;
             Console.WriteLine("serverlist: " + server.HttpBase + "serverlist.xml");
             ManualResetEvent stopped = new ManualResetEvent(false);
             Console.CancelKeyPress += (sender, e) =>

@@ -176,6 +176,8 @@ namespace GameServer
             info.username = player.Account;
             info.channel_id = player.Channel;
             info.uid = player.Uid;
+            AddRoulette(player, info);
+            AddAds(player, info);
             return info;
         }
     }

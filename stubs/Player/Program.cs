@@ -1,5 +1,6 @@
 // Stand-in for the Unity player: runs the game at 30 frames a second and reads one command a line:
-// show, click PATH, type PATH TEXT, wait SECONDS, quit.
+// show, click PATH, type PATH TEXT, wait SECONDS, quit. Options: --data DIR, --server URL,
+// --facebook ID NAME.
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -15,12 +16,19 @@ namespace Player
         {
             string data = Path.Combine(Environment.CurrentDirectory, "player-data");
             string server = "http://127.0.0.1:8080/";
+            // --facebook ID NAME: the account the Facebook sign-in stand-in accepts.
+            string facebookId = null, facebookName = null;
             for (int i = 0; i + 1 < args.Length; i++)
             {
                 if (args[i] == "--data")
                     data = args[++i];
                 else if (args[i] == "--server")
                     server = args[++i];
+                else if (args[i] == "--facebook" && i + 2 < args.Length)
+                {
+                    facebookId = args[++i];
+                    facebookName = args[++i];
+                }
             }
 
             BlockingCollection<string> commands = new BlockingCollection<string>();
@@ -34,6 +42,7 @@ namespace Player
             reader.IsBackground = true;
 
             Host.Start(data, server);
+            FB.SignInAs(facebookId, facebookName);
             reader.Start();
             Stopwatch clock = Stopwatch.StartNew();
             double next = 0;

@@ -71,6 +71,7 @@ namespace UnityEngine
                 messages = s_Messages.Count;
             }
             FrameCount++;
+            s_InStep = true;
             s_DeltaTime = deltaTime;
             s_Time += deltaTime;
 
@@ -92,7 +93,13 @@ namespace UnityEngine
             RunDestroys();
             RunPendingLevel();
             s_Objects.RemoveAll(go => go.m_Destroyed);
+            s_InStep = false;
         }
+
+        // False between frames, where the host's commands run: what they start belongs to the
+        // next frame, as input does in Unity (a coroutine they start resumes after that frame's
+        // level load).
+        static bool s_InStep;
 
         /// <summary>
         /// Steps until the condition holds; false if maxFrames passed first.
@@ -464,7 +471,7 @@ namespace UnityEngine
                 return;
             }
             object current = co.m_Routine.Current;
-            co.m_YieldFrame = FrameCount;
+            co.m_YieldFrame = s_InStep ? FrameCount : FrameCount + 1;
             co.m_Wait = current;
             WaitForSeconds wait = current as WaitForSeconds;
             if (wait != null)
@@ -726,6 +733,15 @@ namespace UnityEngine
         public static void Quit()
         {
             PlayerLoop.Quit();
+        }
+
+        // Every address OpenURL was given, in order (there is no browser to open it).
+        public static readonly List<string> OpenedUrls = new List<string>();
+
+        public static void OpenURL(string url)
+        {
+            OpenedUrls.Add(url);
+            Debug.Log("open url: " + url);
         }
     }
 
