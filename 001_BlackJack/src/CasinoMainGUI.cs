@@ -43,6 +43,8 @@ public class CasinoMainGUI : BaseUI
         UIManager.SetButtonEventHandler(BtnReward.gameObject, EnumButtonEvent.OnClick, GetReward, 0, 0);
         UIManager.SetButtonEventHandler(LblName.gameObject, EnumButtonEvent.OnClick, OpenOwnDetail, 0, 0);
         MailFlag.SetActive(false);
+        // The server answers whether unread mail waits (refresh_mail_flag).
+        ModuleManager.Instance.GetModule<MailModule>().sendMailState();
         RefreshPlayer(null);
         base.OnLoad();
     }
