@@ -116,7 +116,7 @@ namespace GameServer
         public void Send(string name, byte[] body)
         {
             // The server may send 0/0 as the token; the client does not check it.
-            byte[] frame = GameServer.BuildFrame(name, 0, 0, body);
+            byte[] frame = Net.Message.BuildFrame(name, 0, 0, body);
             lock (m_SendLock)
             {
                 try
@@ -385,61 +385,20 @@ namespace GameServer
             }
         }
 
-        public static byte[] BuildFrame(string name, int seed, ulong session, byte[] body)
-        {
-            byte[] nameBytes = Encoding.UTF8.GetBytes(name);
-            int bodyLength = body == null ? 0 : body.Length;
-            MemoryStream ms = new MemoryStream();
-            BinaryWriter writer = new BinaryWriter(ms);
-            writer.Write(4 + nameBytes.Length + 4 + 8 + bodyLength);
-            writer.Write(nameBytes.Length);
-            writer.Write(nameBytes);
-            writer.Write(seed);
-            writer.Write(session);
-            if (bodyLength > 0)
-                writer.Write(body);
-            writer.Flush();
-            return ms.ToArray();
-        }
-
         /// <summary>
-        /// Reads one frame; null when the stream ends before a frame starts.
+        /// Reads one frame with the client's own framing (Net.Message); null when the stream ends.
         /// </summary>
         public static Frame ReadFrame(Stream stream)
         {
-            byte[] sizeBytes = ReadExactly(stream, 4);
-            if (sizeBytes == null)
+            Net.Message message = Net.Message.ReadFrame(stream);
+            if (message == null)
                 return null;
-            int size = BitConverter.ToInt32(sizeBytes, 0);
-            if (size < 16)
-                throw new InvalidDataException("frame too short: " + size);
-            byte[] data = ReadExactly(stream, size);
-            if (data == null)
-                throw new EndOfStreamException();
-            BinaryReader reader = new BinaryReader(new MemoryStream(data));
-            int nameLength = reader.ReadInt32();
-            if (nameLength < 0 || nameLength > size - 16)
-                throw new InvalidDataException("bad command name length: " + nameLength);
             Frame frame = new Frame();
-            frame.Name = Encoding.UTF8.GetString(reader.ReadBytes(nameLength));
-            frame.Seed = reader.ReadInt32();
-            frame.Session = reader.ReadUInt64();
-            frame.Body = reader.ReadBytes(size - 16 - nameLength);
+            frame.Name = message.Name;
+            frame.Seed = message.Seed;
+            frame.Session = message.Session;
+            frame.Body = message.ReadBytes();
             return frame;
-        }
-
-        private static byte[] ReadExactly(Stream stream, int count)
-        {
-            byte[] buffer = new byte[count];
-            int read = 0;
-            while (read < count)
-            {
-                int n = stream.Read(buffer, read, count - read);
-                if (n <= 0)
-                    return null;
-                read += n;
-            }
-            return buffer;
         }
     }
 }

@@ -60,14 +60,14 @@ namespace BlackJack.Tests
         public void FramesSplitAcrossReadsOrSharingOneReadComeApartWhole()
         {
             MemoryStream wire = new MemoryStream();
-            byte[] first = NetManager.BuildFrame("LOGIN", 5, 99, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 });
-            byte[] second = NetManager.BuildFrame("SyncData", 0, 0, new byte[0]);
+            byte[] first = Message.BuildFrame("LOGIN", 5, 99, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 });
+            byte[] second = Message.BuildFrame("SyncData", 0, 0, new byte[0]);
             wire.Write(first, 0, first.Length);
             wire.Write(second, 0, second.Length);
 
             Trickle read = new Trickle(wire.ToArray());
-            Message login = NetManager.ReadFrame(read);
-            Message sync = NetManager.ReadFrame(read);
+            Message login = Message.ReadFrame(read);
+            Message sync = Message.ReadFrame(read);
 
             Assert.Equal("LOGIN", login.Name);
             Assert.Equal(5, login.Seed);

@@ -62,7 +62,7 @@ namespace BlackJack.Tests
                 Serial.Serialize(stream, msg);
                 body = stream.ToArray();
             }
-            byte[] frame = NetManager.BuildFrame(name, m_nSeed, m_nSession, body);
+            byte[] frame = Message.BuildFrame(name, m_nSeed, m_nSession, body);
             m_Stream.Write(frame, 0, frame.Length);
         }
 
@@ -111,7 +111,7 @@ namespace BlackJack.Tests
             try
             {
                 Message msg;
-                while ((msg = NetManager.ReadFrame(m_Stream)) != null)
+                while ((msg = Message.ReadFrame(m_Stream)) != null)
                 {
                     lock (m_Received)
                         m_Received.Add(msg);

@@ -78,7 +78,7 @@ namespace Net
                 Debug.LogError("NetManager: not connected, " + name + " dropped");
                 return;
             }
-            if (!TcpClient.GetInstance().Send(BuildFrame(name, m_nSeed, m_nSession, body)))
+            if (!TcpClient.GetInstance().Send(Message.BuildFrame(name, m_nSeed, m_nSession, body)))
                 Debug.LogError("NetManager: sending " + name + " failed");
         }
 
@@ -150,62 +150,6 @@ namespace Net
             if (client.IsConnectedTo(host, port))
                 return true;
             return client.Connect(host, port, m_Received.push);
-        }
-
-        public static byte[] BuildFrame(string name, int seed, ulong session, byte[] body)
-        {
-            byte[] nameBytes = Encoding.UTF8.GetBytes(name);
-            int bodyLength = body == null ? 0 : body.Length;
-            MemoryStream ms = new MemoryStream();
-            BinaryWriter writer = new BinaryWriter(ms);
-            writer.Write(4 + nameBytes.Length + 4 + 8 + bodyLength);
-            writer.Write(nameBytes.Length);
-            writer.Write(nameBytes);
-            writer.Write(seed);
-            writer.Write(session);
-            if (bodyLength > 0)
-                writer.Write(body);
-            writer.Flush();
-            return ms.ToArray();
-        }
-
-        /// <summary>
-        /// Reads one frame; null when the stream ends before a frame starts.
-        /// </summary>
-        public static Message ReadFrame(Stream stream)
-        {
-            byte[] sizeBytes = ReadExactly(stream, 4);
-            if (sizeBytes == null)
-                return null;
-            int size = System.Buffers.Binary.BinaryPrimitives.ReadInt32LittleEndian(sizeBytes);
-            if (size < 16)
-                throw new InvalidDataException("frame too short: " + size);
-            byte[] frame = ReadExactly(stream, size);
-            if (frame == null)
-                throw new EndOfStreamException();
-            BinaryReader reader = new BinaryReader(new MemoryStream(frame));
-            int nameLength = reader.ReadInt32();
-            if (nameLength < 0 || nameLength > size - 16)
-                throw new InvalidDataException("bad command name length: " + nameLength);
-            string name = Encoding.UTF8.GetString(reader.ReadBytes(nameLength));
-            int seed = reader.ReadInt32();
-            ulong session = reader.ReadUInt64();
-            byte[] body = reader.ReadBytes(size - 16 - nameLength);
-            return new Message(name, seed, session, body);
-        }
-
-        private static byte[] ReadExactly(Stream stream, int count)
-        {
-            byte[] buffer = new byte[count];
-            int read = 0;
-            while (read < count)
-            {
-                int n = stream.Read(buffer, read, count - read);
-                if (n <= 0)
-                    return null;
-                read += n;
-            }
-            return buffer;
         }
     }
 }

@@ -125,7 +125,7 @@ namespace Net
             {
                 while (true)
                 {
-                    Message msg = NetManager.ReadFrame(stream);
+                    Message msg = Message.ReadFrame(stream);
                     if (msg == null)
                         break;
                     lock (m_Lock)
