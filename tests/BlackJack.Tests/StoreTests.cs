@@ -201,6 +201,14 @@ namespace BlackJack.Tests
 
         const string Rooms = "BlackJackScene/SViewRooms/Grid_Rooms/";
 
+        // Inside BJ_C3's first window, and not ahead of the wall clock: the game's login timer runs
+        // on the wall clock and would fire on a server time ahead of it.
+        static DateTime LastNoon()
+        {
+            DateTime noon = DateTime.UtcNow.Date.AddHours(12).AddMinutes(10);
+            return noon > DateTime.UtcNow ? noon.AddDays(-1) : noon;
+        }
+
         static void SetClock(GameHarness game, DateTime at)
         {
             lock (game.Server.State.Sync)
@@ -231,7 +239,7 @@ namespace BlackJack.Tests
         {
             using (GameHarness game = new GameHarness())
             {
-                DateTime noon = DateTime.UtcNow.Date.AddHours(12).AddMinutes(10);
+                DateTime noon = LastNoon();
                 SetClock(game, noon);
                 game.StartInLobby();
                 long money = game.Me.Money;
@@ -283,7 +291,7 @@ namespace BlackJack.Tests
         {
             using (GameHarness game = new GameHarness())
             {
-                DateTime noon = DateTime.UtcNow.Date.AddHours(12).AddMinutes(10);
+                DateTime noon = LastNoon();
                 SetClock(game, noon);
                 lock (game.Server.State.Sync)
                     game.Server.State.NewShoe = () => Shoe(10, 10, 10, 7);
