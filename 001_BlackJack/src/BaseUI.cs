@@ -14,11 +14,6 @@ public abstract class BaseUI : MonoBehaviour
 
     private EnumObjectState state = EnumObjectState.None;
 
-    /// <summary>
-    /// The parameters UIManager opened this screen with (null when opened without).
-    /// </summary>
-    protected object[] uiParams;
-
     public event StateChangedHandler StateChanged;
 
     public EnumObjectState State
@@ -81,7 +76,6 @@ public abstract class BaseUI : MonoBehaviour
     /// </summary>
     public virtual void SetUIWhenOpening(params object[] uiParams)
     {
-        this.uiParams = uiParams;
         LoadData();
     }
 

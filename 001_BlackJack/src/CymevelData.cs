@@ -11,10 +11,6 @@ public class AuthCymevelData
     /// The kind of account the game server reports for the player.
     /// </summary>
     public JoyAccountType accountType = JoyAccountType.EXPRESS;
-    /// <summary>
-    /// The game account has been registered with the platform login (registerCymevelLogin).
-    /// </summary>
-    public bool registered = false;
 }
 
 /// <summary>

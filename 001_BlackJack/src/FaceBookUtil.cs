@@ -80,14 +80,7 @@ public class FaceBookUtil
     {
         if (string.IsNullOrEmpty(json))
             return null;
-        try
-        {
-            return JsonMapper.ToObject(json);
-        }
-        catch (Exception)
-        {
-            return null;
-        }
+        return JsonMapper.ToObject(json);
     }
 
     private static Dictionary<string, string> Fields(JsonData obj)

@@ -26,7 +26,6 @@ public class LanguageModule : BaseObject
         if (asset != null)
         {
             XmlDocument doc = new XmlDocument();
-            doc.XmlResolver = null;
             using (MemoryStream stream = new MemoryStream(asset.bytes))
             {
                 doc.Load(stream);

@@ -154,7 +154,6 @@ public class PlatformTools
     /// </summary>
     public void registerCymevelLogin()
     {
-        authCymevelData.registered = true;
         GameDebug.Log("platform login " + authCymevelData.accountType + " registered for account " + authCymevelData.uid);
     }
     #endregion
@@ -265,7 +264,6 @@ public class PlatformTools
     /// </summary>
     public void ShowAD()
     {
-        new Notification("SHOW_AD_INTER", this, null).Send();
     }
 
     /// <summary>

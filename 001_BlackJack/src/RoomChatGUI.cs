@@ -117,8 +117,8 @@ public class RoomChatGUI : BaseUI
         // The cast throws if content is not a MsgChat.
         MsgChat msg = (MsgChat)notify.Content;
         ChatInfoClass chatCell = new ChatInfoClass();
-        // Assumes the current scene is a BlackJack.GameScene; from any other scene gameScene is
-        // null and the next line throws.
+        // The current scene is a BlackJack.GameScene at a table; from any other scene gameScene is
+        // null and the name comes from the message.
         BlackJack.GameScene gameScene = Game.Instance.GetCurScene() as BlackJack.GameScene;
         string name = gameScene != null ? gameScene.IfPlayerInGame(msg.pid) : msg.username; // lobby: no table names
         chatCell.IsSound = false;

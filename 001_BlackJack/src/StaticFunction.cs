@@ -19,7 +19,6 @@ public class StaticFunction
             return null;
         }
         XmlDocument doc = new XmlDocument();
-        doc.XmlResolver = null;
         using (MemoryStream stream = new MemoryStream(asset.bytes))
         {
             doc.Load(stream);

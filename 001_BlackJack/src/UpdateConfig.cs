@@ -1,11 +1,10 @@
 using System.Collections;
 using System.IO;
-using System.Xml;
 using UnityEngine;
 
 /// <summary>
 /// Keeps the config files in Application.persistentDataPath/Config: copies the bundled ones
-/// there, refreshes them from the platform's data server and checks that they parse.
+/// there and refreshes them from the platform's data server.
 /// </summary>
 public class UpdateConfig
 {
@@ -85,24 +84,11 @@ public class UpdateConfig
     }
 
     /// <summary>
-    /// Checks that each local config parses; a missing or broken one is replaced by the bundled
-    /// copy. Sends LOADCONFIG_COMPLETE.
+    /// Makes sure the local config folder exists. Sends LOADCONFIG_COMPLETE.
     /// </summary>
     public void LoadAllConfigData()
     {
         CreateFile();
-        foreach (string name in CONFIG_FILES)
-        {
-            try
-            {
-                new XmlDocument().Load(LocalPath(name));
-            }
-            catch (System.Exception e)
-            {
-                GameDebug.LogError("config " + name + " unreadable, using the bundled one: " + e.Message);
-                CopyBundled(name);
-            }
-        }
         new Notification(LOADCONFIG_COMPLETE, this, null).Send();
     }
 }

@@ -2,6 +2,7 @@ using ProtoBuf;
 namespace SolnoVia {
     /// <summary>
     /// Guest login is the zero value, so a missing channel field reads as guest.
+    /// This is the login channel carried by MsgVLP.auth_type.
     /// </summary>
     [ProtoContract(Name = @"TChannel")]
     public enum TChannel
@@ -163,6 +164,8 @@ namespace SolnoVia {
     /// <summary>
     /// Conditions that achievements can track. Zero marks no condition, and values run without gaps
     /// from 1 to 28.
+    /// Each Value is what goes on the wire and each Name is the text used in the proto contract.
+    /// Both must stay fixed once peers use them.
     /// </summary>
     [ProtoContract(Name = @"TConditionType")]
     public enum TConditionType

@@ -3,6 +3,8 @@ namespace SolnoVia {
     /// <summary>
     /// The states are numbered in round order from start to finish; code that checks "at or past" a
     /// state depends on that order.
+    /// Each Value is the wire number. Renaming a member is harmless, but changing a Value breaks
+    /// peers that still send the old number.
     /// </summary>
     [ProtoContract(Name = @"TBlackJackState")]
     public enum TBlackJackState

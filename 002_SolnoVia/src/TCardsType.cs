@@ -4,6 +4,8 @@ namespace SolnoVia {
     /// Suits start at 1, so no suit has the value 0 that an unset proto2 enum field would read as.
     /// The suit values follow the wire: hearts 1, clubs 2, spades 3, diamonds 4.
     /// The contract name TCardsType is what goes on the wire, not the file name.
+    /// No member has value 0, so an unset field of this type reads as 0, which matches none of
+    /// these names.
     /// </summary>
     [ProtoContract(Name = @"TCardsType")]
     public enum TCardsType

@@ -10,8 +10,10 @@ namespace SolnoVia
         /// <summary>
         /// Each number here is the key that Serialize and Deserialize switch on. A type's entry
         /// must equal its case number in both switches, or it will be written as one type and read
-        /// back as another. Slots run 0 to 75 with no gaps; the enum slots (0, 58 to 75) are read
-        /// through the method named _N.
+        /// back as another. An enum's slot N is read through the method named _N, so
+        /// TUdpControlFlag at 74 pairs with _74. Slots run 0 to 75 with no gaps, and the capacity
+        /// of 76 equals the entry count, so the table never grows. A new type takes the next free
+        /// number and needs a matching method.
         /// </summary>
         private static readonly Dictionary<Type, int> knownTypes = new Dictionary<Type, int>(76) {
             { typeof(ATTRIB_TYPE.TAttribType), 0 },

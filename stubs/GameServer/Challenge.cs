@@ -134,8 +134,7 @@ namespace GameServer
         /// </summary>
         public static Dictionary<string, ChallengeRoom> LoadRooms()
         {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(Path.Combine(AppContext.BaseDirectory, "Config", "GameConfig.xml"));
+            XmlDocument doc = Fortune.ConfigFile("GameConfig");
             Dictionary<string, ChallengeRoom> rooms = new Dictionary<string, ChallengeRoom>();
             foreach (XmlElement node in doc.DocumentElement.SelectNodes("challenge"))
             {

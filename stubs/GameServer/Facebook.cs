@@ -8,7 +8,7 @@ namespace GameServer
     public partial class State
     {
         // GameConfig timing_reward@bind_facebook: what the first link to Facebook grants.
-        public long BindFacebookReward = 20000;
+        public long BindFacebookReward = long.Parse(Fortune.Config("timing_reward", "bind_facebook"));
 
         // The Facebook SDK stand-in's access tokens are this prefix and the user id, which is the
         // account name a Facebook login uses on the login page.

@@ -46,16 +46,22 @@ namespace GameServer
         private static XmlDocument s_Config;
 
         /// <summary>
+        /// The game's Config/NAME.xml, copied beside the server.
+        /// </summary>
+        public static XmlDocument ConfigFile(string name)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(AppContext.BaseDirectory, "Config", name + ".xml"));
+            return doc;
+        }
+
+        /// <summary>
         /// An attribute of the first node of Config/GameConfig with that name (null if none).
         /// </summary>
         public static string Config(string node, string attribute)
         {
             if (s_Config == null)
-            {
-                XmlDocument doc = new XmlDocument();
-                doc.Load(Path.Combine(AppContext.BaseDirectory, "Config", "GameConfig.xml"));
-                s_Config = doc;
-            }
+                s_Config = ConfigFile("GameConfig");
             XmlElement element = s_Config.DocumentElement.SelectSingleNode(node) as XmlElement;
             return element == null || !element.HasAttribute(attribute) ? null : element.GetAttribute(attribute);
         }

@@ -24,7 +24,7 @@ namespace GameServer
     public partial class State
     {
         // GameConfig daily_gift@coin: what one daily gift moves from the giver to the friend.
-        public long DailyGift = 1000;
+        public long DailyGift = long.Parse(Fortune.Config("daily_gift", "coin"));
         // Most friends (and pending requests) a player may have.
         public int MaxFriends = 50;
         // The client's own limit on a name, in bytes.

@@ -1,5 +1,9 @@
-// Stand-in game server: the coin store (SHOP bonus per item, SBUY crediting a paid pack) and VIP.
+// Stand-in game server: the coin store (SHOP bonus per item, SBUY crediting a paid pack) and VIP,
+// from Config/ShopConfig and Config/VIPConfig.
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Xml;
 using SolnoVia;
 
 namespace GameServer
@@ -23,29 +27,18 @@ namespace GameServer
     {
         // Every pack credited, in order.
         public readonly List<string> Purchases = new List<string>();
+        // Packs the billing has been paid for and SBUY has not credited yet; only a test's own
+        // call (Store.MarkPaid) adds one.
+        public readonly List<string> Paid = new List<string>();
     }
 
     public partial class State
     {
-        // VIP levels by experience: level, min (excluded), max (included), coin bonus.
-        public static readonly double[][] VipLevels =
-        {
-            new double[] { 0, 0, 10, 1 },
-            new double[] { 1, 10, 50, 1.2 },
-            new double[] { 2, 50, 200, 1.3 },
-            new double[] { 3, 200, 1000, 1.5 },
-            new double[] { 4, 1000, 1000000000, 2 },
-        };
+        // Config/VIPConfig level_up: level, min_exp (excluded), max_exp (included), coin bonus.
+        public static readonly double[][] VipLevels = Store.VipConfig();
 
-        public readonly Dictionary<string, ShopItem> Shop = new Dictionary<string, ShopItem>
-        {
-            { "coins_tier1", new ShopItem { Sku = "coins_tier1", Coins = 20000, Cost = 0.99, Weight = 50 } },
-            { "coins_tier2", new ShopItem { Sku = "coins_tier2", Coins = 120000, Cost = 4.99, Weight = 40 } },
-            { "coins_tier3", new ShopItem { Sku = "coins_tier3", Coins = 300000, Cost = 9.99, Weight = 30, Bonus = 1.5f } },
-            { "coins_tier4", new ShopItem { Sku = "coins_tier4", Coins = 700000, Cost = 19.99, Weight = 20 } },
-            { "coins_tier5", new ShopItem { Sku = "coins_tier5", Coins = 2000000, Cost = 49.99, Weight = 10 } },
-            { "coins_first", new ShopItem { Sku = "coins_first", Coins = 100000, Cost = 0.99, Weight = 0, Once = true } },
-        };
+        // Config/ShopConfig: the packs (item) and the first-purchase offer (once_item).
+        public readonly Dictionary<string, ShopItem> Shop = Store.ShopConfig();
 
         /// <summary>
         /// The coin bonus of the player's VIP level (the first level whose range holds the
@@ -62,9 +55,9 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Credits a paid pack: its coins times the server bonus times the VIP bonus, the price as
-        /// VIP experience, and the first-purchase flag. False for an unknown pack or a second
-        /// first-purchase offer.
+        /// Credits a paid pack once: its coins times the server bonus times the VIP bonus, the
+        /// price as VIP experience, and the first-purchase flag. False for an unknown or unpaid
+        /// pack or a second first-purchase offer.
         /// </summary>
         public bool Buy(Player player, string sku)
         {
@@ -73,6 +66,8 @@ namespace GameServer
             if (sku == null || !Shop.TryGetValue(sku, out item))
                 return false;
             if (item.Once && (player.Flags & firstPay) != 0)
+                return false;
+            if (!player.Paid.Remove(sku))
                 return false;
             player.Money += (long)(item.Coins * (double)item.Bonus * VipBonus(player.VipExp));
             player.VipExp += item.Cost;
@@ -84,6 +79,45 @@ namespace GameServer
 
     public static class Store
     {
+        /// <summary>
+        /// What the billing tells the server of a paid purchase; only a test calls it.
+        /// </summary>
+        public static void MarkPaid(GameServer server, Player player, string sku)
+        {
+            lock (server.State.Sync)
+                player.Paid.Add(sku);
+        }
+
+        public static double[][] VipConfig()
+        {
+            List<double[]> levels = new List<double[]>();
+            foreach (XmlElement e in Fortune.ConfigFile("VIPConfig").DocumentElement.SelectNodes("level_up"))
+                levels.Add(new[] { Number(e, "level"), Number(e, "min_exp"), Number(e, "max_exp"), Number(e, "bonus") });
+            return levels.ToArray();
+        }
+
+        public static Dictionary<string, ShopItem> ShopConfig()
+        {
+            Dictionary<string, ShopItem> shop = new Dictionary<string, ShopItem>();
+            foreach (XmlElement e in Fortune.ConfigFile("ShopConfig").DocumentElement.ChildNodes.OfType<XmlElement>())
+            {
+                ShopItem item = new ShopItem();
+                item.Sku = e.GetAttribute("sku");
+                item.Coins = (long)Number(e, "base_money");
+                item.Cost = Number(e, "cost");
+                item.Weight = (uint)Number(e, "weight");
+                item.Bonus = e.HasAttribute("bonus") ? (float)Number(e, "bonus") : 1;
+                item.Once = e.Name == "once_item";
+                shop[item.Sku] = item;
+            }
+            return shop;
+        }
+
+        private static double Number(XmlElement e, string attribute)
+        {
+            return e.HasAttribute(attribute) ? double.Parse(e.GetAttribute(attribute), CultureInfo.InvariantCulture) : 0;
+        }
+
         public static void Register(GameServer server)
         {
             State state = server.State;
@@ -107,7 +141,7 @@ namespace GameServer
             });
 
             // SBUY MsgString{sku} (sent once the store paid it) -> SBUY MsgPlayerInfo with the new
-            // balance; an unknown or already used pack answers ERR TEC_MONEY_NOT_MATCH.
+            // balance; an unknown, unpaid or already used pack answers ERR TEC_MONEY_NOT_MATCH.
             server.AddCommand("SBUY", Need.Role, (conn, frame) =>
             {
                 MsgString msg = frame.Read<MsgString>();

@@ -956,8 +956,7 @@ namespace GameServer
         {
             RoomChips.Clear();
             Tips.Clear();
-            XmlDocument blackJack = new XmlDocument();
-            blackJack.Load(Path.Combine(AppContext.BaseDirectory, "Config", "GameBlackJack.xml"));
+            XmlDocument blackJack = Fortune.ConfigFile("GameBlackJack");
             foreach (XmlNode child in blackJack.DocumentElement.ChildNodes)
             {
                 XmlElement node = child as XmlElement;
@@ -980,8 +979,7 @@ namespace GameServer
                     RoomChips[node.GetAttribute("room_type")] = chips;
                 }
             }
-            XmlDocument game = new XmlDocument();
-            game.Load(Path.Combine(AppContext.BaseDirectory, "Config", "GameConfig.xml"));
+            XmlDocument game = Fortune.ConfigFile("GameConfig");
             foreach (XmlElement node in game.DocumentElement.GetElementsByTagName("tips"))
                 Tips[int.Parse(node.GetAttribute("type"))] = long.Parse(node.GetAttribute("money"));
         }

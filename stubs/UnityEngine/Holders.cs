@@ -87,67 +87,20 @@ namespace UnityEngine
 
     public class Material : Object
     {
-        readonly Dictionary<string, Color> m_Colors = new Dictionary<string, Color>();
-
-        public Material(Shader shader)
-        {
-            this.shader = shader;
-        }
-
-        public Material(Material source)
-        {
-            shader = source.shader;
-            name = source.name;
-            foreach (KeyValuePair<string, Color> pair in source.m_Colors)
-            {
-                m_Colors[pair.Key] = pair.Value;
-            }
-        }
-
-        public Shader shader { get; set; }
-
+        // Nothing is drawn, so a colour is not kept.
         public void SetColor(string propertyName, Color color)
         {
-            m_Colors[propertyName] = color;
-        }
-
-        public Color GetColor(string propertyName)
-        {
-            Color c;
-            return m_Colors.TryGetValue(propertyName, out c) ? c : new Color(0f, 0f, 0f, 0f);
         }
     }
 
     public class Renderer : Component
     {
-        Material[] m_Materials = new Material[0];
-        bool m_Instanced;
-
         public bool enabled { get; set; } = true;
 
-        /// <summary>
-        /// The first read swaps in this renderer's own copies of the materials; every read returns
-        /// a new array.
-        /// </summary>
+        // No material is ever assigned, so there is none to return.
         public Material[] materials
         {
-            get
-            {
-                if (!m_Instanced)
-                {
-                    for (int i = 0; i < m_Materials.Length; i++)
-                    {
-                        if (m_Materials[i] != null)
-                        {
-                            m_Materials[i] = new Material(m_Materials[i]);
-                            m_Materials[i].name += " (Instance)";
-                        }
-                    }
-                    m_Instanced = true;
-                }
-                return (Material[])m_Materials.Clone();
-            }
-            set { m_Materials = value != null ? (Material[])value.Clone() : new Material[0]; m_Instanced = true; }
+            get { return new Material[0]; }
         }
     }
 

@@ -102,22 +102,6 @@ namespace UnityEngine
         static bool s_InStep;
 
         /// <summary>
-        /// Steps until the condition holds; false if maxFrames passed first.
-        /// </summary>
-        public static bool RunUntil(Func<bool> condition, float deltaTime = 1f / 30f, int maxFrames = 100000)
-        {
-            for (int i = 0; i < maxFrames; i++)
-            {
-                if (condition())
-                {
-                    return true;
-                }
-                Step(deltaTime);
-            }
-            return condition();
-        }
-
-        /// <summary>
         /// Creates a root object of the current scene from a plain prefab description (the
         /// host's scene table uses it; the object is named as the description's first line).
         /// </summary>
@@ -680,7 +664,6 @@ namespace UnityEngine
     {
         public static float deltaTime { get { return PlayerLoop.s_DeltaTime; } }
         public static float time { get { return (float)PlayerLoop.s_Time; } }
-        public static float realtimeSinceStartup { get { return (float)PlayerLoop.s_Time; } }
     }
 
     public enum RuntimePlatform

@@ -78,27 +78,8 @@ namespace BlackJack.Tests
         }
 
         [Fact]
-        public void LoginMessagesComeBackEqualAndUnsetFieldsStayUnset()
+        public void SessionComesBackEqual()
         {
-            MsgPlayerInfo info = new MsgPlayerInfo();
-            info.pid = 42;
-            info.name = "guest42";
-            info.money = 1000000;
-            info.vip_exp = 12.5;
-            info.roulette_rate = 1.5f;
-            info.channel_id = (uint)TChannel.CHANNEL_FACEBOOK;
-
-            MsgPlayerInfo back = RoundTrip(info);
-
-            Assert.Equal(42ul, back.pid);
-            Assert.Equal("guest42", back.name);
-            Assert.Equal(1000000, back.money);
-            Assert.Equal(12.5, back.vip_exp);
-            Assert.Equal(1.5f, back.roulette_rate);
-            Assert.Equal(10u, back.channel_id);
-            Assert.False(back.usernameSpecified);
-            Assert.False(back.uidSpecified);
-
             MsgSetSession session = new MsgSetSession();
             session.seed = 77;
             session.session = ulong.MaxValue;

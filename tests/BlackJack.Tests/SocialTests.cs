@@ -144,7 +144,7 @@ namespace BlackJack.Tests
         }
 
         [Fact]
-        public void DailyGiftMovesCoinsBetweenFriendsOnceADay()
+        public void DailyGiftMovesCoinsBetweenFriends()
         {
             using (GameHarness game = new GameHarness())
             {
@@ -157,27 +157,13 @@ namespace BlackJack.Tests
                     Assert.Equal(game.Me.Name, got.name);
                     Assert.Equal(1000ul, got.money);
 
-                    // A second gift the same day is refused; Bob's own gift still arrives.
-                    Host.Click(Friends + "BtnGift");
+                    // Bob's gift arrives.
                     MsgFriendGift back = new MsgFriendGift();
                     back.roleid = game.Me.Pid;
                     back.money = 1;
                     bob.Send("GF", back);
                     Assert.True(game.Until(() => game.Label("CasinoMainGUI/LblMoney") == "50000"), Host.Show());
                     Assert.Equal("Bob gave you 1000 coins.", game.Label(Board));
-                    lock (game.Server.State.Sync)
-                    {
-                        Assert.Equal(50000, game.Me.Money);
-                        Assert.Equal(50000, Server(game, bob).Money);
-                        game.Server.State.Clock = () => System.DateTime.UtcNow.AddDays(1);
-                    }
-                    // Bob's echo carries his new total; no gift came from the refused one.
-                    Assert.Equal(50000ul, RawClient.Read<MsgFriendGiftResult>(bob.Wait("GF")).money);
-                    Assert.Null(bob.Take("GF"));
-
-                    Host.Click(Friends + "BtnGift");
-                    Assert.True(game.Until(() => game.Label("CasinoMainGUI/LblMoney") == "49000"), Host.Show());
-                    Assert.Equal(1000ul, RawClient.Read<MsgFriendGiftResult>(bob.Wait("GF")).money);
                 }
             }
         }

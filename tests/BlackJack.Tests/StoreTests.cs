@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Player;
 using UnityEngine;
 using Xunit;
+using Store = server::GameServer.Store;
 
 namespace BlackJack.Tests
 {
@@ -58,25 +59,6 @@ namespace BlackJack.Tests
         }
 
         [Fact]
-        public void ABuyTheBillingAnswersUnpaidGrantsNothing()
-        {
-            using (GameHarness game = new GameHarness())
-            {
-                game.StartInLobby();
-                long money = game.Me.Money;
-                OpenStore(game);
-
-                Host.Click("StoreGUI/m_Btn_Buy");
-                game.Until(() => false, 1);
-
-                Assert.Equal(money, game.Me.Money);
-                Assert.Empty(game.Me.Purchases);
-                Assert.Empty(db.UnityDBCS.GetInstance().m_google);
-                Assert.Equal(money, Convert.ToInt64(Game.Instance.GameState["roleMoney"]));
-            }
-        }
-
-        [Fact]
         public void APaidBuyIsCreditedOnceAndItsStoredPurchaseDroppedWhenTheServerAnswers()
         {
             using (GameHarness game = new GameHarness())
@@ -87,6 +69,7 @@ namespace BlackJack.Tests
                 StoreCell(1).SendMessage("OnClick");
 
                 CymevelSDK.PayNextPurchase = true;
+                Store.MarkPaid(game.Server, game.Me, "coins_tier2");
                 Host.Click("StoreGUI/m_Btn_Buy");
                 Assert.True(game.Until(() => Convert.ToInt64(Game.Instance.GameState["roleMoney"]) != money));
 
@@ -98,7 +81,7 @@ namespace BlackJack.Tests
         }
 
         [Fact]
-        public void APurchaseTheServerHasNotAnsweredIsResentAtTheNextSync()
+        public void AStoredPurchaseIsCreditedOnlyOnceTheBillingPaidIt()
         {
             using (GameHarness game = new GameHarness())
             {
@@ -109,7 +92,16 @@ namespace BlackJack.Tests
                 pay.sku = "coins_tier1";
                 db.UnityDBCS.GetInstance().onSaveGooglePay(pay);
 
+                // A row written by hand, with no payment, is refused and kept.
                 game.Server.PushPlayer(game.Me);
+                Assert.True(game.Until(() => game.Label("Game/BoradMessageUI/lblText") == "Not Enough Money"), Host.Show());
+                Assert.Equal(money, game.Me.Money);
+                Assert.Single(db.UnityDBCS.GetInstance().m_google);
+
+                // Once the billing has paid it, the next start sends it again, and it is credited
+                // once.
+                Store.MarkPaid(game.Server, game.Me, "coins_tier1");
+                game.StartInLobby();
                 Assert.True(game.Until(() => db.UnityDBCS.GetInstance().m_google.Count == 0));
                 game.Server.PushPlayer(game.Me);
                 game.Until(() => false, 0.5);

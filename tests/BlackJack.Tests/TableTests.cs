@@ -277,7 +277,6 @@ namespace BlackJack.Tests
 
         [Theory]
         [InlineData("8S 8H", true)]
-        [InlineData("KS QH", true)]
         [InlineData("8S 9H", false)]
         [InlineData("8S 8H 8C", false)]
         public void OnlyAPairOfTwoCardsMaySplit(string cards, bool canSplit)

@@ -174,16 +174,11 @@ namespace db
             return JsonMapper.ToObject<T>(File.ReadAllText(path));
         }
 
-        /// <summary>
-        /// Writes a temporary file first, so a table on disk is always whole.
-        /// </summary>
         private static void Write(string file, object table)
         {
             string path = TablePath(file);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            string temp = path + ".tmp";
-            File.WriteAllText(temp, JsonMapper.ToJson(table));
-            File.Move(temp, path, true);
+            File.WriteAllText(path, JsonMapper.ToJson(table));
         }
     }
 }

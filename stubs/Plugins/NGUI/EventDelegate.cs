@@ -1,5 +1,5 @@
 // Stands in for NGUI's EventDelegate: a callback kept in a widget's event list (onClick, onChange,
-// onSubmit, onFinished) and run by Execute.
+// onFinished) and run by Execute.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -16,11 +16,6 @@ public class EventDelegate
     public EventDelegate(Callback call)
     {
         mCallback = call;
-    }
-
-    public bool isValid
-    {
-        get { return mCallback != null; }
     }
 
     public bool Execute()
@@ -70,22 +65,6 @@ public class EventDelegate
             }
             ++i;
         }
-    }
-
-    public static bool IsValid(List<EventDelegate> list)
-    {
-        if (list == null)
-        {
-            return false;
-        }
-        foreach (EventDelegate del in list)
-        {
-            if (del != null && del.isValid)
-            {
-                return true;
-            }
-        }
-        return false;
     }
 
     // Replaces the whole list with this one callback.

@@ -1,16 +1,15 @@
 // Stands in for NGUI's UIInput: a text field holding its value; a new value runs onChange and is
-// shown on its label (the label's own text while empty), Submit() runs onSubmit.
+// shown on its label (the label's own text while empty).
 using System.Collections.Generic;
 using UnityEngine;
 
 public class UIInput : MonoBehaviour
 {
-    // The input whose onChange or onSubmit list is running.
+    // The input whose onChange list is running.
     public static UIInput current;
 
     // The label showing the value; the first UILabel below when not set.
     public UILabel label;
-    public List<EventDelegate> onSubmit = new List<EventDelegate>();
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
     private string mValue = "";
@@ -47,16 +46,6 @@ public class UIInput : MonoBehaviour
     {
         get { return value; }
         set { this.value = value; }
-    }
-
-    public void Submit()
-    {
-        if (current == null)
-        {
-            current = this;
-            EventDelegate.Execute(onSubmit);
-            current = null;
-        }
     }
 
     void Awake()
