@@ -55,6 +55,8 @@ public class CasinoMainGUI : BaseUI
         MessageController.Instance.RemoveNotification(NotificationNames.REFRESH_PLAYER_NAME, RefreshPlayer);
         MessageController.Instance.RemoveNotification(NotificationNames.REFRESH_MAIL_FLAG, RefreshMailFlag);
         Game.Instance.GameState.GameStateDataChanged -= PlayerDataChanged;
+        // Closes this UI type through the manager while releasing, so a reloaded lobby opens it again.
+        UIManager.GetInstance().CloseUI(EnumUIType.CasinoMainGUI);
         base.OnRelease();
     }
 

@@ -30,6 +30,7 @@ public class FaceBookGUI : BaseUI
 
         UIManager.SetButtonEventHandler(BtnUseFBData.gameObject, EnumButtonEvent.OnClick, UseFBData, 0, 0);
         UIManager.SetButtonEventHandler(BtnUseGuestData.gameObject, EnumButtonEvent.OnClick, UseGuestData, 0, 0);
+        UIManager.SetButtonEventHandler(BtnShare.gameObject, EnumButtonEvent.OnClick, Share, 0, 0);
 
         // The choice panel opens only through this notification; OnRelease removes the same
         // handler so a released screen is never called.
@@ -93,6 +94,11 @@ public class FaceBookGUI : BaseUI
     void CloseUI(ButtonScript obj, object args, int param1, int param2)
     {
         UIManager.GetInstance().CloseUI(EnumUIType.FaceBookGUI);
+    }
+
+    void Share(ButtonScript obj, object args, int param1, int param2)
+    {
+        ModuleManager.Instance.GetModule<ShareModule>().bindShare();
     }
 
 

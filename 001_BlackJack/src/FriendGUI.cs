@@ -317,7 +317,11 @@ public class FriendGUI : BaseUI {
         }
     }
 	public void GiftAllFriends(ButtonScript obj, object args, int param1, int param2){
-
+		FriendModule fm = ModuleManager.Instance.GetModule<FriendModule>();
+		if (null == fm) return;
+		foreach (FriendBase friend in fm.getFriendList()) {
+			fm.sendFriendGift(friend.roleID, 1);
+		}
 	}
     public void InviteFBFriends(ButtonScript obj, object args, int param1, int param2) {
         PlatformTools.GetIns().faecbookInvite();

@@ -49,6 +49,8 @@ public class MainGameUI : BaseUI
     private bool[] m_SplitInPlay;
     private Dictionary<ulong, int> m_Ranks = new Dictionary<ulong, int>();
     private bool m_bInsuranceAnswered;
+    // A chip has been put this betting round (the bet list then holds this round's chips).
+    private bool m_bChipPut;
     private float m_fCountDownEnd;
     // The room state the countdown runs for; another state shows none.
     private TBlackJackState m_eCountDownState;
@@ -244,6 +246,8 @@ public class MainGameUI : BaseUI
         LblState.text = StateText(state);
         if (state is StartState)
             m_bInsuranceAnswered = false;
+        else
+            m_bChipPut = false;
 
         bool betting = state is StartState && star != null;
         BetPanel.SetActive(betting);
@@ -409,8 +413,9 @@ public class MainGameUI : BaseUI
         }
         BlackJackModule module = Module;
         // The first chip of a round starts a new bet list; until then it holds the last round's.
-        if (star.AllBet == 0)
+        if (!m_bChipPut)
             module.ClearBetsList();
+        m_bChipPut = true;
         module.AddToBetsList(chip);
         module.SendWager(chip);
     }

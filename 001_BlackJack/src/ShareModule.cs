@@ -81,7 +81,7 @@ public class ShareModule : BaseObject
     {
         string url = PlatformTools.GetIns().cymevelConfig.share.pvpShareUrl;
         string name = PlatformTools.GetIns().cymevelConfig.share.pvpShareName;
-        string desc = PlatformTools.GetIns().cymevelConfig.share.pvpShareDesc;
+        string desc = shareContent;
         string picUrl = PlatformTools.GetIns().cymevelConfig.share.pvpSharePicUrl;
         PlatformTools.GetIns().facebookShare(url, name, desc, picUrl);
     }

@@ -1,7 +1,7 @@
 // Stand-in game server: the tournament ("challenge") rooms of Config/GameConfig (SC, RRT, RMy; it
 // sends GCB, BJC_JRF and CBR): the daily windows (UTC times of day), the entry fee taken once a
 // window into the room's prize pool (RP in Lobby.cs), each entrant's tournament coins, the live
-// ranking, and at the window's clear time the prizes by system mail.
+// ranking, and at the window's clear time the prizes by mail.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -230,9 +230,9 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Ends every window whose clear time has passed: each entrant's prize goes out by system
-        /// mail, the final ranking as GCB to those online (kept for RMy), and the room starts afresh
-        /// with an empty pool.
+        /// Ends every window whose clear time has passed: each entrant's prize goes out by mail, the
+        /// final ranking as GCB to those online (kept for RMy), and the room starts afresh with an
+        /// empty pool.
         /// </summary>
         public static void Settle(GameServer server)
         {
@@ -255,7 +255,10 @@ namespace GameServer
                         MsgRankingTop mine = state.ChallengeTop(room, entry.Player);
                         if (mine.my_reward > 0)
                         {
-                            Mailbox.Post(server, entry.Player, true, 0, "Tournament", "Tournament prize",
+                            // A player online gets it as the client takes a new mail (RCM), the
+                            // others by system mail at their next RMAIL.
+                            bool online = server.ConnectionsOf(entry.Player).Count > 0;
+                            Mailbox.Post(server, entry.Player, !online, 0, "Tournament", "Tournament prize",
                                 "You finished No." + mine.my_rank + " in " + room.RoomType + ".", (uint)mine.my_reward);
                         }
                         foreach (Connection conn in server.ConnectionsOf(entry.Player))

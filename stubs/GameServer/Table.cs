@@ -801,7 +801,8 @@ namespace GameServer
             server.AddCommand("BJ_BS", Need.Role, insure);
             server.AddCommand("BJ_BSC", Need.Role, insure);
 
-            // BJ_Tip MsgTip{src, dec, tip type} -> BJ_Tip MsgTip{src, dec, coins} to both and their table.
+            // BJ_Tip MsgTip{src, dec, tip type} -> BJ_Tip MsgTip{src, dec, coins} to both and their table,
+            // then SPLY to both.
             server.AddCommand("BJ_Tip", Need.Role, (conn, frame) =>
             {
                 MsgTip msg = frame.Read<MsgTip>();
@@ -830,6 +831,8 @@ namespace GameServer
                         told.Add(player);
                 }
                 BlackJackTable.Send(server, told, "BJ_Tip", tip);
+                server.PushPlayer(src);
+                server.PushPlayer(dec);
             });
 
             state.StartTables();

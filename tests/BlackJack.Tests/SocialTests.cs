@@ -169,6 +169,34 @@ namespace BlackJack.Tests
         }
 
         [Fact]
+        public void GiftAllGivesEveryFriendTheDailyGift()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                using (RawClient bob = new RawClient(game.Server, "bob", "Bob"))
+                using (RawClient carol = new RawClient(game.Server, "carol", "Carol"))
+                {
+                    lock (game.Server.State.Sync)
+                    {
+                        foreach (RawClient friend in new[] { bob, carol })
+                        {
+                            game.Me.Friends.Add(friend.Pid);
+                            Server(game, friend).Friends.Add(game.Me.Pid);
+                        }
+                    }
+                    Host.Click("FriendGUI/BtnFriend");
+                    Assert.True(game.Until(() => ModuleManager.Instance.GetModule<FriendModule>().getFriendList().Count == 2), Host.Show());
+                    Host.Click("FriendGUI/TposAll/BtnGiftAll");
+
+                    Assert.True(game.Until(() => game.Label("CasinoMainGUI/LblMoney") == "48000"), Host.Show());
+                    Assert.Equal(1000ul, RawClient.Read<MsgFriendGiftResult>(bob.Wait("GF")).money);
+                    Assert.Equal(1000ul, RawClient.Read<MsgFriendGiftResult>(carol.Wait("GF")).money);
+                }
+            }
+        }
+
+        [Fact]
         public void FriendsProfileFromTheListAndDeletingTheFriend()
         {
             using (GameHarness game = new GameHarness())

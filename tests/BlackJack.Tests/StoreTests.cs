@@ -124,7 +124,9 @@ namespace BlackJack.Tests
                 Host.Click("CasinoMainGUI/BtnFaceBook");
                 Assert.True(game.Until(() => Host.Find("FaceBookGUI/BtnConnect") != null), Host.Show());
                 Host.Click("FaceBookGUI/BtnConnect");
-                Assert.True(game.Until(() => (string)Game.Instance.GameState["roleName"] == "SmithJohn" && me.Name == "SmithJohn" && me.Money > money), Host.Show());
+                // The reloaded lobby shows its HUD with the Facebook name and the reward at once.
+                Assert.True(game.Until(() => game.Label("CasinoMainGUI/LblName") == "SmithJohn"
+                    && game.Label("CasinoMainGUI/LblMoney") == (money + 20000).ToString()), Host.Show());
 
                 Assert.Equal(10u, me.Channel);
                 Assert.Equal(money + 20000, me.Money);
@@ -325,12 +327,18 @@ namespace BlackJack.Tests
 
                 Host.Click("ChallengeShowRankGUI/BtnShare");
                 Assert.True(game.Until(() => game.Label("ShardGUI/mLblText") != null), Host.Show());
-                Assert.Equal(me.Name + " finished No.1 in a blackjack tournament and won 20400 coins!", game.Label("ShardGUI/mLblText"));
+                string text = me.Name + " finished No.1 in a blackjack tournament and won 20400 coins!";
+                Assert.Equal(text, game.Label("ShardGUI/mLblText"));
                 Host.Click("ShardGUI/mBtnShare");
-                Assert.Equal("BlackJack Tournament", Assert.Single(CymevelSDK.Shares).Title);
+                CymevelSDK.SharedContent shared = Assert.Single(CymevelSDK.Shares);
+                Assert.Equal("BlackJack Tournament", shared.Title);
+                Assert.Equal(text, shared.Content);
 
+                // Collect lists the prize, and claiming it adds the coins.
                 Host.Click("ChallengeShowRankGUI/BtnCollect");
-                Assert.True(game.Until(() => Host.Find("MailGUI") != null), Host.Show());
+                Assert.True(game.Until(() => Host.Find("MailGUI/TableMail/MailCellGUI/rewardPanel/buttonReward") != null), Host.Show());
+                Host.Click("MailGUI/TableMail/MailCellGUI/rewardPanel/buttonReward");
+                Assert.True(game.Until(() => me.Money == money + 20400), Host.Show());
             }
         }
     }

@@ -218,6 +218,26 @@ namespace BlackJack.Tests
         }
 
         [Fact]
+        public void ChipsClickedWithoutAPauseAreAllBet()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                FixTable(game, "5H 10C 6S 7D");
+                EnterTable(game, "BJ_C0");
+
+                Host.Click(Ui + "BetPanel/BtnChip2");
+                Host.Click(Ui + "BetPanel/BtnChip2");
+                Host.Click(Ui + "BetPanel/BtnChip1");
+                Host.Click(Ui + "BetPanel/BtnConfirm");
+
+                Assert.True(game.Until(() => Shown("ActionPanel/BtnStand")), Host.Show());
+                Assert.Equal("Bet 250", game.Label(Ui + "Seat0/LblBet0"));
+                Assert.Equal(250, game.Server.State.TableOf(game.Me).SeatOf(game.Me).Bet);
+            }
+        }
+
+        [Fact]
         public void LeavingTheTableReturnsToTheRoomList()
         {
             using (GameHarness game = new GameHarness())
