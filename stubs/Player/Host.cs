@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: creates what the game's start scene holds, hands the engine the
-// scene table, and answers the typed commands (show, click, type) on the running game.
+// scene table, and answers the typed commands (show, click, type, drag) on the running game.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,12 +16,15 @@ namespace Player
 
         /// <summary>
         /// Starts the game as the Unity player would: data kept under dataPath, the server list and
-        /// notices fetched from serverUrl (the server stand-in's HTTP address).
+        /// notices fetched from serverUrl (the server stand-in's HTTP address); debug logs at
+        /// GameDebug's DEBUG level, as a development build does.
         /// </summary>
-        public static void Start(string dataPath, string serverUrl)
+        public static void Start(string dataPath, string serverUrl, bool debug = false)
         {
             PlayerLoop.Reset();
             ResetStatics();
+            if (debug)
+                GameDebug.logLevel = GameDebug.LogLevel.DEBUG;
             Directory.CreateDirectory(dataPath);
             PlayerLoop.DataPath = dataPath;
             if (!serverUrl.EndsWith("/"))
@@ -117,24 +120,26 @@ namespace Player
 
         /// <summary>
         /// The object at PATH, names separated by '/'; a clone also answers to its name without
-        /// "(Clone)".
+        /// "(Clone)", and NAME#N is the Nth active sibling of that name (as show marks it).
         /// </summary>
         public static GameObject Find(string path)
         {
             string[] names = path.Split('/');
-            foreach (GameObject root in PlayerLoop.RootObjects)
+            List<GameObject> roots = Active(PlayerLoop.RootObjects);
+            foreach (GameObject root in roots)
             {
-                if (!root.activeInHierarchy || !Matches(root, names[0]))
+                if (!Matches(root, roots, names[0]))
                     continue;
                 Transform at = root.transform;
                 for (int i = 1; i < names.Length && at != null; i++)
                 {
+                    List<GameObject> children = Children(at);
                     Transform next = null;
-                    foreach (Transform child in at)
+                    foreach (GameObject child in children)
                     {
-                        if (child.gameObject.activeInHierarchy && Matches(child.gameObject, names[i]))
+                        if (Matches(child, children, names[i]))
                         {
-                            next = child;
+                            next = child.transform;
                             break;
                         }
                     }
@@ -146,9 +151,51 @@ namespace Player
             return null;
         }
 
-        static bool Matches(GameObject go, string name)
+        static bool Matches(GameObject go, List<GameObject> siblings, string name)
         {
-            return go.name == name || go.name == name + "(Clone)";
+            if (go.name == name || go.name == name + "(Clone)")
+                return true;
+            int mark = name.LastIndexOf('#');
+            int number;
+            if (mark < 0 || !int.TryParse(name.Substring(mark + 1), out number))
+                return false;
+            string first = name.Substring(0, mark);
+            return (go.name == first || go.name == first + "(Clone)") && Number(go, siblings) == number;
+        }
+
+        /// <summary>
+        /// Which of the active siblings named as go it is: 1 for the first.
+        /// </summary>
+        static int Number(GameObject go, List<GameObject> siblings)
+        {
+            int number = 0;
+            foreach (GameObject sibling in siblings)
+            {
+                if (sibling.name == go.name)
+                    number++;
+                if (sibling == go)
+                    break;
+            }
+            return number;
+        }
+
+        static List<GameObject> Active(IEnumerable<GameObject> objects)
+        {
+            List<GameObject> active = new List<GameObject>();
+            foreach (GameObject go in objects)
+            {
+                if (go.activeInHierarchy)
+                    active.Add(go);
+            }
+            return active;
+        }
+
+        static List<GameObject> Children(Transform at)
+        {
+            List<GameObject> children = new List<GameObject>();
+            foreach (Transform child in at)
+                children.Add(child.gameObject);
+            return Active(children);
         }
 
         public static bool Click(string path)
@@ -171,23 +218,56 @@ namespace Player
         }
 
         /// <summary>
-        /// The tree of active objects with each label's text, sprite name, toggle and input value.
+        /// What a swipe that ends on the cell at PATH (or on something inside it) does: the
+        /// UICenterOnChild above it centres on it.
+        /// </summary>
+        public static bool Drag(string path)
+        {
+            GameObject go = Find(path);
+            for (Transform cell = go == null ? null : go.transform; cell != null && cell.parent != null; cell = cell.parent)
+            {
+                UICenterOnChild center = cell.parent.GetComponent<UICenterOnChild>();
+                if (center != null)
+                {
+                    center.CenterOn(cell);
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The tree of active objects with each label's text, sprite name, toggle and input value;
+        /// the second and later active siblings of one name are marked NAME#2, NAME#3, ... Of Game,
+        /// only the windows the game puts under it.
         /// </summary>
         public static string Show()
         {
             StringBuilder text = new StringBuilder();
-            foreach (GameObject root in PlayerLoop.RootObjects)
+            List<GameObject> roots = Active(PlayerLoop.RootObjects);
+            foreach (GameObject root in roots)
             {
-                if (root.activeInHierarchy && root.name != "Game" && root.name != "SDKScript")
-                    Show(root.transform, 0, text);
+                if (root.name == "Game")
+                {
+                    // Game itself draws nothing; the windows the game puts under it do.
+                    List<GameObject> windows = Children(root.transform);
+                    if (windows.Count > 0)
+                        text.Append("Game\n");
+                    foreach (GameObject window in windows)
+                        Show(window, windows, 1, text);
+                }
+                else if (root.name != "SDKScript")
+                    Show(root, roots, 0, text);
             }
             return text.ToString();
         }
 
-        static void Show(Transform at, int depth, StringBuilder text)
+        static void Show(GameObject go, List<GameObject> siblings, int depth, StringBuilder text)
         {
-            GameObject go = at.gameObject;
             text.Append(' ', depth * 2).Append(go.name);
+            int number = Number(go, siblings);
+            if (number > 1)
+                text.Append('#').Append(number);
             UILabel label = go.GetComponent<UILabel>();
             if (label != null)
                 text.Append(" \"").Append(label.text).Append('"');
@@ -204,11 +284,9 @@ namespace Player
             if (button != null && !button.isEnabled)
                 text.Append(" (disabled)");
             text.Append('\n');
-            foreach (Transform child in at)
-            {
-                if (child.gameObject.activeInHierarchy)
-                    Show(child, depth + 1, text);
-            }
+            List<GameObject> children = Children(go.transform);
+            foreach (GameObject child in children)
+                Show(child, children, depth + 1, text);
         }
     }
 }

@@ -1,4 +1,5 @@
 extern alias server;
+using System;
 using System.Collections.Generic;
 using BlackJack;
 using Player;
@@ -192,6 +193,35 @@ namespace BlackJack.Tests
                     Assert.True(game.Until(() => game.Label("CasinoMainGUI/LblMoney") == "48000"), Host.Show());
                     Assert.Equal(1000ul, RawClient.Read<MsgFriendGiftResult>(bob.Wait("GF")).money);
                     Assert.Equal(1000ul, RawClient.Read<MsgFriendGiftResult>(carol.Wait("GF")).money);
+                }
+            }
+        }
+
+        [Fact]
+        public void ATipAtTheTableMovesItsCoinsAndTheLobbyShowsThemAfterLeaving()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                using (RawClient bob = new RawClient(game.Server, "bob", "Bob"))
+                {
+                    long money = game.Me.Money;
+                    long bobMoney = Server(game, bob).Money;
+                    ModuleManager.Instance.GetModule<PlayerDataModule>().SetGameRoomIndex("BJ_C0");
+                    Game.Instance.CreateScene("jiuguan", typeof(GameScene));
+                    Assert.True(game.Until(() => Host.Find("MainGameUI/BtnOption") != null), Host.Show());
+                    lock (game.Server.State.Sync)
+                        game.Server.State.TableOf(game.Me).Enter(Server(game, bob));
+
+                    OpenProfile(game, bob, "Bob");
+                    Host.Click("FriendDetailGUI/PanelData/BtnGift");
+                    Assert.True(game.Until(() => Server(game, bob).Money == bobMoney + 100), Host.Show());
+
+                    Host.Click("MainGameUI/BtnOption");
+                    Assert.True(game.Until(() => Host.Find("OptionGUI/BScriptHome") != null), Host.Show());
+                    Host.Click("OptionGUI/BScriptHome");
+                    Assert.True(game.Until(() => Host.Find("BlackJackScene/SViewRooms") != null
+                        && Convert.ToInt64(Game.Instance.GameState["roleMoney"]) == money - 100), Host.Show());
                 }
             }
         }

@@ -15,7 +15,8 @@
 //   fetchMefacebookInfo()      -> fbMeCb "1 {id,name,first_name,last_name}" (JSON without spaces)
 //                                 / "0 not_logged_in"
 //   fetchOtherfacebookInfo()   -> fbOtherCb "0 no_user_id" (SDKScript passes no user id)
-//   shareFaceBookContent(title, content, contentUrl, imageUrl) -> kept in CymevelSDK.Shares
+//   shareFaceBookContent(title, content, contentUrl, imageUrl) -> printed ("share: ...") and kept
+//                                 in CymevelSDK.Shares
 // login, bind, pay and the fetches answer "0 not_initialized ..." until init() has been called.
 // Spaces in names are sent as '_'.
 using System;
@@ -163,6 +164,7 @@ public class CymevelSDK
     public void shareFaceBookContent(string title, string content, string contentUrl, string imageUrl)
     {
         Shares.Add(new SharedContent(title, content, contentUrl, imageUrl));
+        Debug.Log("share: " + title + " | " + content + " | " + contentUrl + " | " + imageUrl);
     }
 
     private void LoginFacebookAccount()

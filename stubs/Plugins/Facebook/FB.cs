@@ -5,8 +5,9 @@
 // FB.AccessToken is "standin-token-" + the user id while logged in, "" otherwise. FB.API answers
 // from this state in the Graph API's JSON: "me" (or the user's id) with the fields asked for (id,
 // name, first_name, last_name, friends as an empty list; default id and name), "me/friends" an
-// empty list; anything else (other users, pictures) answers an error, as does any query while
-// logged out. Answers arrive on the next frame, as the SDK's do.
+// empty list, "me/picture" a blank picture (no url: it loads as a blank texture, as missing art
+// does); anything else (other users) answers an error, as does any query while logged out.
+// Answers arrive on the next frame, as the SDK's do.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -147,6 +148,10 @@ public sealed class FB
         if (parts.Count == 2 && parts[1] == "friends")
         {
             return new FBResult("{\"data\":[]}");
+        }
+        if (parts.Count == 2 && parts[1] == "picture")
+        {
+            return new FBResult("{\"data\":{\"is_silhouette\":true,\"url\":\"\"}}");
         }
         return Fail("(#100) Not available offline: /" + string.Join("/", parts));
     }

@@ -1,6 +1,6 @@
 // Stands in for NGUI's UICenterOnChild (on the grid inside a scroll view): Recenter() picks the
-// active child nearest the panel's clip centre, moves the scroll view so it is centred (at once:
-// no spring headless) and then calls onFinished.
+// active child nearest the panel's clip centre and centres on it; CenterOn(child) moves the scroll
+// view so that child is centred (at once: no spring headless) and then calls onFinished.
 using UnityEngine;
 
 public class UICenterOnChild : MonoBehaviour
@@ -34,7 +34,6 @@ public class UICenterOnChild : MonoBehaviour
         Vector3 center = new Vector3(clip.x + offset.x, clip.y + offset.y, 0f);
 
         Transform closest = null;
-        Vector3 closestPos = Vector3.zero;
         float min = float.MaxValue;
         for (int i = 0; i < transform.childCount; ++i)
         {
@@ -49,7 +48,6 @@ public class UICenterOnChild : MonoBehaviour
             {
                 min = dist;
                 closest = t;
-                closestPos = pos;
             }
         }
         if (closest == null)
@@ -57,9 +55,24 @@ public class UICenterOnChild : MonoBehaviour
             mCenteredObject = null;
             return;
         }
-        mCenteredObject = closest.gameObject;
+        CenterOn(closest);
+    }
 
-        Vector3 move = closestPos - center;
+    public void CenterOn(Transform target)
+    {
+        UIScrollView view = NGUITools.FindInParents<UIScrollView>(gameObject);
+        UIPanel panel = view != null ? view.panel : null;
+        if (panel == null)
+        {
+            return;
+        }
+        Transform panelTrans = panel.transform;
+        Vector4 clip = panel.baseClipRegion;
+        Vector2 offset = panel.clipOffset;
+        Vector3 center = new Vector3(clip.x + offset.x, clip.y + offset.y, 0f);
+        mCenteredObject = target.gameObject;
+
+        Vector3 move = NGUITools.PositionIn(panelTrans, target) - center;
         if (view.movement == UIScrollView.Movement.Horizontal)
         {
             move.y = 0f;
