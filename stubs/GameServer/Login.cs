@@ -1,4 +1,4 @@
-// Stand-in game server: the login commands (LOGIN, SyncData, CT_PLY, SyncTime).
+// Stand-in game server: the login commands (LOGIN, SyncData, CT_PLY).
 using SolnoVia;
 
 namespace GameServer
@@ -65,12 +65,6 @@ namespace GameServer
                 state.CreateRole(player, msg.name);
                 conn.Session.Loaded = true;
                 conn.Send("LPLY", new Body().Proto(state.Info(player)));
-            });
-
-            // SyncTime (no body) -> SyncTime Int32 server time.
-            server.AddCommand("SyncTime", Need.Login, (conn, frame) =>
-            {
-                conn.Send("SyncTime", new Body().Int32((int)state.Now));
             });
         }
     }

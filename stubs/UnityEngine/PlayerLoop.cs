@@ -152,7 +152,6 @@ namespace UnityEngine
             s_Time = 0.0;
             s_DeltaTime = 0f;
             FrameCount = 0;
-            Application.s_LoadedLevelName = string.Empty;
             Resources.ClearCache();
             PlayerPrefs.Unload();
         }
@@ -644,7 +643,6 @@ namespace UnityEngine
                 }
             }
             s_Objects.RemoveAll(go => go.m_Destroyed);
-            Application.s_LoadedLevelName = name;
             try
             {
                 if (create != null)
@@ -679,7 +677,6 @@ namespace UnityEngine
 
     public sealed class Application
     {
-        internal static string s_LoadedLevelName = string.Empty;
 
         /// <summary>
         /// The level loads at the end of the current frame.
@@ -693,8 +690,6 @@ namespace UnityEngine
         {
             return PlayerLoop.QueueLevel(levelName);
         }
-
-        public static string loadedLevelName { get { return s_LoadedLevelName; } }
 
         public static bool isEditor { get { return false; } }
         public static bool isPlaying { get { return true; } }

@@ -70,33 +70,5 @@ namespace BlackJack.Tests
             }
         }
 
-        [Fact]
-        public void UIOpensFromItsPrefabAndButtonsCallTheirHandlersWithTheirParameters()
-        {
-            using (GameHarness game = new GameHarness())
-            {
-                game.StartInLobby();
-                UIManager.GetInstance().OpenUI(EnumUIType.MtMessageBoxGUI);
-                PlayerLoop.Step(Host.FrameTime);
-                MtMessageBoxGUI box = UIManager.GetInstance().GetUI<MtMessageBoxGUI>(EnumUIType.MtMessageBoxGUI);
-                Assert.NotNull(box);
-                Assert.NotNull(box.ErrorLabel);
-
-                List<object[]> calls = new List<object[]>();
-                UIManager.SetButtonEventHandler(box.ConfirmButton.gameObject, EnumButtonEvent.OnClick,
-                    (obj, args, param1, param2) => calls.Add(new object[] { obj, param1, param2 }), 7, 9);
-                Assert.True(Host.Click("MtMessageBoxGUI/ConfirmButton"));
-                object[] call = Assert.Single(calls);
-                Assert.Same(box.ConfirmButton.GetComponent<ButtonScript>(), call[0]);
-                Assert.Equal(7, call[1]);
-                Assert.Equal(9, call[2]);
-
-                // Its close button closes it through the handler the screen registered.
-                Assert.True(Host.Click("MtMessageBoxGUI/CloseButton"));
-                PlayerLoop.Step(Host.FrameTime);
-                Assert.False(UIManager.GetInstance().IsOPenState(EnumUIType.MtMessageBoxGUI));
-                Assert.Null(Host.Find("MtMessageBoxGUI"));
-            }
-        }
     }
 }

@@ -172,23 +172,25 @@ namespace BlackJack.Tests
         }
 
         [Fact]
-        public void ConfirmingAShareHandsTheConfiguredTextsToTheShareStandIn()
+        public void TheFacebookScreensShareHandsTheConfiguredTextsToTheShareStandIn()
         {
             using (GameHarness game = new GameHarness())
             {
                 game.StartInLobby();
                 CymevelShareConfig config = PlatformTools.GetIns().cymevelConfig.share;
 
-                ModuleManager.Instance.GetModule<ShareModule>().blackjackShare();
+                Host.Click("CasinoMainGUI/BtnFaceBook");
+                Assert.True(game.Until(() => Host.Find("FaceBookGUI/BtnShare") != null), Host.Show());
+                Host.Click("FaceBookGUI/BtnShare");
                 Assert.True(game.Until(() => game.Label("ShardGUI/mLblText") != null), Host.Show());
-                Assert.Equal(config.blackjackShareDesc, game.Label("ShardGUI/mLblText"));
+                Assert.Equal(config.bindShareDesc, game.Label("ShardGUI/mLblText"));
                 Host.Click("ShardGUI/mBtnShare");
                 game.Until(() => false, 0.2);
 
                 CymevelSDK.SharedContent shared = Assert.Single(CymevelSDK.Shares);
-                Assert.Equal("BlackJack", shared.Title);
-                Assert.Equal("I just hit BLACKJACK! Come and play with me!", shared.Content);
-                Assert.Equal(config.blackjackShareUrl, shared.ContentUrl);
+                Assert.Equal(config.bindShareName, shared.Title);
+                Assert.Equal(config.bindShareDesc, shared.Content);
+                Assert.Equal(config.bindShareUrl, shared.ContentUrl);
                 Assert.Null(Host.Find("ShardGUI"));
             }
         }

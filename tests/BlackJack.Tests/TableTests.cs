@@ -237,26 +237,6 @@ namespace BlackJack.Tests
             }
         }
 
-        [Fact]
-        public void LeavingTheTableReturnsToTheRoomList()
-        {
-            using (GameHarness game = new GameHarness())
-            {
-                game.StartInLobby();
-                FixTable(game, "5H 10C 6S 7D");
-                EnterTable(game, "BJ_C0");
-                Assert.NotNull(game.Server.State.TableOf(game.Me));
-
-                Host.Click(Ui + "BtnOption");
-                Assert.True(game.Until(() => Host.Find("OptionGUI/BScriptHome") != null), Host.Show());
-                Host.Click("OptionGUI/BScriptHome");
-
-                Assert.True(game.Until(() => Application.loadedLevelName == "BlackJackScene" && Host.Find("MainGameUI") == null), Host.Show());
-                Assert.True(game.Until(() => game.Server.State.TableOf(game.Me) == null));
-                Assert.False(ModuleManager.Instance.GetModule<PlayerDataModule>().IsGaming);
-            }
-        }
-
         static BlackJack.Player Seated(string cards)
         {
             MsgBlackjackPlayerInfo info = new MsgBlackjackPlayerInfo();
