@@ -25,8 +25,6 @@ namespace GameServer
 
     public partial class Player
     {
-        // Every pack credited, in order.
-        public readonly List<string> Purchases = new List<string>();
         // Packs the billing has been paid for and SBUY has not credited yet; only a test's own
         // call (Store.MarkPaid) adds one.
         public readonly List<string> Paid = new List<string>();
@@ -34,22 +32,19 @@ namespace GameServer
 
     public partial class State
     {
-        // Config/VIPConfig level_up: level, min_exp (excluded), max_exp (included), coin bonus.
-        public static readonly double[][] VipLevels = Store.VipConfig();
-
         // Config/ShopConfig: the packs (item) and the first-purchase offer (once_item).
         public readonly Dictionary<string, ShopItem> Shop = Store.ShopConfig();
 
         /// <summary>
-        /// The coin bonus of the player's VIP level (the first level whose range holds the
-        /// experience; 1 when none does).
+        /// The coin bonus of the player's VIP level: the first level_up of Config/VIPConfig whose
+        /// range (min_exp excluded, max_exp included) holds the experience; 1 when none does.
         /// </summary>
         public static double VipBonus(double exp)
         {
-            foreach (double[] level in VipLevels)
+            foreach (XmlElement level in Fortune.ConfigFile("VIPConfig").DocumentElement.SelectNodes("level_up"))
             {
-                if (exp > level[1] && exp <= level[2])
-                    return level[3];
+                if (exp > Store.Number(level, "min_exp") && exp <= Store.Number(level, "max_exp"))
+                    return Store.Number(level, "bonus");
             }
             return 1;
         }
@@ -72,7 +67,6 @@ namespace GameServer
             player.Money += (long)(item.Coins * (double)item.Bonus * VipBonus(player.VipExp));
             player.VipExp += item.Cost;
             player.Flags |= firstPay;
-            player.Purchases.Add(sku);
             return true;
         }
     }
@@ -86,14 +80,6 @@ namespace GameServer
         {
             lock (server.State.Sync)
                 player.Paid.Add(sku);
-        }
-
-        public static double[][] VipConfig()
-        {
-            List<double[]> levels = new List<double[]>();
-            foreach (XmlElement e in Fortune.ConfigFile("VIPConfig").DocumentElement.SelectNodes("level_up"))
-                levels.Add(new[] { Number(e, "level"), Number(e, "min_exp"), Number(e, "max_exp"), Number(e, "bonus") });
-            return levels.ToArray();
         }
 
         public static Dictionary<string, ShopItem> ShopConfig()
@@ -113,7 +99,7 @@ namespace GameServer
             return shop;
         }
 
-        private static double Number(XmlElement e, string attribute)
+        public static double Number(XmlElement e, string attribute)
         {
             return e.HasAttribute(attribute) ? double.Parse(e.GetAttribute(attribute), CultureInfo.InvariantCulture) : 0;
         }

@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using UnityEngine;
@@ -134,16 +135,8 @@ namespace Player
                 for (int i = 1; i < names.Length && at != null; i++)
                 {
                     List<GameObject> children = Children(at);
-                    Transform next = null;
-                    foreach (GameObject child in children)
-                    {
-                        if (Matches(child, children, names[i]))
-                        {
-                            next = child.transform;
-                            break;
-                        }
-                    }
-                    at = next;
+                    GameObject next = children.Find(child => Matches(child, children, names[i]));
+                    at = next == null ? null : next.transform;
                 }
                 if (at != null)
                     return at.gameObject;
@@ -168,34 +161,17 @@ namespace Player
         /// </summary>
         static int Number(GameObject go, List<GameObject> siblings)
         {
-            int number = 0;
-            foreach (GameObject sibling in siblings)
-            {
-                if (sibling.name == go.name)
-                    number++;
-                if (sibling == go)
-                    break;
-            }
-            return number;
+            return siblings.TakeWhile(sibling => sibling != go).Count(sibling => sibling.name == go.name) + 1;
         }
 
         static List<GameObject> Active(IEnumerable<GameObject> objects)
         {
-            List<GameObject> active = new List<GameObject>();
-            foreach (GameObject go in objects)
-            {
-                if (go.activeInHierarchy)
-                    active.Add(go);
-            }
-            return active;
+            return objects.Where(go => go.activeInHierarchy).ToList();
         }
 
         static List<GameObject> Children(Transform at)
         {
-            List<GameObject> children = new List<GameObject>();
-            foreach (Transform child in at)
-                children.Add(child.gameObject);
-            return Active(children);
+            return Active(at.Cast<Transform>().Select(child => child.gameObject));
         }
 
         public static bool Click(string path)

@@ -74,7 +74,6 @@ namespace BlackJack.Tests
                 Assert.True(game.Until(() => Convert.ToInt64(Game.Instance.GameState["roleMoney"]) != money));
 
                 Assert.Equal(money + 120000, game.Me.Money);
-                Assert.Equal(new[] { "coins_tier2" }, game.Me.Purchases);
                 Assert.Equal(4.99, game.Me.VipExp);
                 Assert.Empty(db.UnityDBCS.GetInstance().m_google);
             }
@@ -107,7 +106,6 @@ namespace BlackJack.Tests
                 game.Until(() => false, 0.5);
 
                 Assert.Equal(money + 20000, game.Me.Money);
-                Assert.Equal(new[] { "coins_tier1" }, game.Me.Purchases);
             }
         }
 

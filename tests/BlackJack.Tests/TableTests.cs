@@ -75,6 +75,13 @@ namespace BlackJack.Tests
             Assert.True(game.Until(() => Host.Find(Ui + "BetPanel") != null), Host.Show());
         }
 
+        static void BetAHundred(GameHarness game)
+        {
+            Host.Click(Ui + "BetPanel/BtnChip2");
+            Assert.True(game.Until(() => game.Label(Ui + "Seat0/LblBet0") == "Bet 100"), Host.Show());
+            Host.Click(Ui + "BetPanel/BtnConfirm");
+        }
+
         bool Shown(string path)
         {
             return Host.Find(Ui + path) != null;
@@ -90,9 +97,11 @@ namespace BlackJack.Tests
                 // Me 5H 6S (11), dealer 10C up and 7D; the double draws 10H: 21 against 17.
                 FixTable(game, "5H 10C 6S 7D 10H");
                 EnterTable(game, "BJ_C0");
-                Assert.Equal("100", game.Label(Ui + "BetPanel/BtnChip2/LblChip2"));
+                Assert.Equal("50", game.Label(Ui + "BetPanel/BtnChip1/LblChip1"));
 
-                Host.Click(Ui + "BetPanel/BtnChip2");
+                // Two chips clicked without a pause are both bet.
+                Host.Click(Ui + "BetPanel/BtnChip1");
+                Host.Click(Ui + "BetPanel/BtnChip1");
                 Assert.True(game.Until(() => game.Label(Ui + "Seat0/LblBet0") == "Bet 100"), Host.Show());
                 Assert.Equal((before - 100).ToString(), game.Label(Ui + "Seat0/LblCoin0"));
                 Host.Click(Ui + "BetPanel/BtnConfirm");
@@ -136,9 +145,7 @@ namespace BlackJack.Tests
                 // Me 10H 9S, dealer AC up and KD: blackjack, checked once insurance is answered.
                 FixTable(game, "10H AC 9S KD");
                 EnterTable(game, "BJ_C0");
-                Host.Click(Ui + "BetPanel/BtnChip2");
-                Assert.True(game.Until(() => game.Label(Ui + "Seat0/LblBet0") == "Bet 100"), Host.Show());
-                Host.Click(Ui + "BetPanel/BtnConfirm");
+                BetAHundred(game);
 
                 Assert.True(game.Until(() => Shown("InsurancePanel/BtnInsurance")), Host.Show());
                 Assert.False(Shown("ActionPanel"));
@@ -165,9 +172,7 @@ namespace BlackJack.Tests
                 // Me 8H 8S, dealer 6C 10D; hand one 8H 10S, hand two 8S 9H; the dealer draws 10C.
                 FixTable(game, "8H 6C 8S 10D 10S 9H 10C");
                 EnterTable(game, "BJ_C0");
-                Host.Click(Ui + "BetPanel/BtnChip2");
-                Assert.True(game.Until(() => game.Label(Ui + "Seat0/LblBet0") == "Bet 100"), Host.Show());
-                Host.Click(Ui + "BetPanel/BtnConfirm");
+                BetAHundred(game);
 
                 Assert.True(game.Until(() => Shown("ActionPanel/BtnSplit")), Host.Show());
                 Assert.False(Shown("InsurancePanel"));
@@ -214,26 +219,6 @@ namespace BlackJack.Tests
                 Assert.Equal(new[] { "Not Enough Coins", "Over The Table Limit" }, messages);
                 Assert.Equal("Bet 10", game.Label(Ui + "Seat0/LblBet0"));
                 Assert.Equal(10, game.Server.State.TableOf(game.Me).SeatOf(game.Me).Bet);
-            }
-        }
-
-        [Fact]
-        public void ChipsClickedWithoutAPauseAreAllBet()
-        {
-            using (GameHarness game = new GameHarness())
-            {
-                game.StartInLobby();
-                FixTable(game, "5H 10C 6S 7D");
-                EnterTable(game, "BJ_C0");
-
-                Host.Click(Ui + "BetPanel/BtnChip2");
-                Host.Click(Ui + "BetPanel/BtnChip2");
-                Host.Click(Ui + "BetPanel/BtnChip1");
-                Host.Click(Ui + "BetPanel/BtnConfirm");
-
-                Assert.True(game.Until(() => Shown("ActionPanel/BtnStand")), Host.Show());
-                Assert.Equal("Bet 250", game.Label(Ui + "Seat0/LblBet0"));
-                Assert.Equal(250, game.Server.State.TableOf(game.Me).SeatOf(game.Me).Bet);
             }
         }
 

@@ -28,10 +28,7 @@ public class UICenterOnChild : MonoBehaviour
             mCenteredObject = null;
             return;
         }
-        Transform panelTrans = panel.transform;
-        Vector4 clip = panel.baseClipRegion;
-        Vector2 offset = panel.clipOffset;
-        Vector3 center = new Vector3(clip.x + offset.x, clip.y + offset.y, 0f);
+        Vector3 center = ClipCenter(panel);
 
         Transform closest = null;
         float min = float.MaxValue;
@@ -42,7 +39,7 @@ public class UICenterOnChild : MonoBehaviour
             {
                 continue;
             }
-            Vector3 pos = NGUITools.PositionIn(panelTrans, t);
+            Vector3 pos = NGUITools.PositionIn(panel.transform, t);
             float dist = (pos.x - center.x) * (pos.x - center.x) + (pos.y - center.y) * (pos.y - center.y);
             if (dist < min)
             {
@@ -66,13 +63,9 @@ public class UICenterOnChild : MonoBehaviour
         {
             return;
         }
-        Transform panelTrans = panel.transform;
-        Vector4 clip = panel.baseClipRegion;
-        Vector2 offset = panel.clipOffset;
-        Vector3 center = new Vector3(clip.x + offset.x, clip.y + offset.y, 0f);
         mCenteredObject = target.gameObject;
 
-        Vector3 move = NGUITools.PositionIn(panelTrans, target) - center;
+        Vector3 move = NGUITools.PositionIn(panel.transform, target) - ClipCenter(panel);
         if (view.movement == UIScrollView.Movement.Horizontal)
         {
             move.y = 0f;
@@ -82,12 +75,17 @@ public class UICenterOnChild : MonoBehaviour
             move.x = 0f;
         }
         move.z = 0f;
-        panelTrans.localPosition = panelTrans.localPosition - move;
-        panel.clipOffset = new Vector2(offset.x + move.x, offset.y + move.y);
+        panel.transform.localPosition = panel.transform.localPosition - move;
+        panel.clipOffset = new Vector2(panel.clipOffset.x + move.x, panel.clipOffset.y + move.y);
         if (onFinished != null)
         {
             onFinished();
         }
+    }
+
+    static Vector3 ClipCenter(UIPanel panel)
+    {
+        return new Vector3(panel.baseClipRegion.x + panel.clipOffset.x, panel.baseClipRegion.y + panel.clipOffset.y, 0f);
     }
 }
 
