@@ -134,7 +134,7 @@ namespace GameServer
         /// </summary>
         public static Dictionary<string, ChallengeRoom> LoadRooms()
         {
-            XmlDocument doc = Fortune.ConfigFile("GameConfig");
+            XmlDocument doc = Fortune.GameConfig;
             Dictionary<string, ChallengeRoom> rooms = new Dictionary<string, ChallengeRoom>();
             foreach (XmlElement node in doc.DocumentElement.SelectNodes("challenge"))
             {
@@ -253,15 +253,15 @@ namespace GameServer
                     foreach (ChallengeEntry entry in entries)
                     {
                         MsgRankingTop mine = state.ChallengeTop(room, entry.Player);
+                        List<Connection> online = server.ConnectionsOf(entry.Player);
                         if (mine.my_reward > 0)
                         {
                             // A player online gets it as the client takes a new mail (RCM), the
                             // others by system mail at their next RMAIL.
-                            bool online = server.ConnectionsOf(entry.Player).Count > 0;
-                            Mailbox.Post(server, entry.Player, !online, 0, "Tournament", "Tournament prize",
+                            Mailbox.Post(server, entry.Player, online.Count == 0, 0, "Tournament", "Tournament prize",
                                 "You finished No." + mine.my_rank + " in " + room.RoomType + ".", (uint)mine.my_reward);
                         }
-                        foreach (Connection conn in server.ConnectionsOf(entry.Player))
+                        foreach (Connection conn in online)
                             conn.Send("GCB", new Body().Proto(mine));
                     }
                     entries.Clear();

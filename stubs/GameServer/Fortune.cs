@@ -56,13 +56,19 @@ namespace GameServer
         }
 
         /// <summary>
+        /// Config/GameConfig, read once.
+        /// </summary>
+        public static XmlDocument GameConfig
+        {
+            get { return s_Config ?? (s_Config = ConfigFile("GameConfig")); }
+        }
+
+        /// <summary>
         /// An attribute of the first node of Config/GameConfig with that name (null if none).
         /// </summary>
         public static string Config(string node, string attribute)
         {
-            if (s_Config == null)
-                s_Config = ConfigFile("GameConfig");
-            XmlElement element = s_Config.DocumentElement.SelectSingleNode(node) as XmlElement;
+            XmlElement element = GameConfig.DocumentElement.SelectSingleNode(node) as XmlElement;
             return element == null || !element.HasAttribute(attribute) ? null : element.GetAttribute(attribute);
         }
 

@@ -982,7 +982,7 @@ namespace GameServer
                     RoomChips[node.GetAttribute("room_type")] = chips;
                 }
             }
-            XmlDocument game = Fortune.ConfigFile("GameConfig");
+            XmlDocument game = Fortune.GameConfig;
             foreach (XmlElement node in game.DocumentElement.GetElementsByTagName("tips"))
                 Tips[int.Parse(node.GetAttribute("type"))] = long.Parse(node.GetAttribute("money"));
         }
