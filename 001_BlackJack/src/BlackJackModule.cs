@@ -464,9 +464,9 @@ public class BlackJackModule : BaseObject
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
         MsgInt64 dri = Game.Serial.Deserialize(stream, null, typeof(MsgInt64)) as MsgInt64;
         
-        // Leaving clears the current room type before the screens are notified, so listeners
-        // already see it empty.
-        m_sGameingType = string.Empty;
+        // The player's own leaving clears the current room type before the screens are notified,
+        // so listeners already see it empty; another player's keeps it.
+        if (dri.dbid == (ulong)Game.Instance.GameState["roleID"]) m_sGameingType = string.Empty;
         Notification notification = new Notification("LR", this, dri);
         notification.Send();
     }

@@ -117,10 +117,11 @@ public class RoomChatGUI : BaseUI
         // The cast throws if content is not a MsgChat.
         MsgChat msg = (MsgChat)notify.Content;
         ChatInfoClass chatCell = new ChatInfoClass();
-        // The current scene is a BlackJack.GameScene at a table; from any other scene gameScene is
-        // null and the name comes from the message.
+        // At a table the seat names the sender; from any other scene, or for a sender the table
+        // does not seat, the name comes from the message.
         BlackJack.GameScene gameScene = Game.Instance.GetCurScene() as BlackJack.GameScene;
-        string name = gameScene != null ? gameScene.IfPlayerInGame(msg.pid) : msg.username; // lobby: no table names
+        string name = gameScene != null ? gameScene.IfPlayerInGame(msg.pid) : string.Empty;
+        if (string.IsNullOrEmpty(name)) name = msg.username; // not seated at this table
         chatCell.IsSound = false;
         chatCell.pid = msg.pid;
         chatCell.rolename = name;
@@ -145,7 +146,8 @@ public class RoomChatGUI : BaseUI
         MsgChat msg = (MsgChat)notify.Content;
         ChatInfoClass chatCell = new ChatInfoClass();
         BlackJack.GameScene gameScene = Game.Instance.GetCurScene() as BlackJack.GameScene;
-        string name = gameScene != null ? gameScene.IfPlayerInGame(msg.pid) : msg.username; // lobby: no table names
+        string name = gameScene != null ? gameScene.IfPlayerInGame(msg.pid) : string.Empty;
+        if (string.IsNullOrEmpty(name)) name = msg.username; // not seated at this table
         chatCell.IsSound = true;
         chatCell.voice = msg.voice;
         chatCell.pid = msg.pid;

@@ -233,8 +233,7 @@ namespace GameServer
             if (free < 0)
             {
                 Viewers.Add(player);
-                Send(new[] { player }, "EV", ViewerList(m_Server.State, Viewers));
-                Send(Viewers.FindAll(v => v != player), "EV", ViewerList(m_Server.State, new[] { player }));
+                SendAll("EV", ViewerList(m_Server.State, Viewers));
                 Send(new[] { player }, "BJ_GI", RoomInfo());
                 return;
             }
@@ -266,7 +265,7 @@ namespace GameServer
             {
                 Viewers.Remove(player);
                 Send(new[] { player }, "LR", left);
-                Send(Viewers, "LV", ViewerList(m_Server.State, new[] { player }));
+                SendAll("LV", ViewerList(m_Server.State, new[] { player }));
                 return;
             }
             SendAll("LR", left);
@@ -352,12 +351,11 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Betting ends early once every player with chips on the table has confirmed them.
+        /// Betting ends early once every seated player has confirmed chips.
         /// </summary>
         private void CheckPourDone()
         {
-            List<TableSeat> betting = SeatsWhere(s => s.Bet > 0);
-            if (betting.Count > 0 && betting.TrueForAll(s => s.Confirmed))
+            if (SeatsWhere(s => !s.Confirmed).Count == 0)
                 Deal();
         }
 

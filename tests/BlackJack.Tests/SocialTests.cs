@@ -322,13 +322,39 @@ namespace BlackJack.Tests
             }
         }
 
+        [Fact]
+        public void ALobbyLineAfterATableIsShownUnderItsSendersName()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                using (RawClient bob = new RawClient(game.Server, "bob", "Bob"))
+                {
+                    ModuleManager.Instance.GetModule<PlayerDataModule>().SetGameRoomIndex("BJ_C0");
+                    Game.Instance.CreateScene("jiuguan", typeof(GameScene));
+                    Assert.True(game.Until(() => Host.Find("MainGameUI/BtnOption") != null), Host.Show());
+                    Host.Click("MainGameUI/BtnOption");
+                    Assert.True(game.Until(() => Host.Find("OptionGUI/BScriptHome") != null), Host.Show());
+                    Host.Click("OptionGUI/BScriptHome");
+                    Assert.True(game.Until(() => Host.Find("BlackJackScene/SViewRooms/Grid_Rooms/BJ_C0") != null), Host.Show());
+                    Host.Click("BlackJackScene/BtnBack");
+                    Assert.True(game.Until(() => Host.Find("CasinoMainGUI/LblName") != null), Host.Show());
+
+                    MsgChat say = new MsgChat();
+                    say.text = "hi";
+                    bob.Send("CR", say);
+                    Assert.True(game.Until(() => game.Label("RoomChatGUI/m_Panel_ShowMessage/RoomChatCell/m_TP_Move/m_Lbl_ChatInfo") == "bob:hi"), Host.Show());
+                }
+            }
+        }
+
         static void Say(string text)
         {
             Host.Type("RoomChatGUI/m_Input_Text", text);
             Host.Click("RoomChatGUI/m_Btn_SendText");
         }
 
-        static MsgEnterGame Room(string roomType)
+        internal static MsgEnterGame Room(string roomType)
         {
             MsgEnterGame msg = new MsgEnterGame();
             msg.room_type = roomType;

@@ -66,7 +66,11 @@ namespace BlackJack.Tests
                 game.StartInLobby();
                 long money = game.Me.Money;
                 OpenStore(game);
-                StoreCell(1).SendMessage("OnClick");
+                // One click on the second pack lights its toggle alone and selects it for Buy.
+                game.Until(() => false, 0.2);
+                Host.Click("StoreGUI/m_Grid_StoreItem/StoreCellGUI(Clone)#2");
+                Assert.True(StoreCell(1).GetComponent<UIToggle>().value);
+                Assert.False(StoreCell(0).GetComponent<UIToggle>().value);
 
                 CymevelSDK.PayNextPurchase = true;
                 Store.MarkPaid(game.Server, game.Me, "coins_tier2");

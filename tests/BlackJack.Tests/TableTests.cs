@@ -87,6 +87,17 @@ namespace BlackJack.Tests
             return Host.Find(Ui + path) != null;
         }
 
+        /// <summary>
+        /// Another player at the game's table, speaking the protocol.
+        /// </summary>
+        static RawClient Join(GameHarness game, string name)
+        {
+            RawClient raw = new RawClient(game.Server, name.ToLower(), name);
+            raw.Send("EG", SocialTests.Room("BJ_C0"));
+            raw.Wait("BJ_GI");
+            return raw;
+        }
+
         [Fact]
         public void OneDoubledHandFromBetToSettlementPaysWhatTheCardsSay()
         {
@@ -132,6 +143,71 @@ namespace BlackJack.Tests
                 Advance(game, 5);
                 Assert.True(game.Until(() => Shown("BetPanel/BtnChip0")), Host.Show());
                 Assert.Equal(string.Empty, game.Label(Ui + "Seat0/LblCards0"));
+            }
+        }
+
+        [Fact]
+        public void AfterAnotherPlayerLeavesThePlayerStillBets()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                EnterTable(game, "BJ_C0");
+                using (RawClient bob = Join(game, "Bob"))
+                {
+                    Assert.True(game.Until(() => game.Label(Ui + "Seat1/LblName1") == "Bob"), Host.Show());
+                    bob.Send("LR");
+                    Assert.True(game.Until(() => !Shown("Seat1")), Host.Show());
+                    BetAHundred(game);
+                }
+            }
+        }
+
+        [Fact]
+        public void WithTwoPlayersAnEarlyConfirmWaitsForTheOtherPlayersBet()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                // Me 5H 6S, Bob 9C 8D, dealer 10C 7D; the clock stands, so no deadline deals.
+                FixTable(game, "5H 9C 10C 6S 8D 7D");
+                EnterTable(game, "BJ_C0");
+                using (RawClient bob = Join(game, "Bob"))
+                {
+                    BetAHundred(game);
+                    bob.Wait("BJ_RP");
+                    lock (game.Server.State.Sync)
+                        Assert.Equal(server::SolnoVia.TBlackJackState.BLACKJACKSTATE_POUR, game.Server.State.TableOf(game.Me).RoomState);
+
+                    MsgBlackJackPourList bet = new MsgBlackJackPourList();
+                    bet.pour_list.Add(new MsgPour { pour = 100, num = 1 });
+                    bob.Send("BJ_RP", bet);
+                    Assert.True(game.Until(() => game.Label(Ui + "Seat0/LblCards0") == "5H 6S" && game.Label(Ui + "Seat1/LblCards1") == "9C 8D"), Host.Show());
+                }
+            }
+        }
+
+        [Fact]
+        public void ASeatedPlayerSeesAViewerComeAndGo()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                EnterTable(game, "BJ_C0");
+                List<RawClient> others = new List<RawClient>();
+                try
+                {
+                    // Four more seats fill the table's five; the fifth newcomer views.
+                    foreach (string name in new[] { "Ann", "Bob", "Cid", "Dee", "Eve" })
+                        others.Add(Join(game, name));
+                    Assert.True(game.Until(() => game.Label(Ui + "LblViewers") == "Viewers: 1 (Eve)"), Host.Show());
+                    others[4].Send("LR");
+                    Assert.True(game.Until(() => game.Label(Ui + "LblViewers") == "Viewers: 0"), Host.Show());
+                }
+                finally
+                {
+                    others.ForEach(o => o.Dispose());
+                }
             }
         }
 

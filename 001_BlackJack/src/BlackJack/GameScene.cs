@@ -454,7 +454,7 @@ namespace BlackJack
         /// <param name="notify"></param>
         public void RevcViewerEnter(Notification notify)
         {
-            mlstPlayersList.Clear();
+            mlstViewerplayerList.Clear();
             if (notify.Content == null)
                 return;
             MsgViewerlist info = notify.Content as MsgViewerlist;
