@@ -330,12 +330,8 @@ namespace BlackJack.Tests
                 game.StartInLobby();
                 using (RawClient bob = new RawClient(game.Server, "bob", "Bob"))
                 {
-                    ModuleManager.Instance.GetModule<PlayerDataModule>().SetGameRoomIndex("BJ_C0");
-                    Game.Instance.CreateScene("jiuguan", typeof(GameScene));
-                    Assert.True(game.Until(() => Host.Find("MainGameUI/BtnOption") != null), Host.Show());
-                    Host.Click("MainGameUI/BtnOption");
-                    Assert.True(game.Until(() => Host.Find("OptionGUI/BScriptHome") != null), Host.Show());
-                    Host.Click("OptionGUI/BScriptHome");
+                    TableTests.EnterTable(game, "BJ_C0");
+                    StoreTests.LeaveTable(game);
                     Assert.True(game.Until(() => Host.Find("BlackJackScene/SViewRooms/Grid_Rooms/BJ_C0") != null), Host.Show());
                     Host.Click("BlackJackScene/BtnBack");
                     Assert.True(game.Until(() => Host.Find("CasinoMainGUI/LblName") != null), Host.Show());

@@ -224,7 +224,7 @@ namespace BlackJack.Tests
             Assert.True(game.Until(() => Host.Find("ChallengePreEnterGUI/BtnGoin") != null), Host.Show());
         }
 
-        static void LeaveTable(GameHarness game)
+        internal static void LeaveTable(GameHarness game)
         {
             Host.Click("MainGameUI/BtnOption");
             Assert.True(game.Until(() => Host.Find("OptionGUI/BScriptHome") != null), Host.Show());

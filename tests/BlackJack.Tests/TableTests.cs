@@ -68,7 +68,7 @@ namespace BlackJack.Tests
         /// <summary>
         /// Picks the room as the room list does and loads the table.
         /// </summary>
-        static void EnterTable(GameHarness game, string roomType)
+        internal static void EnterTable(GameHarness game, string roomType)
         {
             ModuleManager.Instance.GetModule<PlayerDataModule>().SetGameRoomIndex(roomType);
             Game.Instance.CreateScene("jiuguan", typeof(GameScene));
