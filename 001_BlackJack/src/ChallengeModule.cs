@@ -377,7 +377,7 @@ public class ChallengeModule : BaseObject
 
 
     /// <summary>
-    /// Returns true when the current time and last_time fall in the same window index. If neither
+    /// Returns true when the current time and last_time fall in the same window of the same day. If neither
     /// falls in any window, the sentinels -1 and -2 keep this false.
     /// </summary>
     public bool ifHasBeenTakeOffMoney(int last_time)
@@ -387,8 +387,8 @@ public class ChallengeModule : BaseObject
         System.DateTime serv_time = pstartTime.AddSeconds( Convert.ToDouble(last_time));
         int totalTime = 24 * 60 * 60;
         int todaySeconds = System.Convert.ToInt32(Game.Instance.GetServerTime() % totalTime);
-        // last_time is read as Unix seconds and reduced to seconds of its own day. A window index
-        // can match across different days.
+        // last_time is read as Unix seconds and reduced to seconds of its own day; the window
+        // counts only on the same day as now.
         int last_todaySeconds = last_time % totalTime;
         PlayerDataModule mHeroModule = ModuleManager.Instance.GetModule<PlayerDataModule>();
         int nSelectRoomIndex = mHeroModule.SelectRoomIndex;
@@ -414,7 +414,7 @@ public class ChallengeModule : BaseObject
 
         }
 
-        if (lastTime == currTime)
+        if (lastTime == currTime && cur_time.Date == serv_time.Date)
             return true;
 
         return false;

@@ -219,7 +219,7 @@ public class FortuneGUI : BaseUI
             // Not free yet: the multiplier spin is bought with game money, so the balance is
             // checked first.
             int RateCost = Convert.ToInt32(Game.Instance.GameState["FortuneRateCost"]);
-            long myCoin = Convert.ToInt32(Game.Instance.GameState["roleMoney"]);
+            long myCoin = Convert.ToInt64(Game.Instance.GameState["roleMoney"]);
             // Only the client checks the balance here.
             if (RateCost > myCoin)
             {

@@ -444,8 +444,14 @@ public class Game : MonoBehaviour, IGame
         SceneData data = loadingSceneFile;
         BaseScene scene = Instance.CreateSceneInstance(Instance.LoadingSceneFile);
         Instance.CurScene = scene;
+        if (m_SceneUI != null)
+        {
+            m_SceneUI(scene);
+            m_SceneUI = null;
+        }
         scene.Load();
         scene.FileName = Instance.LoadingSceneFile.FileName;
+        HandleLoadCompleted(data, null);
     }
 
     void HandleLoadCompleted(object sender, EventArgs e)
@@ -607,17 +613,17 @@ public class Game : MonoBehaviour, IGame
         return m_CreatingScene;
     }
 
+    // UI settings for the scene AsyncLoadScene builds next.
+    Action<BaseScene> m_SceneUI;
+
     public void OpenSceneAndUI(string path, Type sceneType, bool isShowLoading, EnumObjectState state, EnumUIType uiTypes, EnumUIType[] uiCloseTypes, params int[] uiParams)
     {
-        // CreateScene sets the current scene to null before the new one is built, so on a scene
-        // change the UI settings below are skipped.
-        if (m_CreatingScene.FileName != path)
+        // CreateScene sets the current scene to null and builds the new one a frame later, so on a
+        // scene change AsyncLoadScene hands it the UI settings.
+        if (m_CreatingScene == null || m_CreatingScene.FileName != path)
         {
             CreateScene(path, sceneType, null);
-            if (m_CreatingScene != null)
-            {
-                m_CreatingScene.SetOpenAndCloseUI(state, uiTypes, uiCloseTypes, uiParams);
-            }
+            m_SceneUI = delegate(BaseScene scene) { scene.SetOpenAndCloseUI(state, uiTypes, uiCloseTypes, uiParams); };
         }
         else
         {

@@ -113,9 +113,6 @@ public class LittleGameCell : MonoBehaviour {
                 TempData = SHour.ToString() + ":" + SMin.ToString() + ":" + SSecond.ToString();
 
             }
-            // Result is still empty here; the "Gaming Now"/"No Game Now" values set below never
-            // reach the label.
-            LblRoomName.text = Result + "\nNext\n" + TempData;
             if (hasChallengeNow) {
                 Result = "Gaming Now...";
                 int ProgressTimeShow = ChalDetailDict[DetailIndex].nCloseTime - NowTimeAll;
@@ -156,6 +153,7 @@ public class LittleGameCell : MonoBehaviour {
                 PanelPrize.gameObject.SetActive(false);
                 PanelTime.gameObject.SetActive(true);
             }
+            LblRoomName.text = Result + "\nNext\n" + TempData;
         }
     }
 
@@ -188,8 +186,7 @@ public class LittleGameCell : MonoBehaviour {
             LblRoomName.alpha = 1;
             SkelNormal.gameObject.SetActive(true);
             List<int> test = new List<int>();
-            // RoomCoinDict must hold this room type with at least four entries, because test[3] is
-            // read below.
+            // RoomCoinDict must hold this room type.
             test = PlayerDataModule.RoomCoinDict[m_Detail.sRoomType];
             string MinBet = string.Empty;
             string MaxBet = string.Empty;
@@ -205,7 +202,7 @@ public class LittleGameCell : MonoBehaviour {
             if (MaxBetNum >= 1000) {
                 MaxBet = "MAX BET : " + MaxBetNum / 1000 + "K";
             } else {
-                MaxBet = "MAX BET : " + test[3];
+                MaxBet = "MAX BET : " + MaxBetNum;
             }
             LblRoomName.text = MinBet + "\n" + MaxBet;
         }

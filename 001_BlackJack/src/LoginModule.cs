@@ -112,6 +112,7 @@ public class LoginModule : BaseObject {
 
 	protected override void OnRelease() {
 		
+		Net.NetManager.GetInstance().RemoveCallback( "SyncData", cbRevcPlayerInfo);
 		MessageController.Instance.RemoveNotification("LOGINORREGISTERQUICKUI_REGISTER", ButtonQuickRigester);
 		MessageController.Instance.RemoveNotification("LOGINORREGISTERUI_LOGIN", ButtonLogin);
 		MessageController.Instance.RemoveNotification("LOGININFOGAMEUI_SERVER", ButtonLoginServer);
@@ -299,6 +300,7 @@ public class LoginModule : BaseObject {
 			UIManager.GetInstance().CloseUI(EnumUIType.MtConnectingGUI);
 			GameDebug.Log("fail to request..." + www.error);
 			MessageError.GetInstance().ShowError("网络异常,请检查网络是否正常");
+			yield break;
 		}
 		else if( www.isDone)
 		{
@@ -395,6 +397,12 @@ public class LoginModule : BaseObject {
 					}
 				}
 			} 
+		}
+		if(m_ServerList.Count == 0)
+		{
+			UIManager.GetInstance().CloseUI(EnumUIType.MtConnectingGUI);
+			MessageError.GetInstance().ShowError("网络异常,请检查网络是否正常");
+			yield break;
 		}
 		
 		m_url = m_ServerList[0].login_url;
@@ -783,14 +791,15 @@ public class LoginModule : BaseObject {
 			//得到这个类的类型
 			Type module = Assembly.GetExecutingAssembly().GetType(msgStruct.ClassName);
 			
-			//创建一个该类的实例
-			object obj = Activator.CreateInstance(module);
+			//取已注册的模块，没有时创建一个该类的实例
+			object obj = ModuleManager.Instance.GetModule(msgStruct.ClassName) ?? Activator.CreateInstance(module);
 			MethodInfo fi = module.GetMethod(msgStruct.MethodName, BindingFlags.IgnoreCase | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
 			//执行指定方法
 			
 			fi.Invoke(obj, null);
 		}
-		catch(Exception){
+		catch(Exception e){
+			GameDebug.LogError("load module data " + msgStruct.ClassName + "." + msgStruct.MethodName + " failed: " + e);
 			SendSingleMsg();
 		}
 	}
@@ -965,7 +974,8 @@ public class LoginModule : BaseObject {
     public void SaveUserAccount(string name, string pwd)
     {
         PlayerPrefs.SetString("name", name);
-        PlayerPrefs.SetString("pwd", pwd);        
+        // Only a salted hash of the password is kept on the device.
+        PlayerPrefs.SetString("pwd", Convert.ToBase64String(Rfc2898DeriveBytes.Pbkdf2(pwd, Encoding.UTF8.GetBytes("BlackJack:" + name), 10000, HashAlgorithmName.SHA256, 32)));
     }
 
     public string GetUserAccount(string key)

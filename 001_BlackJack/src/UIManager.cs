@@ -1328,12 +1328,12 @@ public class UIManager
 
 
     /// <summary>
-    /// Destroys every UI except the five types listed below. Entries are not removed, so OpenUI
-    /// still treats these types as open and skips them. GetUIObject returns an object that compares
-    /// equal to null.
+    /// Destroys every UI except the five types listed below, and forgets them, so OpenUI can open
+    /// them again.
     /// </summary>
     public void CloseGameUI()
     {
+        List<EnumUIType> closed = new List<EnumUIType>();
         foreach (KeyValuePair<EnumUIType, GameObject> kv in mAllUIDict)
         {
             if (kv.Key == EnumUIType.MtUpdateGUI || kv.Key == EnumUIType.login_RegisterUI || kv.Key == EnumUIType.login_ShowLogoUI || kv.Key == EnumUIType.login_RegisterQuickUI || kv.Key == EnumUIType.chooseCareer)
@@ -1341,6 +1341,11 @@ public class UIManager
                 continue;
             }
             Object.Destroy(kv.Value);
+            closed.Add(kv.Key);
+        }
+        foreach (EnumUIType uiType in closed)
+        {
+            mAllUIDict.Remove(uiType);
         }
     }
 

@@ -35,13 +35,13 @@ namespace BlackJack
         /// </summary>
         public void Shuffle()
         {
-            // Swaps each position with a random one from the whole deck, so the resulting orders
-            // are not equally likely.
+            // Swaps each position with a random one from itself to the end, so every order is
+            // equally likely.
             Random rand = new Random();
             for (int i = 0; i < cards.Count; i++)
             {
                 int firstCard = i;
-                int secondCard = rand.Next(cards.Count);
+                int secondCard = rand.Next(i, cards.Count);
                 SwapCard(firstCard, secondCard);
             }
         }

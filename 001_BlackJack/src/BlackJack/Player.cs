@@ -36,17 +36,16 @@ namespace BlackJack
 			{
 				this.ID = newplayer.player_base.pid;
 				this.mPlyInfo = newplayer.player_base;
+				InitBets(newplayer.pour);
 				if(isChallenge)
 				{
-					// Unlike the update paths, the stake is not subtracted here, so Coin is the
-					// server value as given.
-					this.Coin = newplayer.challenge_coin;
+					// As in the update paths, the stake is subtracted to show only the free chips.
+					this.Coin = newplayer.challenge_coin-mnALlBet;
 				}
 				else
 				{
-					this.Coin = newplayer.player_base.money;
+					this.Coin = newplayer.player_base.money-mnALlBet;
 				}
-				InitBets(newplayer.pour);
 				this.meCardType = EnumCardType.EnumNone;
 				if(newplayer.player_base.nameSpecified)
 				{
@@ -488,9 +487,7 @@ namespace BlackJack
 
 		public bool HasBust() 
 		{
-			// hand is never assigned in this class, so this call depends on it being set
-			// elsewhere.
-			if(hand.GetSumOfHand() > 21) 
+			if(GetSumOfHand(CurCards) > 21) 
 			{
 				return true;
 			}

@@ -56,6 +56,13 @@ namespace Net
                 list.Add(handler);
         }
 
+        public void RemoveCallback(string name, MsgHandler handler)
+        {
+            List<MsgHandler> list;
+            if (m_Callbacks.TryGetValue(name, out list))
+                list.Remove(handler);
+        }
+
         public void SendMsgToServer(string name)
         {
             SendMsgToServer(name, null);
