@@ -64,22 +64,13 @@ public class AudioManager
         {
             return mute;
         }
-        // Only sources that are playing at this moment get the new mute flag; the field just
-        // records the value.
+        // Every source gets the new mute flag, so sounds started later keep it too.
         set
         {
-            // Check for Background state.
-            if (backgroundSource.isPlaying)
-            {
-                backgroundSource.mute = value;
-            }
-            // Check for Sound source state.
+            backgroundSource.mute = value;
             foreach (AudioSource sound in lstEffects)
             {
-                if (sound.isPlaying)
-                {
-                    sound.mute = value;
-                }
+                sound.mute = value;
             }
             mute = value;
         }
@@ -285,9 +276,9 @@ public class AudioManager
     {
         foreach (AudioSource sound in lstEffects)
         {
-            if (sound.isPlaying)
+            if (!sound.isPlaying)
             {
-                sound.Play();
+                sound.UnPause();
             }
         }
     }

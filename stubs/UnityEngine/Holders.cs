@@ -216,6 +216,7 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         bool m_Playing;
+        bool m_Paused;
 
         public AudioClip clip { get; set; }
         public bool loop { get; set; }
@@ -231,6 +232,7 @@ namespace UnityEngine
         public void Play()
         {
             m_Playing = clip != null;
+            m_Paused = false;
         }
 
         public void Play(ulong delay)
@@ -244,12 +246,22 @@ namespace UnityEngine
 
         public void Pause()
         {
+            m_Paused = isPlaying;
             m_Playing = false;
+        }
+
+        public void UnPause()
+        {
+            if (m_Paused)
+            {
+                Play();
+            }
         }
 
         public void Stop()
         {
             m_Playing = false;
+            m_Paused = false;
         }
     }
 

@@ -137,6 +137,26 @@ namespace BlackJack.Tests
         }
 
         [Fact]
+        public void MuteHoldsForSoundsStartedAfterIt()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                AudioManager.Instance.Mute = true;
+                try
+                {
+                    AudioSource[] sources = Game.Instance.gameObject.GetComponents<AudioSource>();
+                    Assert.NotEmpty(sources);
+                    Assert.All(sources, source => Assert.True(source.mute));
+                }
+                finally
+                {
+                    AudioManager.Instance.Mute = false;
+                }
+            }
+        }
+
+        [Fact]
         public void HelpRaisesTheCoinsShownByWhatTheServerGrants()
         {
             using (GameHarness game = new GameHarness())
