@@ -70,12 +70,13 @@ public class httpFacebook : MonoBehaviour {
         }
         else
         {
-            // Indexing throws KeyNotFoundException if the profile lacks any of these fields.
+            // The Graph API leaves middle_name out for users who have none.
             Dictionary<string, string> profile = FaceBookUtil.DeserializeJSONProfile(www.text);
 
             string name      = profile["name"];
             string firstname = profile["first_name"];
-            string middlename= profile["middle_name"];
+            string middlename;
+            profile.TryGetValue("middle_name", out middlename);
             string lastname  = profile["last_name"];
             string picture   = profile["picture"];
         }
@@ -156,14 +157,13 @@ public class httpFacebook : MonoBehaviour {
     }
 
     /// <summary>
-    /// Creates the component with new rather than AddComponent, so its own StartCoroutine calls
-    /// have no attached GameObject.
+    /// Adds the component to the Game object, so its own StartCoroutine calls run there.
     /// </summary>
     public static httpFacebook GetInst()
     {
         if (mInst == null)
         {
-            mInst = new httpFacebook();
+            mInst = Game.Instance.gameObject.AddComponent<httpFacebook>();
         }
 
         return mInst;
