@@ -112,7 +112,7 @@ public class SDKScript : MonoBehaviour
         GameDebug.Log(" fetchOtherfacebookInfo.... ");
         if (agent != null)
         {
-            agent.CallStatic("fetchOtherfacebookInfo");
+            agent.CallStatic("fetchOtherfacebookInfo", userid);
         }
     }
 

@@ -197,6 +197,16 @@ namespace BlackJack.Tests
             }
         }
 
+        [Fact]
+        public void AnotherUsersFacebookInfoIsAskedForByTheirId()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                Assert.Null(Record.Exception(() => SDKScript.fetchOtherfacebookInfo("1001")));
+            }
+        }
+
         const string Rooms = "BlackJackScene/SViewRooms/Grid_Rooms/";
 
         // Inside BJ_C3's first window, and not ahead of the wall clock: the game's login timer runs

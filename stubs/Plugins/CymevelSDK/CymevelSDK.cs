@@ -14,7 +14,7 @@
 //   checkOngoingPurchases(string skus) -> no answer: paid purchases are answered at once, none waits
 //   fetchMefacebookInfo()      -> fbMeCb "1 {id,name,first_name,last_name}" (JSON without spaces)
 //                                 / "0 not_logged_in"
-//   fetchOtherfacebookInfo()   -> fbOtherCb "0 no_user_id" (SDKScript passes no user id)
+//   fetchOtherfacebookInfo(string userid) -> fbOtherCb "0 not_available" (no other user is kept)
 //   shareFaceBookContent(title, content, contentUrl, imageUrl) -> printed ("share: ...") and kept
 //                                 in CymevelSDK.Shares
 // login, bind, pay and the fetches answer "0 not_initialized ..." until init() has been called.
@@ -156,9 +156,9 @@ public class CymevelSDK
         }
     }
 
-    public void fetchOtherfacebookInfo()
+    public void fetchOtherfacebookInfo(string userid)
     {
-        Send("fbOtherCb", mInitialized ? "0 no_user_id" : "0 not_initialized");
+        Send("fbOtherCb", mInitialized ? "0 not_available" : "0 not_initialized");
     }
 
     public void shareFaceBookContent(string title, string content, string contentUrl, string imageUrl)
