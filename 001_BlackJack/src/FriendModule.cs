@@ -782,9 +782,8 @@ public class FriendModule : BaseObject
             if (friend.Value.userID == usrID)
             {
                 string name = profile["last_name"] + profile["first_name"];
-                // Compares against the string with a leading space, so any other gender text,
-                // including "male" without the space, gives 0.
-                int sex     = profile["gender"] == " male" ? 1 : 0;
+                // "male" gives 1; any other gender text gives 0.
+                int sex     = profile["gender"] == "male" ? 1 : 0;
 
                 friend.Value.name   = name;
                 friend.Value.sex    = sex;
@@ -890,7 +889,7 @@ public class FriendModule : BaseObject
             if (friend.Value.userID == usrID)
             {
                 string name       = profile["last_name"] + profile["first_name"];
-                int sex           = profile["gender"] == " male" ? 1 : 0;
+                int sex           = profile["gender"] == "male" ? 1 : 0;
 
                 friend.Value.name   = name;
                 friend.Value.sex    = sex;

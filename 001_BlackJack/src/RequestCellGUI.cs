@@ -65,8 +65,7 @@ public class RequestCellGUI : MonoBehaviour
         if (dict.Count <= 0)return;
         string usrID = dict["id"];
         string name = dict["last_name"] + dict["first_name"];
-        // The gender match compares against the text with a leading space, " male".
-        int gender = (dict["gender"] == " male") ? 1 : 0;
+        int gender = (dict["gender"] == "male") ? 1 : 0;
         friendModules.refreshApplyBase(usrID, name, gender);
         LblRequest.text = name.ToString();
     }
