@@ -21,6 +21,7 @@ public class FriendCellGUI : MonoBehaviour
     public ButtonScript bssss; // 未定
 
     public UISprite SptFaceBook; // 显示的FaceBook图标
+    private string mUserID; // the user this row shows
 
     #endregion
     #region 方法
@@ -32,6 +33,7 @@ public class FriendCellGUI : MonoBehaviour
         UIManager.SetButtonEventHandler(BtnSendMail.gameObject, EnumButtonEvent.OnClick, MailEvent, idx, 0);
 
         LblName.text = data.name.ToString();
+        mUserID = data.userID;
         PlayerDataModule pdm = ModuleManager.Instance.GetModule<PlayerDataModule>();
         if (null == pdm) return;
 
@@ -102,7 +104,11 @@ public class FriendCellGUI : MonoBehaviour
             return;
         }
 
-        RoleIcon.mainTexture = tex;
+        // A row refilled for another friend meanwhile keeps its own icon.
+        if (usrID == mUserID)
+        {
+            RoleIcon.mainTexture = tex;
+        }
 
         PlayerDataModule pdm = ModuleManager.Instance.GetModule<PlayerDataModule>();
         // Cached by user ID so rows shown later use PoPFBTexture instead of downloading again.

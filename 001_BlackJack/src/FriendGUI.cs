@@ -153,7 +153,7 @@ public class FriendGUI : BaseUI {
     }
 
     public void HideMotai() {
-        PanelMotai.gameObject.SetActive(true);
+        PanelMotai.gameObject.SetActive(false);
     }
 
     void FriendPanelEvent(ButtonScript obj, object args, int param1, int param2) {

@@ -9,6 +9,7 @@ public class RequestCellGUI : MonoBehaviour
     public UIButton BtnYes;
     public UIButton BtnNo;
     public UISprite SptFacebook;
+    private string mUserID; // the user this row shows
     /// <summary>
     /// idx is this request's position in the friend module's apply list. The buttons pass it back
     /// as param1.
@@ -20,6 +21,7 @@ public class RequestCellGUI : MonoBehaviour
         UIManager.SetButtonEventHandler(BtnNo.gameObject, EnumButtonEvent.OnClick,
             new OnTouchButtonHandler(ButtonNoEvent), idx, 0);
         LblRequest.text = data.name.ToString();
+        mUserID = data.userID;
         PlayerDataModule pdModule = ModuleManager.Instance.GetModule<PlayerDataModule>();
         if (pdModule == null) return;
         if (data.channel_id == 10)
@@ -77,7 +79,11 @@ public class RequestCellGUI : MonoBehaviour
             GameDebug.Log(" download pic apply icon faile ... ~~~ ");
             return;
         }
-        RoleIcon.mainTexture = tex; 
+        // A row refilled for another request meanwhile keeps its own icon.
+        if (userID == mUserID)
+        {
+            RoleIcon.mainTexture = tex;
+        }
         PlayerDataModule pdModule = ModuleManager.Instance.GetModule<PlayerDataModule>();
         pdModule.PushFBtexture(userID, tex);
         
