@@ -84,6 +84,11 @@ public class PlayerDataModule : BaseObject
     /// otherQueryFacebook.
     /// </summary>
     private string otherFBString = "//v2.0/{0}?fields=id,first_name,last_name";
+    // A failed Facebook query or picture is asked for again at most this many times.
+    private const int FB_RETRY_COUNT = 3;
+    private int m_nMeQueryRetry;
+    private int m_nMePictureRetry;
+    private Dictionary<string, int> m_OtherPictureRetry = new Dictionary<string, int>();
 
     public PlayerDataModule()
     {
@@ -143,8 +148,7 @@ public class PlayerDataModule : BaseObject
 
     protected override void OnLoad()
     {
-        // Subscribed here, but OnRelease does not unsubscribe it, so the handler stays attached to
-        // GameState after release.
+        // Subscribed here and unsubscribed in OnRelease.
         Game.Instance.GameState.GameStateDataChanged += ChangePlayerData;
         m_eOpenDetailFromType = FriendDetailFromType.FromNull;
 
@@ -209,6 +213,7 @@ public class PlayerDataModule : BaseObject
     protected override void OnRelease()
     {
         MessageController.Instance.RemoveNotification(PLAYTER_LOGINMODULE_UESRDATA, LoginCB);
+        Game.Instance.GameState.GameStateDataChanged -= ChangePlayerData;
         base.OnRelease();
     }
 
@@ -619,9 +624,7 @@ public class PlayerDataModule : BaseObject
 
     public double GetVipExp()
     {
-        // The value is converted to float before being widened back to double, so it loses
-        // precision.
-        double vipExp = Convert.ToSingle(Game.Instance.GameState["roleVipExp"]);
+        double vipExp = Convert.ToDouble(Game.Instance.GameState["roleVipExp"]);
         return vipExp;
     }
 
@@ -1092,6 +1095,8 @@ public class PlayerDataModule : BaseObject
     {
         if (FB.IsLoggedIn)
         {
+            m_nMeQueryRetry = 0;
+            m_nMePictureRetry = 0;
             // The profile request and the picture request are independent, and either may finish
             // first.
             FB.API(meFBString, Facebook.HttpMethod.GET, meAPICallBack);
@@ -1104,9 +1109,9 @@ public class PlayerDataModule : BaseObject
         if (result.Error != null)
         {
             GameDebug.Log(" query me role facebook error : " + result.Error);
-            // Retries at once and without limit on any error, so a permanent failure keeps
-            // re-sending the request.
-            FB.API(meFBString, Facebook.HttpMethod.GET, meAPICallBack);
+            // Retries at once on any error, up to FB_RETRY_COUNT times.
+            if (m_nMeQueryRetry++ < FB_RETRY_COUNT)
+                FB.API(meFBString, Facebook.HttpMethod.GET, meAPICallBack);
             return;
         }
 
@@ -1134,8 +1139,9 @@ public class PlayerDataModule : BaseObject
     {
         if (texture == null)
         {
-            // A null texture triggers an immediate retry with no limit.
-            Game.Instance.LoadPictureAPI(FaceBookUtil.GetPictureURL(userID, 128, 128, null), meAPIPictureCallback, id, userID);
+            // A null texture triggers an immediate retry, up to FB_RETRY_COUNT times.
+            if (m_nMePictureRetry++ < FB_RETRY_COUNT)
+                Game.Instance.LoadPictureAPI(FaceBookUtil.GetPictureURL(userID, 128, 128, null), meAPIPictureCallback, id, userID);
         }
         else
         {
@@ -1149,6 +1155,7 @@ public class PlayerDataModule : BaseObject
     public void otherQueryFacebook(ulong roleID, string userID)
     {
         FB.API(string.Format(otherFBString, userID), Facebook.HttpMethod.GET, otherAPICallBack);
+        m_OtherPictureRetry[userID] = 0;
         Game.Instance.LoadPictureAPI(FaceBookUtil.GetPictureURL(userID, 128, 128, null), otherAPIPictureCallback, roleID, userID);
     }
 
@@ -1182,8 +1189,9 @@ public class PlayerDataModule : BaseObject
     {
         if (texture == null)
         {
-            // Retries without limit, like meAPIPictureCallback.
-            Game.Instance.LoadPictureAPI(FaceBookUtil.GetPictureURL(userID, 128, 128, null), otherAPIPictureCallback, id, userID);
+            // Retries up to FB_RETRY_COUNT times per user, like meAPIPictureCallback.
+            if (m_OtherPictureRetry[userID]++ < FB_RETRY_COUNT)
+                Game.Instance.LoadPictureAPI(FaceBookUtil.GetPictureURL(userID, 128, 128, null), otherAPIPictureCallback, id, userID);
         }
         else
         {            
