@@ -533,8 +533,7 @@ public class MailModule : BaseObject
 
 		UInt64 roleid = (UInt64)Game.Instance.GameState["roleID"];
 		UInt64 mailID = (UInt64)idx;
-		// Only analytics run here; refreshCommonState is not called, so the common mail is not
-		// marked read by this reply.
+		refreshCommonState(mailID);
 		analysisCommonMail(mailID);
 
 		Dictionary<string, object> dict = new Dictionary<string, object>();

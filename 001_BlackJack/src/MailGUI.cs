@@ -103,6 +103,7 @@ public class MailGUI : BaseUI {
 
             UIManager.SetButtonEventHandler(showGameObj.gameObject, EnumButtonEvent.OnClick, SelectMail, i, i);
         }
+        TableMail.repositionNow = true;
     }
     public void OnLogicRefGUI(Notification notify) {
         onRefreshGUI();

@@ -144,12 +144,13 @@ namespace BlackJack.Tests
                 Post(game, false, "Pot", 500);
                 OpenMail(game, 2);
 
-                // A claimed common mail keeps its claim button; the second claim's ERR marks it read.
+                // A claimed common mail is marked read and saved so; a second claim pays nothing.
                 Click(Cell(0, "rewardPanel/buttonReward"));
                 Assert.True(game.Until(() => game.Label("CasinoMainGUI/LblMoney") == (money + 500).ToString()), Host.Show());
-                Assert.False(Cell(0, "spriteLook").activeSelf);
-                Click(Cell(0, "rewardPanel/buttonReward"));
                 Assert.True(game.Until(() => Cell(0, "spriteLook").activeSelf), Host.Show());
+                ulong roleId = (ulong)Game.Instance.GameState["roleID"];
+                Assert.True(Assert.Single(db.UnityDBCS.GetInstance().queryCommonMail(roleId)).isLook);
+                Click(Cell(0, "rewardPanel/buttonReward"));
 
                 lock (game.Server.State.Sync)
                     game.Me.Mails.RemoveAll(m => m.System);
@@ -157,6 +158,28 @@ namespace BlackJack.Tests
                 Assert.True(game.Until(() => Count() == 1), Host.Show());
                 Assert.Equal(money + 500, game.Me.Money);
                 Assert.Equal((money + 500).ToString(), game.Label("CasinoMainGUI/LblMoney"));
+            }
+        }
+
+        [Fact]
+        public void AMailThatArrivesWhileTheMailboxIsOpenGetsItsOwnRow()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                Post(game, false, "Note", 0);
+                OpenMail(game, 1);
+                MailModule module = ModuleManager.Instance.GetModule<MailModule>();
+                Post(game, false, "New", 0);
+                Assert.True(game.Until(() => module.GetMaillist().Count == 2));
+
+                // Reading a mail redraws the list, now one row longer: the new row is laid out in its place.
+                Click(Cell(0));
+                Assert.True(game.Until(() => Count() == 2), Host.Show());
+                PlayerLoop.Step(Host.FrameTime);
+                Vector3 drawn = Cell(1).transform.localPosition;
+                Table().GetComponent<UITable>().Reposition();
+                Assert.Equal(Cell(1).transform.localPosition, drawn);
             }
         }
 
