@@ -58,9 +58,9 @@ public class ChatModule :  BaseObject
 			chatSoundNotify.Send();
 		}
 		if(chatInfo.textSpecified){
-			// Only notice-channel text goes to the chat view. Text from every other channel is
-			// shown as a system message.
-			if(chatInfo.channel == TMsgChannel.CHAT_CHANNEL_NOTICE){
+			// Notice-channel text is shown as a system message; text from every other channel goes
+			// to the chat view.
+			if(chatInfo.channel != TMsgChannel.CHAT_CHANNEL_NOTICE){
 				Notification chatNotify = new Notification("CHAT_TEXT", this, chatInfo);
 				chatNotify.Send();
 			}else{

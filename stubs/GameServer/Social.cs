@@ -220,7 +220,7 @@ namespace GameServer
                     chat.text = said.text;
                 if (said.voiceSpecified)
                     chat.voice = said.voice;
-                chat.channel = TMsgChannel.CHAT_CHANNEL_NOTICE;
+                chat.channel = TMsgChannel.MSG_CHAT;
                 chat.channel_id = conn.Player.Channel;
                 chat.username = conn.Player.Account;
                 string room = RoomTypeOf(server, conn.Player);
@@ -258,7 +258,7 @@ namespace GameServer
         {
             MsgChat chat = new MsgChat();
             chat.text = text;
-            chat.channel = TMsgChannel.MSG_CHAT;
+            chat.channel = TMsgChannel.MSG_SYSTEM;
             lock (server.State.Sync)
             {
                 foreach (Player player in server.State.Players.Values)

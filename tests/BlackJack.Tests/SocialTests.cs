@@ -164,7 +164,7 @@ namespace BlackJack.Tests
                     back.money = 1;
                     bob.Send("GF", back);
                     Assert.True(game.Until(() => game.Label("CasinoMainGUI/LblMoney") == "50000"), Host.Show());
-                    Assert.Equal("Bob gave you 1000 coins.", game.Label(Board));
+                    Assert.True(game.Until(() => game.Label(Board) == "Bob gave you 1000 coins."), Host.Show());
                 }
             }
         }
