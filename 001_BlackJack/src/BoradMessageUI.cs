@@ -12,7 +12,7 @@ public class BoradMessageUI : MonoBehaviour
 {
     private const float SHOW_TIME = 3f;
 
-    private Stack<string> lstMessager;
+    private Queue<string> lstMessager;
     private float currentTime;
     private bool runing;
     public UILabel lblText;
@@ -35,7 +35,7 @@ public class BoradMessageUI : MonoBehaviour
 
     void Start()
     {
-        lstMessager = new Stack<string>();
+        lstMessager = new Queue<string>();
         MessageController.Instance.AddNotification("board_message", new ControllerHandler(BoardMessageHandler));
         MessageController.Instance.AddNotification("board_money", new ControllerHandler(ShowMoney));
         MessageController.Instance.AddNotification("board_system", new ControllerHandler(ShowSystemInfo));
@@ -85,11 +85,15 @@ public class BoradMessageUI : MonoBehaviour
         // Numeric content is turned into an empty string by GetString and queued like any other
         // text.
         AddMesage(GetString(notify.Content.ToString()));
-        ShowText();
+        // A message already fading or held is left to finish; the next one follows it.
+        if (!runing && !isFade)
+        {
+            ShowText();
+        }
     }
 
     /// <summary>
-    /// Text already waiting in the stack is skipped, but text that was already popped can be queued
+    /// Text already waiting in the queue is skipped, but text that was already shown can be queued
     /// again.
     /// </summary>
     void AddMesage(string message)
@@ -98,8 +102,8 @@ public class BoradMessageUI : MonoBehaviour
         {
             if (item == message) return;
         }
-        // A stack, so the newest waiting message is shown before older ones.
-        lstMessager.Push(message);
+        // Waiting messages are shown in the order they came.
+        lstMessager.Enqueue(message);
     }
 
     string GetString(string v)
@@ -118,9 +122,7 @@ public class BoradMessageUI : MonoBehaviour
         string text = string.Empty;
         if (lstMessager.Count > 0)
         {
-            text = lstMessager.Pop();
-            // A new message arriving during the hold restarts the three-second timer for the text
-            // that replaced it.
+            text = lstMessager.Dequeue();
             if (runing)
             {
                 currentTime = 0;
@@ -180,6 +182,7 @@ public class BoradMessageUI : MonoBehaviour
     /// </summary>
     void OnColorCompleted(bool fadeout)
     {
+        isFade = false;
         if (fadeout)
         {
             ShowText();
@@ -189,7 +192,6 @@ public class BoradMessageUI : MonoBehaviour
             runing = true;
 
         }
-        isFade = false;
     }
 
     /// <summary>

@@ -35,7 +35,7 @@ public class NoticeSPCell : MonoBehaviour {
     }
 
     private void OpenURL(ButtonScript obj, object args, int param1, int param2) {
-        if (OpenStr.Contains("http://")) {
+        if (OpenStr.Contains("http://") || OpenStr.Contains("https://")) {
             PlatformTools.GetIns().openUrl(OpenStr);
         }
     }

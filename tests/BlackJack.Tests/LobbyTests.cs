@@ -206,6 +206,41 @@ namespace BlackJack.Tests
         }
 
         [Fact]
+        public void ASecureNoticeLinkGoesToTheBrowser()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                AddNotice(game, "url:https://127.0.0.1/news", "c.png");
+                game.StartInLobby();
+                Assert.True(game.Until(() => Host.Find("NoticeGUI/m_Grid_Notices/0") != null), Host.Show());
+
+                Host.Click("NoticeGUI/m_Grid_Notices/0");
+
+                Assert.Contains("https://127.0.0.1/news", Application.OpenedUrls);
+            }
+        }
+
+        [Fact]
+        public void BoardMessagesAreShownOneAfterAnotherInTheOrderTheyCame()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                string board = "Game/BoradMessageUI/lblText";
+                GameMessage.ShowMessage("first");
+                Assert.True(game.Until(() => game.Label(board) == "first"), Host.Show());
+
+                GameMessage.ShowMessage("second");
+                GameMessage.ShowMessage("third");
+                Assert.Equal("first", game.Label(board));
+                Assert.True(game.Until(() => game.Label(board) != "first"), Host.Show());
+                Assert.Equal("second", game.Label(board));
+                Assert.True(game.Until(() => game.Label(board) != "second"), Host.Show());
+                Assert.Equal("third", game.Label(board));
+            }
+        }
+
+        [Fact]
         public void ClosingTheNoticesOffersTheFirstPurchaseWhoseUnpaidBuyGrantsNothing()
         {
             using (GameHarness game = new GameHarness())

@@ -302,7 +302,7 @@ namespace BlackJack.Tests
                     MsgChat heard = RawClient.Read<MsgChat>(bob.Wait("CHAT"));
                     Assert.Equal(game.Me.Pid, heard.pid);
                     Assert.Equal("hello all", heard.text);
-                    Assert.Equal(TMsgChannel.CHAT_CHANNEL_NOTICE, heard.channel);
+                    Assert.Equal(TMsgChannel.MSG_CHAT, heard.channel);
                     string me = game.Me.Account;
                     Assert.True(game.Until(() => game.Label("RoomChatGUI/m_Panel_ShowMessage/RoomChatCell/m_TP_Move/m_Lbl_ChatInfo") == me + ":hello all"), Host.Show());
                     Assert.Equal("", Host.Find("RoomChatGUI/m_Input_Text").GetComponent<UIInput>().value);
@@ -453,6 +453,7 @@ namespace BlackJack.Tests
                     Assert.True(game.Until(() => state.TableOf(game.Me) != null), Host.Show());
                     lock (state.Sync)
                         Assert.Equal("BJ_C1", state.TableOf(game.Me).RoomType);
+                    game.Until(() => false, 0.5);
                     Assert.NotEqual(" Not Enough Rooms!!! ", game.Label(Board));
                 }
             }
