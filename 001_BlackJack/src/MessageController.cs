@@ -188,13 +188,13 @@ public class MessageController
         if (dicData == null || !dicData.ContainsKey(notify.Name))
             return;
         List<ControllerHandler> lstDelegate = dicData[notify.Name];
-        // The count is read on every pass, so a listener that adds to this list during dispatch is
-        // also invoked. Removing an entry during dispatch shifts the list, and the next listener
-        // is skipped.
-        for (int i = 0; i < lstDelegate.Count; i++)
+        // Listeners are called from a copy, so one that adds or removes a listener during dispatch
+        // shifts no other; one removed by an earlier listener is not called.
+        List<ControllerHandler> lstCalled = new List<ControllerHandler>(lstDelegate);
+        for (int i = 0; i < lstCalled.Count; i++)
         {
-            ControllerHandler handler = lstDelegate[i];
-            if (handler != null)
+            ControllerHandler handler = lstCalled[i];
+            if (handler != null && lstDelegate.Contains(handler))
             {
                 handler(notify);
             }

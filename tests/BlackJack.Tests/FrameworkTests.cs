@@ -70,5 +70,26 @@ namespace BlackJack.Tests
             }
         }
 
+        [Fact]
+        public void AListenerThatRemovesItselfDoesNotKeepTheNextFromTheNotification()
+        {
+            List<string> heard = new List<string>();
+            ControllerHandler once = null;
+            once = notify =>
+            {
+                heard.Add("once");
+                MessageController.Instance.RemoveNotification("framework_test", once);
+            };
+            ControllerHandler always = notify => heard.Add("always");
+            MessageController.Instance.AddNotification("framework_test", once);
+            MessageController.Instance.AddNotification("framework_test", always);
+
+            MessageController.Instance.SendNotification("framework_test", this);
+            MessageController.Instance.SendNotification("framework_test", this);
+            MessageController.Instance.RemoveNotification("framework_test", always);
+
+            Assert.Equal(new[] { "once", "always", "always" }, heard);
+        }
+
     }
 }
