@@ -46,6 +46,7 @@ public class MtConnectingGUI : BaseUI
 
 	protected override void OnRelease ()
 	{
+		MessageController.Instance.RemoveNotification ("refresh_connect_log", OnRefreshLog);
 		base.OnRelease ();
 	}
 

@@ -22,6 +22,9 @@ namespace BlackJack.Tests
                 Assert.Equal(me.Name, game.Label("CasinoMainGUI/LblName"));
                 Assert.Equal(me.Money.ToString(), game.Label("CasinoMainGUI/LblMoney"));
                 Assert.Equal("BlackJack", game.Label("LoginScene/SViewGames/Grid_Games/Game0/LblGameName"));
+                // The connecting dialog shown during login has closed and stopped listening.
+                Assert.Null(Host.Find("MtConnectingGUI"));
+                Assert.False(MessageController.Instance.HasNotificationHandler("refresh_connect_log", false));
             }
         }
 
