@@ -141,6 +141,8 @@ public class NoticeGUI : BaseUI {
                     text.LoadImage(imgData1);
                     NoticeGUI.ImageDic[name] = text;
                     yield return null;
+                } else {
+                    Destroy(text);
                 }
             }
         }
@@ -153,9 +155,12 @@ public class NoticeGUI : BaseUI {
         } else {
             url = imgData.Url;
             WWW LoadImageWWW = new WWW(url);
-            // There is no error check: on a failed request the stored texture and written bytes
-            // come from a failed load.
+            // A failed request stores no texture and leaves the cache file as it was.
             yield return LoadImageWWW;
+            if (LoadImageWWW.error != null) {
+                LoadImageWWW.Dispose();
+                yield break;
+            }
             Texture texture = LoadImageWWW.texture;
             NoticeGUI.ImageDic[name] = texture;
 
@@ -164,6 +169,7 @@ public class NoticeGUI : BaseUI {
                 url = FileTools.SaveFilePath() + "/" + name;
                 File.WriteAllBytes(url, LoadImageWWW.bytes);
             }
+            LoadImageWWW.Dispose();
 
             Notification notify = new Notification(NoticeGUI.LOAD_PIC_COMPLETE, this, imgData.index);
             notify.Send();
