@@ -20,7 +20,9 @@ public class ZipAndUnzipFile
         // exception the message is printed and an empty array comes back.
         byte[] reslut = new byte[0];
         FileStream sourceFile = File.OpenRead(sourcefilename);
-        FileStream zipFile = File.Open(zipfilename, FileMode.Create);
+        FileStream zipFile;
+        try { zipFile = File.Open(zipfilename, FileMode.Create); }
+        catch { sourceFile.Close(); throw; }
         ICSharpCode.SharpZipLib.GZip.GZipOutputStream outStream = new ICSharpCode.SharpZipLib.GZip.GZipOutputStream(zipFile);
         try
         {
@@ -52,7 +54,9 @@ public class ZipAndUnzipFile
         // Returns true once the data is written and false, after printing the message, on an
         // exception.
         FileStream sourceFile = File.OpenRead(sourcefilename);
-        FileStream zipFile = File.Open(zipfilename, FileMode.Create);
+        FileStream zipFile;
+        try { zipFile = File.Open(zipfilename, FileMode.Create); }
+        catch { sourceFile.Close(); throw; }
         ICSharpCode.SharpZipLib.GZip.GZipOutputStream stream = new ICSharpCode.SharpZipLib.GZip.GZipOutputStream(zipFile);
         try
         {
@@ -81,7 +85,9 @@ public class ZipAndUnzipFile
     public static bool UnGzipFile(string zipfilename, string unzipfilename)
     {
         ICSharpCode.SharpZipLib.GZip.GZipInputStream zipStream = new ICSharpCode.SharpZipLib.GZip.GZipInputStream(File.OpenRead(zipfilename));
-        FileStream streamWriter = File.Open(unzipfilename, FileMode.Create);
+        FileStream streamWriter;
+        try { streamWriter = File.Open(unzipfilename, FileMode.Create); }
+        catch { zipStream.Close(); throw; }
         try
         {
             // Reads 2048-byte blocks until Read returns 0; the last Write then copies nothing.
@@ -116,7 +122,10 @@ public class ZipAndUnzipFile
         ICSharpCode.SharpZipLib.Zip.ZipOutputStream compressedzipStream = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(ms);
         try
         {
+            // One entry holds the text; Finish writes the archive's end before ms is read.
+            compressedzipStream.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("data"));
             compressedzipStream.Write(tmp, 0, tmp.Length);
+            compressedzipStream.Finish();
             result=Convert.ToBase64String(ms.ToArray());
         }
         catch (Exception ex)
@@ -144,6 +153,8 @@ public class ZipAndUnzipFile
         StreamReader readerStream = new StreamReader(compressedzipStream, System.Text.Encoding.UTF8);
         try
         {
+            // The text is the archive's first entry.
+            compressedzipStream.GetNextEntry();
             result = readerStream.ReadToEnd();
         }
         catch (Exception ex)
@@ -266,7 +277,12 @@ public class ZipAndUnzipFile
 
                 using (var cps = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Decompress))
                 {
-                    cps.Read(buffer, 0, buffer.Length);
+                    // Read may return less than asked, so it is called until the buffer is full.
+                    int offset = 0, size;
+                    while (offset < buffer.Length && (size = cps.Read(buffer, offset, buffer.Length - offset)) > 0)
+                    {
+                        offset += size;
+                    }
                 }
 
                 return System.Text.Encoding.UTF8.GetString(buffer);
@@ -310,19 +326,20 @@ public class ZipAndUnzipFile
     {
         string result = string.Empty;
         byte[] bytes = System.Text.Encoding.UTF8.GetBytes(param);
-        MemoryStream ms = new MemoryStream(bytes, true);
+        MemoryStream ms = new MemoryStream();
         ICSharpCode.SharpZipLib.Zip.Compression.Streams.DeflaterOutputStream stream = 
             new ICSharpCode.SharpZipLib.Zip.Compression.Streams.DeflaterOutputStream(ms);
         try
         {
             byte[] buffer = new byte[(int)stream.Length];
             stream.Write(bytes, 0, bytes.Length);
+            // Finish writes the rest of the deflate data; the result is base64, as J_Decompress reads it.
+            stream.Finish();
 
             byte[] tmp = new byte[ms.Length];
+            ms.Position = 0;
             ms.Read(tmp, 0, tmp.Length);
-            System.IO.Stream sm = new MemoryStream(tmp);
-            StreamReader reader = new StreamReader(sm, System.Text.Encoding.UTF8);
-            result = reader.ReadToEnd();
+            result = Convert.ToBase64String(tmp);
         }
         catch (Exception)
         {
