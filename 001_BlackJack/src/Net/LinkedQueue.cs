@@ -43,11 +43,12 @@ namespace Net
                         }
                         continue;
                     }
-                }
-                else
-                {
-                    Interlocked.CompareExchange(ref _tail, next, last);
-                    continue;
+                    else
+                    {
+                        // Another push linked its node but has not moved _tail yet: help it forward.
+                        Interlocked.CompareExchange(ref _tail, next, last);
+                        continue;
+                    }
                 }
 
 
