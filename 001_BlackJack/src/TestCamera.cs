@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Hides whatever non-actor object lies on the line from this camera to a point one unit above the
-/// target, and shows the last hidden one again when an actor is hit.
+/// player, and shows the hidden one again once the line hits an actor, another object or nothing.
 /// </summary>
 public class TestCamera : MonoBehaviour
 {
@@ -13,8 +13,9 @@ public class TestCamera : MonoBehaviour
     void Start()
     {
         cameraTransform = transform;
-        // The target is this same transform, so the linecast starts and ends on one object.
-        _target = transform;
+        // The target is the player; without one Update does nothing.
+        GameObject player = GameObject.FindGameObjectWithTag("Player");
+        _target = player == null ? null : player.transform;
     }
 
     void Update()
@@ -33,8 +34,7 @@ public class TestCamera : MonoBehaviour
         Vector3 check = _target.position;
         check.y += 1;
 
-        // Only one hidden object is tracked; hiding a second one drops the reference to the first,
-        // which then stays invisible.
+        // Only one object is hidden at a time: the one hidden before is shown again first.
         if (Physics.Linecast(cameraTransform.position, check, out hit) )
         {
             GameObject obj = hit.collider.gameObject;
@@ -42,6 +42,10 @@ public class TestCamera : MonoBehaviour
 
             if (tag != "Monster" && tag != "Player" && tag != "TrapMonster" && tag != "MainCamera")
             {
+                if (m_pLastOBJ != null)
+                {
+                    m_pLastOBJ.renderer.enabled = true;
+                }
                 obj.renderer.enabled = false;
                 m_pLastOBJ = obj;
             }
@@ -52,6 +56,10 @@ public class TestCamera : MonoBehaviour
                     m_pLastOBJ.renderer.enabled = true;
                 }
             }
+        }
+        else if (m_pLastOBJ != null)
+        {
+            m_pLastOBJ.renderer.enabled = true;
         }
     }
 }
