@@ -60,6 +60,11 @@ public class ChainEffectAI : MonoBehaviour {
 					GameObject eff = m_GenerateEffectList[m_GenerateEffectList.Count - 1];
 					m_GenerateEffectList.Remove(eff);
 					Destroy(eff);
+					
+					// The next segment hangs on the newest one left, or on this object with its own collider.
+					m_LastGenerateEffect = m_GenerateEffectList.Count > 0 ? m_GenerateEffectList[m_GenerateEffectList.Count - 1] : gameObject;
+					if(m_GenerateEffectList.Count == 0)
+						m_BoxCollider = GetComponent<BoxCollider>();
 				}
 			}
 			
