@@ -20,8 +20,9 @@ public class RoolValueTo : MonoBehaviour
     {
         if (startTime <= endtime)
         {           
-            num2 += Time.deltaTime *num;            
-            lbl.text = ((int)num2).ToString();
+            // The last frame adds only the time left, and the sum is rounded, so the label stops at the end value.
+            num2 += Mathf.Min(Time.deltaTime, endtime - startTime) *num;            
+            lbl.text = Mathf.RoundToInt(num2).ToString();
             startTime += Time.deltaTime;
         }
         else
