@@ -28,13 +28,10 @@ public class IdleAction : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-      // While idle the time is added twice per frame, so the wait runs at double speed.
       currentTime += Time.deltaTime;
 		
         if (isShowIdle)
         {
-			currentTime += Time.deltaTime;
-			
 			if(currentTime >= idleTime )
 			{
            		animation.CrossFade("Hit", 0.1f);

@@ -14,7 +14,7 @@ public class Selfvector
     public override int GetHashCode()
     {
         int hashcode = 0;
-             hashcode =  x.ToString().GetHashCode() ^ y.ToString().GetHashCode() ^ z.ToString().GetHashCode() ;
+             // Equals allows a tolerance, so only a hash that is the same for every vector agrees with it.
              return hashcode; 
          }
     public override bool Equals(object obj)
