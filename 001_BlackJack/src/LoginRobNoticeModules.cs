@@ -189,6 +189,13 @@ public class MailModule : BaseObject
 
 	protected override void OnRelease()
     {
+	    Net.NetManager.GetInstance().RemoveCallback("RCM", new Net.MsgHandler(recvCommonMail));
+        Net.NetManager.GetInstance().RemoveCallback("RMAIL", new Net.MsgHandler(recvRequestMail));
+	    Net.NetManager.GetInstance().RemoveCallback("SRAD", new Net.MsgHandler(recvSystemReward));
+	    Net.NetManager.GetInstance().RemoveCallback("CRAD", new Net.MsgHandler(recvCommonReward));
+        Net.NetManager.GetInstance().RemoveCallback("DSM", new Net.MsgHandler(recvSystemDelete));
+	    Net.NetManager.GetInstance().RemoveCallback("DCM", new Net.MsgHandler(recvCommonDelete));
+		Net.NetManager.GetInstance().RemoveCallback("MFG", new Net.MsgHandler(recvMailFlag));
 	    base.OnRelease();
     }
 

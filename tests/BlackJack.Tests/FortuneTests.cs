@@ -85,10 +85,16 @@ namespace BlackJack.Tests
                 Assert.True(game.Until(() => game.Label("FortuneGUI/LblRateTime").StartsWith("Next Free Time")), Host.Show());
                 Assert.Equal(money, me.Money);
 
+                // A balance past the 32-bit range buys the paid spin too.
+                money = 3000000000L;
+                lock (game.Server.State.Sync)
+                    me.Money = money;
+                game.Server.PushPlayer(me);
+                Assert.True(game.Until(() => Money() == money), Host.Show());
                 SetClock(game, 30);
                 Host.Click("FortuneGUI/PanelGet/BtnSendRate");
                 long charged = money - game.Server.State.FortuneRateCost;
-                Assert.True(game.Until(() => game.Label("CasinoMainGUI/LblMoney") == Short(charged)), Host.Show());
+                Assert.True(game.Until(() => Money() == charged && game.Label("CasinoMainGUI/LblMoney") == Short(charged)), Host.Show());
                 Assert.Equal(charged, me.Money);
                 float rate = me.RouletteRate;
                 Assert.Contains(rate, game.Server.State.FortuneRates);
@@ -96,7 +102,7 @@ namespace BlackJack.Tests
                 SetClock(game, 30);
                 Host.Click("FortuneGUI/PanelGet/BtnGetReward");
                 long won = (long)(coin * rate);
-                Assert.True(game.Until(() => game.Label("CasinoMainGUI/LblMoney") == Short(charged + won)), Host.Show());
+                Assert.True(game.Until(() => Money() == charged + won && game.Label("CasinoMainGUI/LblMoney") == Short(charged + won)), Host.Show());
                 Assert.Equal(charged + won, me.Money);
                 Assert.Equal("+ " + won, game.Label("FortuneGUI/PanelGetTexiao/LblRewardCoins"));
                 Assert.Equal(0u, me.RouletteMoney);

@@ -116,6 +116,25 @@ namespace BlackJack.Tests
         }
 
         [Fact]
+        public void ATableOpenedWithAScreenShowsItOnceLoadedAndScreensClosedForALoginOpenAgain()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                ModuleManager.Instance.GetModule<PlayerDataModule>().SetGameRoomIndex("BJ_C0");
+                Game.Instance.OpenSceneAndUI("jiuguan", typeof(BlackJack.GameScene), false, EnumObjectState.Ready, EnumUIType.OptionGUI, null);
+                Assert.True(game.Until(() => Host.Find("MainGameUI/BetPanel") != null && Host.Find("OptionGUI") != null), Host.Show());
+                Assert.False(Game.Instance.IsLoading);
+
+                // A new login (LPLY) closes the game's screens first.
+                UIManager.GetInstance().CloseGameUI();
+                Assert.True(game.Until(() => Host.Find("OptionGUI") == null), Host.Show());
+                UIManager.GetInstance().OpenUI(EnumUIType.OptionGUI);
+                Assert.True(game.Until(() => Host.Find("OptionGUI") != null), Host.Show());
+            }
+        }
+
+        [Fact]
         public void MusicSwitchedOffStaysOffAfterARestart()
         {
             using (GameHarness game = new GameHarness())

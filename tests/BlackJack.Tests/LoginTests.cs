@@ -81,5 +81,40 @@ namespace BlackJack.Tests
             Assert.Equal("SyncData", sync.Name);
             Assert.Empty(sync.ReadBytes());
         }
+
+        [Fact]
+        public void AServerListThatCannotBeHadShowsTheNetworkErrorAndGoesNoFurther()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                StringWriter log = new StringWriter();
+                TextWriter console = System.Console.Out;
+                System.Console.SetOut(log);
+                try
+                {
+                    Host.Start(game.DataPath, "http://127.0.0.1:1/");
+                    Assert.True(game.Until(() => Host.Find("MtMessageBoxGUI") != null), Host.Show());
+                    game.Until(() => false, 0.5);
+                }
+                finally
+                {
+                    System.Console.SetOut(console);
+                }
+                Assert.DoesNotContain("Exception", log.ToString());
+            }
+        }
+
+        [Fact]
+        public void AnAccountsPasswordIsNotKeptAsItIs()
+        {
+            using (GameHarness game = new GameHarness())
+            {
+                game.StartInLobby();
+                ModuleManager.Instance.GetModule<LoginModule>().SaveUserAccount("ann", "secret");
+                Assert.Equal("ann", UnityEngine.PlayerPrefs.GetString("name"));
+                Assert.NotEmpty(UnityEngine.PlayerPrefs.GetString("pwd"));
+                Assert.DoesNotContain("secret", UnityEngine.PlayerPrefs.GetString("pwd"));
+            }
+        }
     }
 }

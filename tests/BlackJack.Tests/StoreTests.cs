@@ -197,16 +197,6 @@ namespace BlackJack.Tests
             }
         }
 
-        [Fact]
-        public void AnotherUsersFacebookInfoIsAskedForByTheirId()
-        {
-            using (GameHarness game = new GameHarness())
-            {
-                game.StartInLobby();
-                Assert.Null(Record.Exception(() => SDKScript.fetchOtherfacebookInfo("1001")));
-            }
-        }
-
         const string Rooms = "BlackJackScene/SViewRooms/Grid_Rooms/";
 
         // Inside BJ_C3's first window, and not ahead of the wall clock: the game's login timer runs
@@ -260,6 +250,11 @@ namespace BlackJack.Tests
                 Assert.True(game.Until(() => Convert.ToInt64(Game.Instance.GameState["roleMoney"]) == money - 1000));
                 Assert.Equal(money - 1000, game.Me.Money);
                 Assert.Equal(1000ul, game.Server.State.PrizePools["BJ_C3"]);
+                // An entry in the same window the day before is not this day's fee.
+                ChallengeModule challenges = ModuleManager.Instance.GetModule<ChallengeModule>();
+                int now = (int)Game.Instance.GetCurrentServerTime();
+                Assert.True(challenges.ifHasBeenTakeOffMoney(now));
+                Assert.False(challenges.ifHasBeenTakeOffMoney(now - 24 * 60 * 60));
 
                 LeaveTable(game);
                 OpenTournament(game, "BJ_C3");

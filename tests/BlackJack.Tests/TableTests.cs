@@ -298,16 +298,23 @@ namespace BlackJack.Tests
             }
         }
 
-        static BlackJack.Player Seated(string cards)
+        // A seat with a bet of 100.
+        static MsgBlackjackPlayerInfo Seated(long money, string cards)
         {
             MsgBlackjackPlayerInfo info = new MsgBlackjackPlayerInfo();
             info.player_base = new MsgPlayerInfo();
+            info.player_base.money = money;
             MsgPour pour = new MsgPour();
             pour.pour = 100;
             pour.num = 1;
             info.pour.Add(pour);
             info.hand_cards.AddRange(Cards(cards));
-            return new BlackJack.Player(info, true, false);
+            return info;
+        }
+
+        static BlackJack.Player Seated(string cards)
+        {
+            return new BlackJack.Player(Seated(0, cards), true, false);
         }
 
         [Theory]
@@ -358,6 +365,52 @@ namespace BlackJack.Tests
             Assert.False(aceDown.IsCanSurrender());
             // A player's own ace is no offer of insurance.
             Assert.False(Seated("AS 7H").IsCanSurrender());
+        }
+
+        class ThreeCards : Deck
+        {
+            public ThreeCards()
+            {
+                cards = new List<Card>();
+                foreach (FaceValue face in new[] { FaceValue.Ace, FaceValue.Two, FaceValue.Three })
+                    cards.Add(new Card(TCardsType.CardsSpade, face, true));
+            }
+
+            public string Order
+            {
+                get { return "" + (int)this[0].FaceVal + (int)this[1].FaceVal + (int)this[2].FaceVal; }
+            }
+        }
+
+        [Fact]
+        public void AShuffleMakesEveryOrderOfTheCardsAlike()
+        {
+            Dictionary<string, int> seen = new Dictionary<string, int>();
+            for (int i = 0; i < 60000; i++)
+            {
+                ThreeCards deck = new ThreeCards();
+                deck.Shuffle();
+                int n;
+                seen.TryGetValue(deck.Order, out n);
+                seen[deck.Order] = n + 1;
+            }
+            Assert.Equal(6, seen.Count);
+            Assert.All(seen.Values, n => Assert.InRange(n, 9400, 10600));
+        }
+
+        [Fact]
+        public void APlayerSeatedWithABetShowsItsFreeChipsIsSettledOnThemAndBustsPast21()
+        {
+            // The server's balance holds the 100 staked.
+            BlackJack.Player player = new BlackJack.Player(Seated(1000, "10H 6C"), true, false);
+            Assert.Equal(900, player.Coin);
+            Assert.False(player.HasBust());
+
+            player.EndStateUpdatePlayer(Seated(1100, "10H 6C 9S"), true, false);
+            Assert.Equal(EnumWinType.EnumWIn, player.WinType);
+            Assert.Equal(100, player.WinCoin);
+            Assert.Equal(1100, player.Coin);
+            Assert.True(player.HasBust());
         }
     }
 }
