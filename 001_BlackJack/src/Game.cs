@@ -751,7 +751,9 @@ public class Game : MonoBehaviour, IGame
         WWW www = new WWW(url);
         yield return www;
 
-        callback(www.texture, id, usrID);
+        // A failed download hands on no texture.
+        callback(www.error == null ? www.texture : null, id, usrID);
+        www.Dispose();
 
     }
     
