@@ -73,22 +73,26 @@ namespace BlackJack.Tests
         [Fact]
         public void AListenerThatRemovesItselfDoesNotKeepTheNextFromTheNotification()
         {
-            List<string> heard = new List<string>();
-            ControllerHandler once = null;
-            once = notify =>
+            // On a running game: the host keeps the game's statics as the first start found them.
+            using (GameHarness game = new GameHarness())
             {
-                heard.Add("once");
-                MessageController.Instance.RemoveNotification("framework_test", once);
-            };
-            ControllerHandler always = notify => heard.Add("always");
-            MessageController.Instance.AddNotification("framework_test", once);
-            MessageController.Instance.AddNotification("framework_test", always);
+                game.StartInLobby();
+                List<string> heard = new List<string>();
+                ControllerHandler once = null;
+                once = notify =>
+                {
+                    heard.Add("once");
+                    MessageController.Instance.RemoveNotification("framework_test", once);
+                };
+                ControllerHandler always = notify => heard.Add("always");
+                MessageController.Instance.AddNotification("framework_test", once);
+                MessageController.Instance.AddNotification("framework_test", always);
 
-            MessageController.Instance.SendNotification("framework_test", this);
-            MessageController.Instance.SendNotification("framework_test", this);
-            MessageController.Instance.RemoveNotification("framework_test", always);
+                MessageController.Instance.SendNotification("framework_test", this);
+                MessageController.Instance.SendNotification("framework_test", this);
 
-            Assert.Equal(new[] { "once", "always", "always" }, heard);
+                Assert.Equal(new[] { "once", "always", "always" }, heard);
+            }
         }
 
     }
