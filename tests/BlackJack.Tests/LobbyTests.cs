@@ -206,11 +206,12 @@ namespace BlackJack.Tests
         }
 
         [Fact]
-        public void NoticeImagesAreCachedByMd5AndAUrlLinkGoesToTheBrowser()
+        public void NoticeImagesAreCachedByMd5AndAnHttpOrHttpsLinkGoesToTheBrowser()
         {
             using (GameHarness game = new GameHarness())
             {
                 server::GameServer.Notice notice = AddNotice(game, "url:http://127.0.0.1/news", "b.png");
+                AddNotice(game, "url:https://127.0.0.1/secure", "c.png");
                 string cached = Path.Combine(game.DataPath, game.Server.HttpBase.Replace(".", "").Replace("/", "").Replace(":", "") + "filesbpng");
                 Directory.CreateDirectory(game.DataPath);
                 File.WriteAllText(cached, "stale");
@@ -221,21 +222,8 @@ namespace BlackJack.Tests
                 Host.Click("NoticeGUI/m_Grid_Notices/0");
 
                 Assert.Contains("http://127.0.0.1/news", Application.OpenedUrls);
-            }
-        }
-
-        [Fact]
-        public void ASecureNoticeLinkGoesToTheBrowser()
-        {
-            using (GameHarness game = new GameHarness())
-            {
-                AddNotice(game, "url:https://127.0.0.1/news", "c.png");
-                game.StartInLobby();
-                Assert.True(game.Until(() => Host.Find("NoticeGUI/m_Grid_Notices/0") != null), Host.Show());
-
-                Host.Click("NoticeGUI/m_Grid_Notices/0");
-
-                Assert.Contains("https://127.0.0.1/news", Application.OpenedUrls);
+                Host.Click("NoticeGUI/m_Grid_Notices/1");
+                Assert.Contains("https://127.0.0.1/secure", Application.OpenedUrls);
             }
         }
 
