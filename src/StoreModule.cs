@@ -1,71 +1,183 @@
-using System.Collections.Generic;
+using System.Collections.Generic ;
+using System ;
+using System.IO ;
+using System.Linq ;
+using System.Xml ;
 using SolnoVia;
-using ProtoBuf;
-
-//使用的
-public class FortuneValueDetail
-{
-    /// <summary>
-    /// Angles that bound one segment of the fortune wheel, from start to over.
-    /// </summary>
-    public float startAngle;
-    public float overAngle;
-}
-#region 抽奖界面使用的
-public class FightBuffUse
-{
-    public int nType;
-    public int nValue;
-}
-#endregion
-
-#region 其他玩家 使用的
-public class OtherFBDetail
-{
-    public UnityEngine.Texture tex;
-    public Dictionary<string, string> profile;
-}
-#endregion
-
-#region 商城界面使用的
+using Net;
+  
 /// <summary>
-/// Describes one room in the store game listing; nNeedScore and nMaxRoomNum are copied as given.
+/// Store coin packages keyed by SKU. Local config supplies the list. Each "SHOP" reply updates
+/// bonus and weight, and the entries are then re-added in weight order for display.
 /// </summary>
-public class GameDetailClass
+public class StoreModule : BaseObject
 {
-    public string sRoomName;
-    public string sRoomType;
-    public GameOrChallenge eChallengeType;
-    public string sRoomIcon;
-    public string sRoomBg;
-    public string sRoomScene;
-    public int nNeedScore;
-    public int nMaxRoomNum;
-}
-public class GameIndexClass
-{
-    public string sGameName;
-    public string sGameType;
-    public string sGameIcon;
-    public string sGameBg;
-    public string sEnterScene;
-    public List<GameDetailClass> mGameDetailList;
-}
-#endregion
-//*******************StoreModule**********************
-#region Store module
-//////////////////////////////////////////////////////////////////////////
-//					StoreModule
-//////////////////////////////////////////////////////////////////////////
-public class StoreSaleDetailClass
-{
-    public string sSKU = string.Empty;
-    public int nBaseMoney;
+    public static Dictionary<string, StoreSaleDetailClass> StoreSaleDict = new Dictionary<string, StoreSaleDetailClass>();
+
+    public StoreModule()
+    {
+        AutoRegisterToModuleManager = true ;
+    }
+    protected override void OnLoad()
+    {
+        // Config must be loaded first, because "SHOP" replies only update SKUs already present.
+        LoadStoreConfig();
+        NetManager.GetInstance().AddCallback("SHOP", RevcStoreData);
+        NetManager.GetInstance().AddCallback("SBUY", RevcBuyMoney);
+        base.OnLoad();
+    }
+
+    protected override void OnRelease()
+    {
+        base.OnRelease();
+    }
+    public void AskStoreData()
+    {
+        NetManager.GetInstance().SendMsgToServer("SHOP");
+    }
+    void RevcStoreData(Message msg)
+    { 
+        MemoryStream ms = new MemoryStream(msg.ReadBytes());
+        MsgShopInfo result = (MsgShopInfo)Game.Serial.Deserialize(ms,null , typeof(MsgShopInfo));
+        Dictionary<int, int> mWeightdict = new Dictionary<int, int>();
+        for (int i = 0; i < result.shop_bonus_info.Count; i++)
+        {
+            MsgShopBonusInfo temp = result.shop_bonus_info[i];
+            // Bonus entries whose item_id matches no configured SKU are ignored.
+            for (int y = 0; y < StoreSaleDict.Count; y++)
+            {
+                KeyValuePair<string, StoreSaleDetailClass> tempclass = StoreSaleDict.ElementAt(y);
+                if (temp.item_id == tempclass.Key)
+                {
+                    StoreSaleDetailClass tempvalue = tempclass.Value;
+                    tempvalue.fBonus = temp.bonus;
+                    tempvalue.nWeight = Convert.ToInt32(temp.weight);
+                    StoreSaleDict[tempclass.Key] = tempvalue;
+                }
+            }
+        }
+        SortStoreDict();
+        UIManager.GetInstance().OpenUI(EnumUIType.StoreGUI);
+    }
+    public void SendBuyMoney(string goodsPid)
+    {
+        MsgString str = new MsgString();
+        str.str = goodsPid;
+        NetManager.GetInstance().SendMsgToServer("SBUY", str); 
+    }
     /// <summary>
-    /// Weight of this entry relative to the other sale entries.
+    /// The reply carries full player info. The purchase amount is derived from the balance change.
     /// </summary>
-    public int nWeight;
-    public float fCost;
-    public float fBonus;
+    void RevcBuyMoney(Message msg)
+    {
+        MemoryStream ms = new MemoryStream(msg.ReadBytes());
+        MsgPlayerInfo result = (MsgPlayerInfo)Game.Serial.Deserialize(ms,null , typeof(MsgPlayerInfo));
+        PlayerDataModule playD = ModuleManager.Instance.GetModule<PlayerDataModule>();
+        // This is read before SetPlayerData applies the reply, so the difference is what was just
+        // bought. Example: old 1,000 and new 6,000 reports 5,000.
+        long oldMoney = Convert.ToInt64(Game.Instance.GameState["roleMoney"]);
+        long addMoney = result.money - oldMoney;
+        Dictionary<string, object> temparray = new Dictionary<string, object>();
+        temparray.Add("充值", addMoney);
+        TalkingDataGA.OnEvent("充值", temparray);
+        if (playD != null)
+        {
+            playD.SetPlayerData(result, false);
+        }
+        Notification notify = new Notification("ref_money_gui", this, null);
+        notify.Send();
+    }
+
+    /// <summary>
+    /// Orders packages by nWeight, highest first. List.Sort is not stable, so packages with equal
+    /// weights may swap places.
+    /// </summary>
+    void SortStoreDict()
+    {
+        List<KeyValuePair<string, StoreSaleDetailClass>>  arry = new List<KeyValuePair<string, StoreSaleDetailClass>>(StoreSaleDict);
+        arry.Sort(delegate(KeyValuePair<string, StoreSaleDetailClass> s1, KeyValuePair<string, StoreSaleDetailClass> s2)
+        {
+            int dd = s1.Value.nWeight;
+            int aa = s2.Value.nWeight;
+            // Comparing s2 to s1 reverses the order, so weights 5, 20, 10 become 20, 10, 5.
+            return aa.CompareTo(dd);
+        }
+       );
+        // Entries are cleared and re-added in sorted order so that later index walks over the
+        // dictionary follow weight order.
+        StoreSaleDict.Clear();
+        for (int i = 0; i < arry.Count; i++)
+        {
+            KeyValuePair<string, StoreSaleDetailClass> tempvalue = arry[i];
+            StoreSaleDict.Add(tempvalue.Key, tempvalue.Value);
+        }
+    }
+
+    /// <summary>
+    /// Returns 0 for an unknown SKU.
+    /// </summary>
+    public float GetSkuNeedMoney(string sku_string)
+    {
+        float temp = 0;
+        if (StoreSaleDict.ContainsKey(sku_string))
+        {
+            temp = StoreSaleDict[sku_string].fCost;
+        }
+        return temp;
+    }
+
+    /// <summary>
+    /// The sSKU of every package, in the dictionary's current order.
+    /// </summary>
+    public string[] GetSKUArreyList()
+    {
+        List<string> templist = new List<string>();
+        for (int i = 0; i < StoreSaleDict.Count; i++)
+        {
+            KeyValuePair<string, StoreSaleDetailClass> tempclass = StoreSaleDict.ElementAt(i);
+
+            templist.Add(tempclass.Value.sSKU);
+        }
+        string[] temparray = templist.ToArray();
+        return temparray;
+    }
+    /// <summary>
+    /// Reads Config/ShopConfig, where entries are children of the second top-level node. Each
+    /// "item" with a sku must also have base_money, weight, cost and bonus, or conversion throws.
+    /// </summary>
+    void LoadStoreConfig()
+    {
+        XmlDocument xmlDoc = StaticFunction.LoadXml("Config/ShopConfig");
+        XmlNode root = xmlDoc.FirstChild;
+        root = root.NextSibling;
+        XmlNodeList xmlvaluelist = root.ChildNodes;
+        StoreSaleDict.Clear();
+        for (int i = 0; i < xmlvaluelist.Count; i++)
+        {
+            XmlNode valuetemp = xmlvaluelist[i];
+            if (valuetemp == null)
+            { continue; }
+            if (valuetemp.Name == "item" && valuetemp.Attributes["sku"] != null)
+            {
+                StoreSaleDetailClass temp = new StoreSaleDetailClass();
+                temp.nBaseMoney = Convert.ToInt32(valuetemp.Attributes["base_money"].Value);
+                temp.nWeight = Convert.ToInt32(valuetemp.Attributes["weight"].Value);
+                temp.fCost = Convert.ToSingle(valuetemp.Attributes["cost"].Value);
+                temp.fBonus = Convert.ToSingle(valuetemp.Attributes["bonus"].Value);
+                temp.sSKU = valuetemp.Attributes["sku"].Value;
+                string tempsku = valuetemp.Attributes["sku"].Value;
+                // For duplicate SKUs the first entry wins.
+                if (StoreSaleDict.ContainsKey(tempsku) == false)
+                {
+                    StoreSaleDict.Add(tempsku, temp);
+                }
+            }
+            if (valuetemp.Name == "once_item" && valuetemp.Attributes["sku"] != null)
+            {
+                // If several "once_item" entries exist, the last one read sets the first-purchase
+                // SKU.
+                FirstChongGUI.FristChongSKU = valuetemp.Attributes["sku"].Value;
+            }
+        }
+    }
 }
-#endregion
