@@ -39,7 +39,6 @@ public class StoreModule : BaseObject
     { 
         MemoryStream ms = new MemoryStream(msg.ReadBytes());
         MsgShopInfo result = (MsgShopInfo)Game.Serial.Deserialize(ms,null , typeof(MsgShopInfo));
-        Dictionary<int, int> mWeightdict = new Dictionary<int, int>();
         for (int i = 0; i < result.shop_bonus_info.Count; i++)
         {
             MsgShopBonusInfo temp = result.shop_bonus_info[i];

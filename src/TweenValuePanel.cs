@@ -14,8 +14,6 @@ public class TweenValuePanel : MonoBehaviour
 	{
 		UIPanel panle = gameObject.GetComponent<UIPanel> ();
 		
-		float old = panle.baseClipRegion.z;
-		
 		Hashtable args = new Hashtable ();
 		args.Add ("time", 1.0f);
 		args.Add ("from", 0f);

@@ -8,8 +8,6 @@ public class Test : MonoBehaviour
 {
     void Start()
     {
-        GameObject a=gameObject;
-
         MessageController.Instance.AddNotification("update", new ControllerHandler(Handler));
         MessageController.Instance.AddNotification("a", new ControllerHandler(Handler2));
     }
