@@ -41,17 +41,17 @@ public class StoreModule : BaseObject
         MsgShopInfo result = (MsgShopInfo)Game.Serial.Deserialize(ms,null , typeof(MsgShopInfo));
         for (int i = 0; i < result.shop_bonus_info.Count; i++)
         {
-            MsgShopBonusInfo temp = result.shop_bonus_info[i];
+            MsgShopBonusInfo bonusInfo = result.shop_bonus_info[i];
             // Bonus entries whose item_id matches no configured SKU are ignored.
             for (int y = 0; y < StoreSaleDict.Count; y++)
             {
-                KeyValuePair<string, StoreSaleDetailClass> tempclass = StoreSaleDict.ElementAt(y);
-                if (temp.item_id == tempclass.Key)
+                KeyValuePair<string, StoreSaleDetailClass> entry = StoreSaleDict.ElementAt(y);
+                if (bonusInfo.item_id == entry.Key)
                 {
-                    StoreSaleDetailClass tempvalue = tempclass.Value;
-                    tempvalue.fBonus = temp.bonus;
-                    tempvalue.nWeight = Convert.ToInt32(temp.weight);
-                    StoreSaleDict[tempclass.Key] = tempvalue;
+                    StoreSaleDetailClass detail = entry.Value;
+                    detail.fBonus = bonusInfo.bonus;
+                    detail.nWeight = Convert.ToInt32(bonusInfo.weight);
+                    StoreSaleDict[entry.Key] = detail;
                 }
             }
         }
@@ -96,10 +96,10 @@ public class StoreModule : BaseObject
         List<KeyValuePair<string, StoreSaleDetailClass>>  arry = new List<KeyValuePair<string, StoreSaleDetailClass>>(StoreSaleDict);
         arry.Sort(delegate(KeyValuePair<string, StoreSaleDetailClass> s1, KeyValuePair<string, StoreSaleDetailClass> s2)
         {
-            int dd = s1.Value.nWeight;
-            int aa = s2.Value.nWeight;
+            int weight1 = s1.Value.nWeight;
+            int weight2 = s2.Value.nWeight;
             // Comparing s2 to s1 reverses the order, so weights 5, 20, 10 become 20, 10, 5.
-            return aa.CompareTo(dd);
+            return weight2.CompareTo(weight1);
         }
        );
         // Entries are cleared and re-added in sorted order so that later index walks over the
@@ -107,8 +107,8 @@ public class StoreModule : BaseObject
         StoreSaleDict.Clear();
         for (int i = 0; i < arry.Count; i++)
         {
-            KeyValuePair<string, StoreSaleDetailClass> tempvalue = arry[i];
-            StoreSaleDict.Add(tempvalue.Key, tempvalue.Value);
+            KeyValuePair<string, StoreSaleDetailClass> entry = arry[i];
+            StoreSaleDict.Add(entry.Key, entry.Value);
         }
     }
 
@@ -117,12 +117,12 @@ public class StoreModule : BaseObject
     /// </summary>
     public float GetSkuNeedMoney(string sku_string)
     {
-        float temp = 0;
+        float cost = 0;
         if (StoreSaleDict.ContainsKey(sku_string))
         {
-            temp = StoreSaleDict[sku_string].fCost;
+            cost = StoreSaleDict[sku_string].fCost;
         }
-        return temp;
+        return cost;
     }
 
     /// <summary>
@@ -130,15 +130,14 @@ public class StoreModule : BaseObject
     /// </summary>
     public string[] GetSKUArreyList()
     {
-        List<string> templist = new List<string>();
+        List<string> skus = new List<string>();
         for (int i = 0; i < StoreSaleDict.Count; i++)
         {
-            KeyValuePair<string, StoreSaleDetailClass> tempclass = StoreSaleDict.ElementAt(i);
+            KeyValuePair<string, StoreSaleDetailClass> entry = StoreSaleDict.ElementAt(i);
 
-            templist.Add(tempclass.Value.sSKU);
+            skus.Add(entry.Value.sSKU);
         }
-        string[] temparray = templist.ToArray();
-        return temparray;
+        return skus.ToArray();
     }
     /// <summary>
     /// Reads Config/ShopConfig, where entries are children of the second top-level node. Each
@@ -153,29 +152,29 @@ public class StoreModule : BaseObject
         StoreSaleDict.Clear();
         for (int i = 0; i < xmlvaluelist.Count; i++)
         {
-            XmlNode valuetemp = xmlvaluelist[i];
-            if (valuetemp == null)
+            XmlNode node = xmlvaluelist[i];
+            if (node == null)
             { continue; }
-            if (valuetemp.Name == "item" && valuetemp.Attributes["sku"] != null)
+            if (node.Name == "item" && node.Attributes["sku"] != null)
             {
-                StoreSaleDetailClass temp = new StoreSaleDetailClass();
-                temp.nBaseMoney = Convert.ToInt32(valuetemp.Attributes["base_money"].Value);
-                temp.nWeight = Convert.ToInt32(valuetemp.Attributes["weight"].Value);
-                temp.fCost = Convert.ToSingle(valuetemp.Attributes["cost"].Value);
-                temp.fBonus = Convert.ToSingle(valuetemp.Attributes["bonus"].Value);
-                temp.sSKU = valuetemp.Attributes["sku"].Value;
-                string tempsku = valuetemp.Attributes["sku"].Value;
+                StoreSaleDetailClass detail = new StoreSaleDetailClass();
+                detail.nBaseMoney = Convert.ToInt32(node.Attributes["base_money"].Value);
+                detail.nWeight = Convert.ToInt32(node.Attributes["weight"].Value);
+                detail.fCost = Convert.ToSingle(node.Attributes["cost"].Value);
+                detail.fBonus = Convert.ToSingle(node.Attributes["bonus"].Value);
+                detail.sSKU = node.Attributes["sku"].Value;
+                string sku = node.Attributes["sku"].Value;
                 // For duplicate SKUs the first entry wins.
-                if (StoreSaleDict.ContainsKey(tempsku) == false)
+                if (StoreSaleDict.ContainsKey(sku) == false)
                 {
-                    StoreSaleDict.Add(tempsku, temp);
+                    StoreSaleDict.Add(sku, detail);
                 }
             }
-            if (valuetemp.Name == "once_item" && valuetemp.Attributes["sku"] != null)
+            if (node.Name == "once_item" && node.Attributes["sku"] != null)
             {
                 // If several "once_item" entries exist, the last one read sets the first-purchase
                 // SKU.
-                FirstChongGUI.FristChongSKU = valuetemp.Attributes["sku"].Value;
+                FirstChongGUI.FristChongSKU = node.Attributes["sku"].Value;
             }
         }
     }
