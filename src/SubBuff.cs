@@ -13,13 +13,13 @@ public class BuffAnimation : XmlNodeData
     {
         if (parsingContent != string.Empty)
         {
-            string[] temp = parsingContent.Split(',');
-            if (temp.Length == 2)
+            string[] parts = parsingContent.Split(',');
+            if (parts.Length == 2)
             {
-                if (int.TryParse(temp[0], out StateType))
+                if (int.TryParse(parts[0], out StateType))
                 {
                 }
-                AnimationName = temp[1];
+                AnimationName = parts[1];
             }
         }
     }
@@ -35,27 +35,27 @@ public class BattleBeforeSkill : XmlNodeData
     {
         if (parsingContent != string.Empty)
         {
-            string[] temp = parsingContent.Split(';');
-            for (int i = 0; i < temp.Length; i++)
+            string[] groups = parsingContent.Split(';');
+            for (int i = 0; i < groups.Length; i++)
             {
-                string[] tempStringArray = temp[i].Split(',');
-                if (tempStringArray.Length > 1)
+                string[] fields = groups[i].Split(',');
+                if (fields.Length > 1)
                 {
                     int id = 0;
-                    if (int.TryParse(tempStringArray[0], out id))
+                    if (int.TryParse(fields[0], out id))
                     {
                     }
-                    List<int> tempList = new List<int>();
-                    for (int j = 1; j < tempStringArray.Length; j++)
+                    List<int> skillIds = new List<int>();
+                    for (int j = 1; j < fields.Length; j++)
                     {
                         int skillId = 0;
-                        if (int.TryParse(tempStringArray[j], out skillId))
+                        if (int.TryParse(fields[j], out skillId))
                         {
-                            tempList.Add(skillId);
+                            skillIds.Add(skillId);
                         }
                     }
                     // A repeated id replaces the earlier list, so "1,5;1,6" leaves {1: [6]}.
-                    SkillDict[id] = tempList;
+                    SkillDict[id] = skillIds;
                 }
             }
         }
@@ -71,13 +71,13 @@ public class BattleBeforeBuff : XmlNodeData
     {
         if (parsingContent != string.Empty)
         {
-            string[] temp = parsingContent.Split(',');
-            for (int i = 0; i < temp.Length; i++)
+            string[] parts = parsingContent.Split(',');
+            for (int i = 0; i < parts.Length; i++)
             {
-                int tempValue = 0;
-                if (int.TryParse(temp[i], out tempValue))
+                int skillId = 0;
+                if (int.TryParse(parts[i], out skillId))
                 {
-                    BuffSkillList.Add(tempValue);
+                    BuffSkillList.Add(skillId);
                 }
             }
         }
@@ -103,11 +103,11 @@ public class GuardRadarChart : XmlNodeData
     {
         if (parsingContent != string.Empty)
         {
-            string[] temp = parsingContent.Split(',');
-            for (int i = 0; i < temp.Length; i++)
+            string[] parts = parsingContent.Split(',');
+            for (int i = 0; i < parts.Length; i++)
             {
                 float radarInfo = -1;
-                if (float.TryParse(temp[i], out radarInfo) && radarInfo >= 0 && radarInfo <= 1)
+                if (float.TryParse(parts[i], out radarInfo) && radarInfo >= 0 && radarInfo <= 1)
                 {
                     edgs++;
                     RadarInfoList.Add(radarInfo);
@@ -126,11 +126,11 @@ public class ActivateGuard : XmlNodeData
     {
         if (parsingContent != string.Empty)
         {
-            string[] temp = parsingContent.Split(',');
-            for (int i = 0; i < temp.Length; i++)
+            string[] parts = parsingContent.Split(',');
+            for (int i = 0; i < parts.Length; i++)
             {
                 int Need = -1;
-                if (int.TryParse(temp[i], out Need))
+                if (int.TryParse(parts[i], out Need))
                 {
                     RadarInfoList.Add(Need);
                 }

@@ -13,11 +13,11 @@ public class UpgradeItem : XmlNodeData
         {
             // Expects "stuffId,count". Any other shape leaves both fields unchanged while
             // base.Init still runs. A non-numeric part throws.
-            string[] temp = parsingContent.Split(',');
-            if (temp.Length == 2)
+            string[] parts = parsingContent.Split(',');
+            if (parts.Length == 2)
             {
-                StuffId = int.Parse(temp[0]);
-                StuffCount = int.Parse(temp[1]);
+                StuffId = int.Parse(parts[0]);
+                StuffCount = int.Parse(parts[1]);
             }
 
             base.Init(parsingContent);

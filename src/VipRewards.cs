@@ -12,10 +12,10 @@ public class VipRewards : XmlNodeData
             // Pairs of "level,multiplier". An unparsable level becomes key 0 and an unparsable
             // multiplier defaults to 1. The first entry for a level wins, so "1,1.5;1,2" stores
             // {1: 1.5}.
-            string[] temp = parsingContent.Split(';');
-            for (int i = 0; i < temp.Length; i++)
+            string[] entries = parsingContent.Split(';');
+            for (int i = 0; i < entries.Length; i++)
             {
-                string[] vipLevelAndMul = temp[i].Split(',');
+                string[] vipLevelAndMul = entries[i].Split(',');
                 if (vipLevelAndMul.Length == 2)
                 {
                     int vipLevel = 0;
