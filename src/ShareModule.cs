@@ -24,7 +24,7 @@ public class ShareModule : BaseObject
     /// The pending share kind: BindShare, PvpShare or BlackJackShare. Any other value makes
     /// canfirmShare do nothing.
     /// </summary>
-    public int shardModule
+    public int shareKind
     {
         set;
         get;
@@ -55,7 +55,7 @@ public class ShareModule : BaseObject
 
     public void bindShare()
     {
-        shardModule = BindShare;
+        shareKind = BindShare;
         shareContent = PlatformTools.GetIns().cymevelConfig.share.bindShareDesc;
         UIManager.GetInstance().OpenUI(EnumUIType.ShardGUI);
     }
@@ -70,7 +70,7 @@ public class ShareModule : BaseObject
 
     public void pvpShare(string name,string rankin, string money)
     {
-        shardModule = PvpShare;
+        shareKind = PvpShare;
         // The config's pvp description is a format string. Here {0} is the name, {1} the ranking
         // and {2} the money.
         shareContent = string.Format( PlatformTools.GetIns().cymevelConfig.share.pvpShareDesc,name,rankin,money);
@@ -88,7 +88,7 @@ public class ShareModule : BaseObject
 
     public void blackjackShare()
     {
-        shardModule = BlackJackShare ;
+        shareKind = BlackJackShare ;
         shareContent = PlatformTools.GetIns().cymevelConfig.share.blackjackShareDesc;
         UIManager.GetInstance().OpenUI(EnumUIType.ShardGUI);
     }
@@ -106,7 +106,7 @@ public class ShareModule : BaseObject
     /// </summary>
     public void canfirmShare()
     {
-        switch (shardModule)
+        switch (shareKind)
         {
             case BindShare:
                 confirmBindShare();
