@@ -221,14 +221,14 @@ public class UIManager
         GameObject original = (GameObject)ResourcesManager.Instance.GetResources(string.Empty, mesh_name);
         if (null == original) return false;
 
-        GameObject m_hisView3DObj = NGUITools.AddChild(gui_binding, original);
-        if (null == m_hisView3DObj)
+        GameObject view = NGUITools.AddChild(gui_binding, original);
+        if (null == view)
             return false;
 
-        m_hisView3DObj.transform.localPosition = position;
-        m_hisView3DObj.transform.localRotation = rotation;
-        m_hisView3DObj.transform.localScale = scale;
-        Transform[] trans = m_hisView3DObj.GetComponentsInChildren<Transform>();
+        view.transform.localPosition = position;
+        view.transform.localRotation = rotation;
+        view.transform.localScale = scale;
+        Transform[] trans = view.GetComponentsInChildren<Transform>();
         if (trans == null)
             return false;
         for (int i = 0; i < trans.Length; i++)
@@ -237,8 +237,8 @@ public class UIManager
             // 8.
             trans[i].gameObject.layer = 8;
         }
-        m_hisView3DObj.layer = 8;
-        Renderer[] ren = m_hisView3DObj.GetComponentsInChildren<Renderer>();
+        view.layer = 8;
+        Renderer[] ren = view.GetComponentsInChildren<Renderer>();
         if (ren == null)
             return false;
         for (int i = 0; i < ren.Length; i++)
@@ -253,12 +253,12 @@ public class UIManager
 
         if (m_3DList.ContainsKey(uiType))
         {
-            m_3DList[uiType].Add(m_hisView3DObj);
+            m_3DList[uiType].Add(view);
         }
         else
         {
             List<GameObject> rlist = new List<GameObject>();
-            rlist.Add(m_hisView3DObj);
+            rlist.Add(view);
             m_3DList.Add(uiType, rlist);
         }
 
@@ -313,24 +313,24 @@ public class UIManager
         GameObject original = (GameObject)ResourcesManager.Instance.GetResources(string.Empty, mesh_name);
         if (null == original) return null;
 
-        GameObject m_hisView3DObj = NGUITools.AddChild(gui_binding, original);
-        if (null == m_hisView3DObj)
+        GameObject view = NGUITools.AddChild(gui_binding, original);
+        if (null == view)
             return null;
 
-        m_hisView3DObj.transform.localPosition = position;
+        view.transform.localPosition = position;
         // Rotate adds these Euler angles, in degrees, to the current local rotation instead of
         // assigning a rotation as the Quaternion overloads do.
-        m_hisView3DObj.transform.Rotate(rotation);
-        m_hisView3DObj.transform.localScale = scale;
-        Transform[] trans = m_hisView3DObj.GetComponentsInChildren<Transform>();
+        view.transform.Rotate(rotation);
+        view.transform.localScale = scale;
+        Transform[] trans = view.GetComponentsInChildren<Transform>();
         if (trans == null)
             return null;
         for (int i = 0; i < trans.Length; i++)
         {
             trans[i].gameObject.layer = 8;
         }
-        m_hisView3DObj.layer = 8;
-        Renderer[] ren = m_hisView3DObj.GetComponentsInChildren<Renderer>();
+        view.layer = 8;
+        Renderer[] ren = view.GetComponentsInChildren<Renderer>();
         if (ren == null)
             return null;
         for (int i = 0; i < ren.Length; i++)
@@ -343,16 +343,16 @@ public class UIManager
 
         if (m_3DList.ContainsKey(uiType))
         {
-            m_3DList[uiType].Add(m_hisView3DObj);
+            m_3DList[uiType].Add(view);
         }
         else
         {
             List<GameObject> rlist = new List<GameObject>();
-            rlist.Add(m_hisView3DObj);
+            rlist.Add(view);
             m_3DList.Add(uiType, rlist);
         }
 
-        return m_hisView3DObj;
+        return view;
     }
 
     /// <summary>
@@ -363,35 +363,35 @@ public class UIManager
         GameObject original = (GameObject)ResourcesManager.Instance.GetResources(string.Empty, mesh_name);
         if (null == original) return null;
 
-        GameObject m_hisView3DObj = NGUITools.AddChild(gui_binding, original);
-        if (null == m_hisView3DObj)
+        GameObject view = NGUITools.AddChild(gui_binding, original);
+        if (null == view)
             return null;
-        m_hisView3DObj.AddComponent<PolyPlane>();
+        view.AddComponent<PolyPlane>();
 
-        m_hisView3DObj.transform.localPosition = position;
-        m_hisView3DObj.transform.Rotate(rotation);
-        m_hisView3DObj.transform.localScale = scale;
-        Transform[] trans = m_hisView3DObj.GetComponentsInChildren<Transform>();
+        view.transform.localPosition = position;
+        view.transform.Rotate(rotation);
+        view.transform.localScale = scale;
+        Transform[] trans = view.GetComponentsInChildren<Transform>();
         if (trans == null)
             return null;
         for (int i = 0; i < trans.Length; i++)
         {
             trans[i].gameObject.layer = 8;
         }
-        m_hisView3DObj.layer = 8;
+        view.layer = 8;
 
         if (m_3DList.ContainsKey(uiType))
         {
-            m_3DList[uiType].Add(m_hisView3DObj);
+            m_3DList[uiType].Add(view);
         }
         else
         {
             List<GameObject> rlist = new List<GameObject>();
-            rlist.Add(m_hisView3DObj);
+            rlist.Add(view);
             m_3DList.Add(uiType, rlist);
         }
 
-        return m_hisView3DObj;
+        return view;
     }
 
     public void Close3DView(EnumUIType uiType)
@@ -403,13 +403,13 @@ public class UIManager
 
         for (int i = 0; i < m_3DList[uiType].Count; i++)
         {
-            GameObject temp = m_3DList[uiType][i];
+            GameObject view = m_3DList[uiType][i];
 
-            if (null == temp)
+            if (null == view)
             {
                 continue;
             }
-            Object.Destroy(temp);
+            Object.Destroy(view);
         }
 
         // The key is kept with an empty list, so later views for this type are appended to it.
@@ -1256,10 +1256,10 @@ public class UIManager
         {
             for (int i = 0; i < m_3DList[uiType].Count; i++)
             {
-                GameObject temp = m_3DList[uiType][i];
+                GameObject view = m_3DList[uiType][i];
 
-                if (null == temp) continue;
-                Object.Destroy(temp);
+                if (null == view) continue;
+                Object.Destroy(view);
             }
             m_3DList[uiType].Clear();
         }
