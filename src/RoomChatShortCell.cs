@@ -51,13 +51,13 @@ public class RoomChatShortCell : MonoBehaviour
     /// </summary>
     public void GetInvite(ButtonScript obj, object args, int param1, int param2)
     {
-        FriendModule fdm = ModuleManager.Instance.GetModule<FriendModule>();
-        if (fdm == null) return;
-        fdm.sendInviteEnterGame(playerID);
+        FriendModule friendModule = ModuleManager.Instance.GetModule<FriendModule>();
+        if (friendModule == null) return;
+        friendModule.sendInviteEnterGame(playerID);
         PlayerDataModule playerModule = ModuleManager.Instance.GetModule<PlayerDataModule>();
         if (playerModule == null) return;
         // A true result means the invite's game type cannot be entered.
-        bool isCantGO = playerModule.SetGameRoomIndex(fdm.inviteDetail.gametype);
+        bool isCantGO = playerModule.SetGameRoomIndex(friendModule.inviteDetail.gametype);
         if (isCantGO)
         {
             GameMessage.ShowMessage("CAN NOT GO IN");
@@ -72,9 +72,9 @@ public class RoomChatShortCell : MonoBehaviour
         // Relies on GameIndexDict enumeration order matching the game index.
         var gameIndex = gameindexList.ElementAt(type);
         long roleMoney = System.Convert.ToInt64(Game.Instance.GameState["roleMoney"]);
-        int selfScore = gameIndex.Value.mGameDetailList[playerMd.SelectRoomIndex].nNeedScore;
+        int needScore = gameIndex.Value.mGameDetailList[playerMd.SelectRoomIndex].nNeedScore;
         // Entry needs at least the room's nNeedScore in coins.
-        if (roleMoney < selfScore)
+        if (roleMoney < needScore)
         {
             GameMessage.ShowMessage("NOT ENOUGH COINS");
             return;
