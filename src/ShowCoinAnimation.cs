@@ -24,11 +24,11 @@ public class ShowCoinAnimation : MonoBehaviour
 
 	private void ShowAnimation ()
 	{
-		Vector3 p = new Vector3 (1, 1, 1);
+		Vector3 scale = new Vector3 (1, 1, 1);
 		if (!isBig) {
-			p = new Vector3 (1.2f, 1.2f, 1.2f);
+			scale = new Vector3 (1.2f, 1.2f, 1.2f);
 		}
 		isBig = !isBig;
-		TweenScale.Begin (gameObject, 1, p);
+		TweenScale.Begin (gameObject, 1, scale);
 	}
 }

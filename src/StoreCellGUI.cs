@@ -59,9 +59,9 @@ public class StoreCellGUI : MonoBehaviour{
                 UITexture texture = obj.GetComponent<UITexture>();
                 // Each grid child shows one character of the percentage; it throws if there are
                 // more children than characters.
-                string Num = vipFactor.ToString().Substring(i, 1);
+                string digit = vipFactor.ToString().Substring(i, 1);
 
-                string path = "Texture/UI/StoreNum/Store_num_" + Num;
+                string path = "Texture/UI/StoreNum/Store_num_" + digit;
                 texture.mainTexture = Resources.Load(path) as Texture2D;
             }
         }
