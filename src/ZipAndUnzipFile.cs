@@ -443,9 +443,7 @@ public class ZipAndUnzipFile
         //учsыnОЯйZ
         byte[] compression2 = ms.ToArray();
         // сйЪhиёdzк
-        string t = Convert.ToBase64String(compression2);
-
-        return t;
+        return Convert.ToBase64String(compression2);
 
     }
 
@@ -464,8 +462,7 @@ public class ZipAndUnzipFile
             ms2.Write(tmp, 0, bitread);
         }
         byte[] t2 = ms2.ToArray();
-        String str = System.Text.Encoding.UTF8.GetString(t2);
-        return str;
+        return System.Text.Encoding.UTF8.GetString(t2);
     }
     /// <summary>
     /// Takes raw gzip bytes without base64, such as the array returned by GZipFile1.
@@ -481,8 +478,7 @@ public class ZipAndUnzipFile
             ms2.Write(tmp, 0, bitread);
         }
         byte[] t2 = ms2.ToArray();
-        String str = System.Text.Encoding.UTF8.GetString(t2);
-        return str;
+        return System.Text.Encoding.UTF8.GetString(t2);
     }
 
     #endregion
