@@ -192,12 +192,12 @@ public class ZipAndUnzipFile
     /// <summary>
     /// ыnжЯw
     /// </summary>
-    public static string DeCompress(byte[] Consure)
+    public static string DeCompress(byte[] data)
     {
         // Expects raw BZip2 bytes, so output from Compress must be base64-decoded first. Read
         // errors propagate to the caller.
         string result = string.Empty;
-        MemoryStream ms = new MemoryStream(Consure);
+        MemoryStream ms = new MemoryStream(data);
         System.IO.Stream cDestream = new ICSharpCode.SharpZipLib.BZip2.BZip2InputStream(ms);
         ICSharpCode.SharpZipLib.Zip.ZipInputStream zip = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(ms);
         StreamReader readerStream = new StreamReader(cDestream, System.Text.Encoding.UTF8);
