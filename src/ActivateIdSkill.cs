@@ -25,12 +25,12 @@ public class ActivateIdSkill : XmlNodeData
                 NeedIDSkill NIDS = new NeedIDSkill();
                 NIDS.NeedIDandCountDict = new Dictionary<int, int>();
                 string[] cell = temp[i].Split(':');
-                int count;
+                int skillId;
                 // Without a numeric ":skillId" part, SkillId stays 0, but the entry is still
                 // added.
-                if (cell.Length == 2 && int.TryParse(cell[1], out count))
+                if (cell.Length == 2 && int.TryParse(cell[1], out skillId))
                 {
-                    NIDS.SkillId = count;
+                    NIDS.SkillId = skillId;
                 }
                 string[] skillInfo = cell[0].Split(',');
                 int tempValue;
@@ -49,12 +49,12 @@ public class ActivateIdSkill : XmlNodeData
                 for (int j = 1; j < skillInfo.Length; j++)
                 {
                     string[] needSkillInfo = skillInfo[j].Split('/');
-                    int skillId;
-                    int TotalCount;
-                    if (needSkillInfo.Length == 2 && int.TryParse(needSkillInfo[0], out skillId) && int.TryParse(needSkillInfo[1], out TotalCount))
+                    int needId;
+                    int needCount;
+                    if (needSkillInfo.Length == 2 && int.TryParse(needSkillInfo[0], out needId) && int.TryParse(needSkillInfo[1], out needCount))
                     {
                         // A repeated need id keeps the last count. Malformed pairs are dropped.
-                        NIDS.NeedIDandCountDict[skillId] = TotalCount;
+                        NIDS.NeedIDandCountDict[needId] = needCount;
                     }
                 }
                 ActivateSkillList.Add(NIDS);
