@@ -29,19 +29,19 @@ public class AnnouncementModule : BaseObject, ILoadServerSourceData
         // and each entry must have body and title, or the lookup throws.
         if (jsonData.Count > 0)
         {
-            string get = string.Empty;
+            string content = string.Empty;
 
-            List<object> li = jsonData["noticeList"] as List<object>;
+            List<object> notices = jsonData["noticeList"] as List<object>;
             // Only one notification is sent after the loop, however many notices the list holds.
             // An empty list sends an empty string.
-            for (int i = 0; i < li.Count; i++)
+            for (int i = 0; i < notices.Count; i++)
             {
-                Dictionary<string, object> on = li[i] as Dictionary<string, object>;
-                string body = on["body"].ToString();
-                string title = on["title"].ToString();
-                get = "“周末享欢乐，经验嗨翻天”活动即将开启。";
+                Dictionary<string, object> notice = notices[i] as Dictionary<string, object>;
+                string body = notice["body"].ToString();
+                string title = notice["title"].ToString();
+                content = "“周末享欢乐，经验嗨翻天”活动即将开启。";
             }
-            MessageController.Instance.SendNotification(ANNOUNCEMENTMODULE_CHANGE, this, get);
+            MessageController.Instance.SendNotification(ANNOUNCEMENTMODULE_CHANGE, this, content);
         }
         else
         {
