@@ -164,12 +164,12 @@ public class BlackJackModule : BaseObject
     public void RevcAskPlyDetail(Message msg)
     {
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
-        MsgPlayerInfo dri = Game.Serial.Deserialize(stream, null, typeof(MsgPlayerInfo)) as MsgPlayerInfo;
+        MsgPlayerInfo playerInfo = Game.Serial.Deserialize(stream, null, typeof(MsgPlayerInfo)) as MsgPlayerInfo;
 
         GamePlyDetail gpd = new GamePlyDetail();
-        gpd.roleID = dri.pid;
-        gpd.name = dri.name;
-        gpd.sex = Convert.ToInt32(dri.sex);
+        gpd.roleID = playerInfo.pid;
+        gpd.name = playerInfo.name;
+        gpd.sex = Convert.ToInt32(playerInfo.sex);
         // A repeat reply for the same role replaces the cached entry instead of adding a second
         // one.
         if (mPlyDetailDict.ContainsKey(gpd.roleID))
@@ -181,43 +181,43 @@ public class BlackJackModule : BaseObject
             mPlyDetailDict.Add(gpd.roleID, gpd);
         }
 
-        Notification notification = new Notification("RPI", this, dri);
+        Notification notification = new Notification("RPI", this, playerInfo);
         notification.Send();        
     }
 
     public void RevcAskPlyKPI(Message msg)
     {
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
-        MsgKPICount dri = Game.Serial.Deserialize(stream, null, typeof(MsgKPICount)) as MsgKPICount;
+        MsgKPICount kpi = Game.Serial.Deserialize(stream, null, typeof(MsgKPICount)) as MsgKPICount;
 
-        Notification notification = new Notification("RKPI", this, dri);
+        Notification notification = new Notification("RKPI", this, kpi);
         notification.Send();
     }
 
     public void RecvViewerEnter(Message msg)
     {
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
-        MsgViewerlist dri = Game.Serial.Deserialize(stream, null, typeof(MsgViewerlist)) as MsgViewerlist;
+        MsgViewerlist viewers = Game.Serial.Deserialize(stream, null, typeof(MsgViewerlist)) as MsgViewerlist;
 
-        Notification notification = new Notification("EV", this, dri);
+        Notification notification = new Notification("EV", this, viewers);
         notification.Send();
     }
 
     public void RecvViewerLeave(Message msg)
     {
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
-        MsgViewerlist dri = Game.Serial.Deserialize(stream, null, typeof(MsgViewerlist)) as MsgViewerlist;
+        MsgViewerlist viewers = Game.Serial.Deserialize(stream, null, typeof(MsgViewerlist)) as MsgViewerlist;
 
-        Notification notification = new Notification("LV", this, dri);
+        Notification notification = new Notification("LV", this, viewers);
         notification.Send();
     }
 
     public void RecvAllPlyRank(Message msg)
     {
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
-        MsgCBJRankInfo dri = Game.Serial.Deserialize(stream, null, typeof(MsgCBJRankInfo)) as MsgCBJRankInfo;
+        MsgCBJRankInfo ranks = Game.Serial.Deserialize(stream, null, typeof(MsgCBJRankInfo)) as MsgCBJRankInfo;
 
-        Notification notification = new Notification("CBR", this, dri);
+        Notification notification = new Notification("CBR", this, ranks);
         notification.Send();
     } 
 
@@ -245,13 +245,13 @@ public class BlackJackModule : BaseObject
     public void RevcGiveTips(Message msg)
     {
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
-        MsgTip dri = Game.Serial.Deserialize(stream, null, typeof(MsgTip)) as MsgTip;
+        MsgTip tip = Game.Serial.Deserialize(stream, null, typeof(MsgTip)) as MsgTip;
 
-        Notification notification = new Notification("BJ_Tip", this, dri);
+        Notification notification = new Notification("BJ_Tip", this, tip);
         notification.Send();
 
         Dictionary<string, object> parameters = new Dictionary<string, object>();
-        parameters.Add("牌桌玩家打赏", dri.tip_type);
+        parameters.Add("牌桌玩家打赏", tip.tip_type);
         TalkingDataGA.OnEvent("牌桌玩家打赏", parameters);
     }
 
@@ -328,9 +328,9 @@ public class BlackJackModule : BaseObject
     public void RevcWager(Message msg)
     {
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
-        MsgAddPourRes dri = Game.Serial.Deserialize(stream, null, typeof(MsgAddPourRes)) as MsgAddPourRes;
+        MsgAddPourRes pourResult = Game.Serial.Deserialize(stream, null, typeof(MsgAddPourRes)) as MsgAddPourRes;
 
-        Notification notification = new Notification("BJ_P", this, dri);
+        Notification notification = new Notification("BJ_P", this, pourResult);
         notification.Send();
     }
 
@@ -353,9 +353,9 @@ public class BlackJackModule : BaseObject
     public void RevcBetsList(Message msg)
     {
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
-        MsgBlackjackPlayerInfo dri = Game.Serial.Deserialize(stream, null, typeof(MsgBlackjackPlayerInfo)) as MsgBlackjackPlayerInfo;
+        MsgBlackjackPlayerInfo playerInfo = Game.Serial.Deserialize(stream, null, typeof(MsgBlackjackPlayerInfo)) as MsgBlackjackPlayerInfo;
 
-        Notification notification = new Notification("BJ_RP", this, dri);
+        Notification notification = new Notification("BJ_RP", this, playerInfo);
         notification.Send();
     }
 
@@ -369,9 +369,9 @@ public class BlackJackModule : BaseObject
     public void RevcRequestCard(Message msg)
     {
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
-        MsgAskforCardsRes dri = Game.Serial.Deserialize(stream, null, typeof(MsgAskforCardsRes)) as MsgAskforCardsRes;
+        MsgAskforCardsRes cardsResult = Game.Serial.Deserialize(stream, null, typeof(MsgAskforCardsRes)) as MsgAskforCardsRes;
 
-        Notification notification = new Notification("BJ_AC", this, dri);
+        Notification notification = new Notification("BJ_AC", this, cardsResult);
         notification.Send();
     }
 
@@ -430,27 +430,27 @@ public class BlackJackModule : BaseObject
     public void RevcBJRoomInfo(Message msg)
     {
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
-        MsgBlackjackRoomInfo dri = Game.Serial.Deserialize(stream, null, typeof(MsgBlackjackRoomInfo)) as MsgBlackjackRoomInfo;
+        MsgBlackjackRoomInfo roomInfo = Game.Serial.Deserialize(stream, null, typeof(MsgBlackjackRoomInfo)) as MsgBlackjackRoomInfo;
 
-        Notification notification = new Notification("BJ_GI", this, dri);
+        Notification notification = new Notification("BJ_GI", this, roomInfo);
         notification.Send();
     }
 
     public void RevcPlyInfo(Message msg)
     {
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
-        MsgBlackjackPlayerInfo dri = Game.Serial.Deserialize(stream, null, typeof(MsgBlackjackPlayerInfo)) as MsgBlackjackPlayerInfo;
+        MsgBlackjackPlayerInfo playerInfo = Game.Serial.Deserialize(stream, null, typeof(MsgBlackjackPlayerInfo)) as MsgBlackjackPlayerInfo;
 
-        Notification notification = new Notification("BJ_PI", this, dri);
+        Notification notification = new Notification("BJ_PI", this, playerInfo);
         notification.Send();
     }
 
     public void RevcPlyId(Message msg)
     {
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
-        MsgInt64 dri = Game.Serial.Deserialize(stream, null, typeof(MsgInt64)) as MsgInt64;
+        MsgInt64 turnPlayer = Game.Serial.Deserialize(stream, null, typeof(MsgInt64)) as MsgInt64;
         
-        Notification notification = new Notification("BJ_TR", this, dri);
+        Notification notification = new Notification("BJ_TR", this, turnPlayer);
         notification.Send();
     }
 
@@ -462,12 +462,12 @@ public class BlackJackModule : BaseObject
     public void RevcLeave(Message msg)
     {
         MemoryStream stream = new MemoryStream(msg.ReadBytes());
-        MsgInt64 dri = Game.Serial.Deserialize(stream, null, typeof(MsgInt64)) as MsgInt64;
+        MsgInt64 leaver = Game.Serial.Deserialize(stream, null, typeof(MsgInt64)) as MsgInt64;
         
         // The player's own leaving clears the current room type before the screens are notified,
         // so listeners already see it empty; another player's keeps it.
-        if (dri.dbid == (ulong)Game.Instance.GameState["roleID"]) m_sGameingType = string.Empty;
-        Notification notification = new Notification("LR", this, dri);
+        if (leaver.dbid == (ulong)Game.Instance.GameState["roleID"]) m_sGameingType = string.Empty;
+        Notification notification = new Notification("LR", this, leaver);
         notification.Send();
     }
 
