@@ -130,8 +130,8 @@ public class BlackJackModule : BaseObject
     private void SetCountDown(SolnoVia.TBlackJackState state_now, long state_time)
     {
         float delay = StateWaitTimeDict[state_now] - state_time / 1000;
-        Notification noti0 = new Notification("START_COUNT_DOWN", this, delay);
-        noti0.Send();
+        Notification notification = new Notification("START_COUNT_DOWN", this, delay);
+        notification.Send();
     }
 
     /// <summary>

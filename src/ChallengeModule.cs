@@ -100,8 +100,8 @@ public class ChallengeModule : BaseObject
     {
         MemoryStream ms = new MemoryStream(msg.ReadBytes());
         MsgRankingTop rank_data = Game.Serial.Deserialize(ms, null, typeof(MsgRankingTop)) as MsgRankingTop;
-        Notification msgnotify1 = new Notification("SHOW_CHALLENGE_RANK_DATA", this, rank_data);
-        msgnotify1.Send();
+        Notification notification = new Notification("SHOW_CHALLENGE_RANK_DATA", this, rank_data);
+        notification.Send();
 
         // A top-ranking reply always triggers a follow-up request for this player's own rank, so
         // the two views arrive in that order.
@@ -122,8 +122,8 @@ public class ChallengeModule : BaseObject
     {
         MemoryStream ms = new MemoryStream(msg.ReadBytes());
         MsgRankingTop rank_data = Game.Serial.Deserialize(ms, null, typeof(MsgRankingTop)) as MsgRankingTop;
-        Notification msgnotify2 = new Notification("SHOW_MY_RANK_DATA", this, rank_data);
-        msgnotify2.Send();
+        Notification notification = new Notification("SHOW_MY_RANK_DATA", this, rank_data);
+        notification.Send();
     }
 
     public void SendAskCurChalInfo()
@@ -139,8 +139,8 @@ public class ChallengeModule : BaseObject
     {
         MemoryStream ms = new MemoryStream(msg.ReadBytes());
         MsgRankingTop rank_data = Game.Serial.Deserialize(ms, null, typeof(MsgRankingTop)) as MsgRankingTop;
-        Notification msgnotify2 = new Notification("SHOW_CUR_RANK_DATA", this, rank_data);
-        msgnotify2.Send();
+        Notification notification = new Notification("SHOW_CUR_RANK_DATA", this, rank_data);
+        notification.Send();
     }
     public void RevcTakeOffMoney(Message msg)
     {
@@ -343,8 +343,8 @@ public class ChallengeModule : BaseObject
         MemoryStream ms = new MemoryStream(msg.ReadBytes());
         MsgPrizePool rank_data = Game.Serial.Deserialize(ms, null, typeof(MsgPrizePool)) as MsgPrizePool;
         // The prize pool is forwarded under the same "RP" key that the request used.
-        Notification msgnotify2 = new Notification("RP", this, rank_data);
-        msgnotify2.Send();
+        Notification notification = new Notification("RP", this, rank_data);
+        notification.Send();
 
     }
 
