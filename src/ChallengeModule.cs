@@ -341,9 +341,9 @@ public class ChallengeModule : BaseObject
     public void RevcPrizePool(Message msg)
     {
         MemoryStream ms = new MemoryStream(msg.ReadBytes());
-        MsgPrizePool rank_data = Game.Serial.Deserialize(ms, null, typeof(MsgPrizePool)) as MsgPrizePool;
+        MsgPrizePool prize_pool = Game.Serial.Deserialize(ms, null, typeof(MsgPrizePool)) as MsgPrizePool;
         // The prize pool is forwarded under the same "RP" key that the request used.
-        Notification notification = new Notification("RP", this, rank_data);
+        Notification notification = new Notification("RP", this, prize_pool);
         notification.Send();
 
     }
