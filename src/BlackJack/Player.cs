@@ -198,9 +198,9 @@ namespace BlackJack
 			{
 				// Each pour entry is a chip value times a count; Convert.ToInt32 throws
 				// OverflowException if either value, or its source, is out of int range.
-				int a = System.Convert.ToInt32(betsList[i].pour);
-				int b = System.Convert.ToInt32(betsList[i].num);
-				this.AllBet  += (a*b);
+				int chipValue = System.Convert.ToInt32(betsList[i].pour);
+				int count = System.Convert.ToInt32(betsList[i].num);
+				this.AllBet  += (chipValue*count);
 			}
 		}
 		
@@ -398,20 +398,20 @@ namespace BlackJack
 			{
 				CurCards.Clear();
 				mnALlBet = 0;
-				int pricr = 0;
-				int sure =0;
+				int baseBet = 0;
+				int insurance =0;
 				mMsgBets = newplayer.pour;
 				for(int i=0; i<newplayer.pour.Count;i++)//计算出下注的总筹码
 				{
-					pricr += System.Convert.ToInt32(newplayer.pour[i].num * newplayer.pour[i].pour);
+					baseBet += System.Convert.ToInt32(newplayer.pour[i].num * newplayer.pour[i].pour);
 				}
 				if(newplayer.is_buy_surrender)//购买了保险
 				{
 					// If insurance was bought, half of the stake sum is treated as the insurance
 					// cost and is also the base used below. For example, a pour total of 200 gives
 					// 100 for insurance and 100 as the base.
-					pricr /= 2;
-					sure = pricr;//获得保险的钱数
+					baseBet /= 2;
+					insurance = baseBet;//获得保险的钱数
 				}
 				// Both branches give the same total when split cards exist. A split counts the
 				// base twice, and each doubled hand adds one more base. For example, base 100,
@@ -420,35 +420,35 @@ namespace BlackJack
 				{
 					if(newplayer.split_cards.Count>0)//是否有分牌
 					{
-						mnALlBet = 2 * pricr;
+						mnALlBet = 2 * baseBet;
 						if(newplayer.split_cards_double)//是否拿了双倍
 						{
-							mnALlBet += pricr;
+							mnALlBet += baseBet;
 						}
 						if(newplayer.hand_cards_double)//是否拿了双倍
 						{
-							mnALlBet += pricr;
+							mnALlBet += baseBet;
 						}
 					}
 					else
 					{
-						mnALlBet = pricr;
+						mnALlBet = baseBet;
 						if(newplayer.hand_cards_double)//是否拿了双倍
 						{
-							mnALlBet += pricr;
+							mnALlBet += baseBet;
 						}
 					}
 				}
 				else
 				{
-					mnALlBet  = 2 * pricr;
+					mnALlBet  = 2 * baseBet;
 					if(newplayer.split_cards_double)//是否拿了双倍
 					{
-						mnALlBet += pricr;
+						mnALlBet += baseBet;
 					}
 					if(newplayer.hand_cards_double)//是否拿了双倍
 					{
-						mnALlBet += pricr;
+						mnALlBet += baseBet;
 					}
 
 				}
@@ -457,11 +457,11 @@ namespace BlackJack
 				{
 					// Insurance is taken out of the coin balance separately from mnALlBet, so it
 					// is never counted as a bet.
-					this.Coin = newplayer.challenge_coin-mnALlBet - sure;
+					this.Coin = newplayer.challenge_coin-mnALlBet - insurance;
 				}
 				else
 				{
-					this.Coin =	newplayer.player_base.money-mnALlBet - sure;//恢复筹码 不计算保险
+					this.Coin =	newplayer.player_base.money-mnALlBet - insurance;//恢复筹码 不计算保险
 				}
 
 			
