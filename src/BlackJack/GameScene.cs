@@ -415,12 +415,12 @@ namespace BlackJack
             MsgTip info = notify.Content as MsgTip;
             if (info == null)
                 return;
-            // The message is ignored unless both IDs are specified. decSeat and srcSeat hold list
+            // The message is ignored unless both IDs are specified. decIndex and srcIndex hold list
             // indexes, not seat numbers. The seats for the animation are read from the entries at
             // those indexes.
             if (info.dec_pidSpecified && info.src_pidSpecified)
             {
-                int decSeat = -1, srcSeat = -1;
+                int decIndex = -1, srcIndex = -1;
                 //更新玩家身上的金额
                 for (int i = 0;i < mlstPlayersList.Count;i++)
                 {
@@ -429,21 +429,21 @@ namespace BlackJack
                         // Convert.ToInt32 throws OverflowException when tip_type is outside the
                         // int range.
                         mlstPlayersList[i].DecUpdateCoin(Convert.ToInt32(info.tip_type));
-                        decSeat = i;
+                        decIndex = i;
                     }
                     if (mlstPlayersList[i].ID == info.src_pid)
                     {
                         mlstPlayersList[i].SrcUpdateCoin(Convert.ToInt32(info.tip_type));
-                        srcSeat = i;
+                        srcIndex = i;
                     }
                 }
                 // If either ID is missing from the list, the coin change already applied to the
                 // other party stays, but no tip animation is shown.
-                if (decSeat == -1 || srcSeat == -1) return;
+                if (decIndex == -1 || srcIndex == -1) return;
                 MainGameUI ui = UIManager.GetInstance().GetUI<MainGameUI>(EnumUIType.MainGameGUI);
                 if (null != ui)
                 {
-                    ui.ShowGiveTips(mlstPlayersList[srcSeat].Seat, mlstPlayersList[decSeat].Seat, Convert.ToInt32(info.tip_type),srcSeat,decSeat);
+                    ui.ShowGiveTips(mlstPlayersList[srcIndex].Seat, mlstPlayersList[decIndex].Seat, Convert.ToInt32(info.tip_type),srcIndex,decIndex);
                 }
             }
         }
