@@ -369,7 +369,7 @@ namespace BlackJack
 					meWinType = EnumWinType.EnumWIn;
 					// mWinCoin is only set on a win, so it keeps its old value until ResetCardType
 					// clears it.
-					mWinCoin = (long)(newCoin -mCoin);
+					mWinCoin = newCoin -mCoin;
 				}
 				mnALlBet = 0;
 				// mnALlBet is zeroed on the line before, so Coin becomes exactly the server's
