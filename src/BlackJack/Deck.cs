@@ -40,9 +40,8 @@ namespace BlackJack
             Random rand = new Random();
             for (int i = 0; i < cards.Count; i++)
             {
-                int firstCard = i;
-                int secondCard = rand.Next(i, cards.Count);
-                SwapCard(firstCard, secondCard);
+                int randomIndex = rand.Next(i, cards.Count);
+                SwapCard(i, randomIndex);
             }
         }
 
