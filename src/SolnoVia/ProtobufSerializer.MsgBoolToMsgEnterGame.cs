@@ -12,23 +12,23 @@ namespace SolnoVia
 		/// set is still sent. val=false gives the bytes 08 00, while a cleared flag writes nothing
 		/// for field 1.
 		/// </summary>
-		private static void Write(MsgBool a, ProtoWriter b)
+		private static void Write(MsgBool instance, ProtoWriter dest)
 		{
 			// The exact-type check rejects subclasses. This writer knows only MsgBool's own fields
 			// and would drop anything a derived type adds.
-			if (a.GetType() != typeof(MsgBool))
+			if (instance.GetType() != typeof(MsgBool))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(MsgBool), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(MsgBool), instance.GetType());
 			}
-			if (a.valSpecified)
+			if (instance.valSpecified)
 			{
-				bool val = a.val;
-				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteBoolean(val, b);
+				bool val = instance.val;
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+				ProtoWriter.WriteBoolean(val, dest);
 			}
 			// Unknown fields kept from an earlier read go out after the known ones, so a message
 			// passed back through this client keeps them.
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(instance, dest);
 		}
 
 		/// <summary>
@@ -36,506 +36,506 @@ namespace SolnoVia
 		/// An empty payload still returns a new MsgBool, never null. When a caller passes an
 		/// existing object, the fields read are set on it instead.
 		/// </summary>
-		private static MsgBool Read(MsgBool a, ProtoReader b)
+		private static MsgBool Read(MsgBool instance, ProtoReader source)
 		{
 			int fieldNumber;
 			// ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the
 			// loop.
-			while ((fieldNumber = b.ReadFieldHeader()) > 0)
+			while ((fieldNumber = source.ReadFieldHeader()) > 0)
 			{
 				if (fieldNumber != 1)
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgBool msgBool = new MsgBool();
 						// The new object is registered with the reader before any of its fields
 						// are filled, as the reader's object tracking expects.
-						ProtoReader.NoteObject(msgBool, b);
-						a = msgBool;
+						ProtoReader.NoteObject(msgBool, source);
+						instance = msgBool;
 					}
 					// Any other field number is stored as extension data rather than skipped,
 					// which is what lets Write re-emit it.
-					b.AppendExtensionData(a);
+					source.AppendExtensionData(instance);
 				}
 				else
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgBool msgBool2 = new MsgBool();
-						ProtoReader.NoteObject(msgBool2, b);
-						a = msgBool2;
+						ProtoReader.NoteObject(msgBool2, source);
+						instance = msgBool2;
 					}
-					bool val = b.ReadBoolean();
-					a.val = val;
-					a.valSpecified = true;
+					bool val = source.ReadBoolean();
+					instance.val = val;
+					instance.valSpecified = true;
 				}
 			}
-			if (a == null)
+			if (instance == null)
 			{
 				MsgBool msgBool3 = new MsgBool();
-				ProtoReader.NoteObject(msgBool3, b);
-				a = msgBool3;
+				ProtoReader.NoteObject(msgBool3, source);
+				instance = msgBool3;
 			}
-			return a;
+			return instance;
 		}
 
 		/// <summary>
 		/// Each list entry becomes its own field-1 record holding a length-prefixed sub-message. A
 		/// null list writes nothing, the same as an empty one.
 		/// </summary>
-		private static void Write(MsgCBJRankInfo a, ProtoWriter b)
+		private static void Write(MsgCBJRankInfo instance, ProtoWriter dest)
 		{
-			if (a.GetType() != typeof(MsgCBJRankInfo))
+			if (instance.GetType() != typeof(MsgCBJRankInfo))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(MsgCBJRankInfo), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(MsgCBJRankInfo), instance.GetType());
 			}
-			List<MsgCBJRankInfoList> info_list = a.info_list;
+			List<MsgCBJRankInfoList> info_list = instance.info_list;
 			if (info_list != null)
 			{
 				foreach (MsgCBJRankInfoList item in info_list)
 				{
-					ProtoWriter.WriteFieldHeader(1, WireType.String, b);
+					ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
 					// StartSubItem and EndSubItem bracket the nested write so the length prefix
 					// matches the bytes written between them. They must stay paired.
-					SubItemToken token = ProtoWriter.StartSubItem(item, b);
-					Write(item, b);
-					ProtoWriter.EndSubItem(token, b);
+					SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+					Write(item, dest);
+					ProtoWriter.EndSubItem(token, dest);
 				}
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(instance, dest);
 		}
 
-		private static MsgCBJRankInfo Read(MsgCBJRankInfo a, ProtoReader b)
+		private static MsgCBJRankInfo Read(MsgCBJRankInfo instance, ProtoReader source)
 		{
 			int fieldNumber;
-			while ((fieldNumber = b.ReadFieldHeader()) > 0)
+			while ((fieldNumber = source.ReadFieldHeader()) > 0)
 			{
 				if (fieldNumber != 1)
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCBJRankInfo msgCBJRankInfo = new MsgCBJRankInfo();
-						ProtoReader.NoteObject(msgCBJRankInfo, b);
-						a = msgCBJRankInfo;
+						ProtoReader.NoteObject(msgCBJRankInfo, source);
+						instance = msgCBJRankInfo;
 					}
-					b.AppendExtensionData(a);
+					source.AppendExtensionData(instance);
 				}
 				else
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCBJRankInfo msgCBJRankInfo2 = new MsgCBJRankInfo();
-						ProtoReader.NoteObject(msgCBJRankInfo2, b);
-						a = msgCBJRankInfo2;
+						ProtoReader.NoteObject(msgCBJRankInfo2, source);
+						instance = msgCBJRankInfo2;
 					}
-					List<MsgCBJRankInfoList> info_list = a.info_list;
+					List<MsgCBJRankInfoList> info_list = instance.info_list;
 					if (info_list == null)
 					{
 						info_list = new List<MsgCBJRankInfoList>();
 					}
 					// Consecutive field-1 records are consumed by this inner loop. A field-1
 					// record that comes after some other field re-enters this branch.
-					int fieldNumber2 = b.FieldNumber;
+					int fieldNumber2 = source.FieldNumber;
 					do
 					{
-						SubItemToken token = ProtoReader.StartSubItem(b);
+						SubItemToken token = ProtoReader.StartSubItem(source);
 						// Passing null makes the nested Read create a fresh entry for each record
 						// instead of setting fields on an earlier one.
-						MsgCBJRankInfoList item = Read((MsgCBJRankInfoList)null, b);
-						ProtoReader.EndSubItem(token, b);
+						MsgCBJRankInfoList item = Read((MsgCBJRankInfoList)null, source);
+						ProtoReader.EndSubItem(token, source);
 						info_list.Add(item);
 					}
-					while (b.TryReadFieldHeader(fieldNumber2));
+					while (source.TryReadFieldHeader(fieldNumber2));
 				}
 			}
-			if (a == null)
+			if (instance == null)
 			{
 				MsgCBJRankInfo msgCBJRankInfo3 = new MsgCBJRankInfo();
-				ProtoReader.NoteObject(msgCBJRankInfo3, b);
-				a = msgCBJRankInfo3;
+				ProtoReader.NoteObject(msgCBJRankInfo3, source);
+				instance = msgCBJRankInfo3;
 			}
-			return a;
+			return instance;
 		}
 
-		private static void Write(MsgCBJRankInfoList a, ProtoWriter b)
+		private static void Write(MsgCBJRankInfoList instance, ProtoWriter dest)
 		{
-			if (a.GetType() != typeof(MsgCBJRankInfoList))
+			if (instance.GetType() != typeof(MsgCBJRankInfoList))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(MsgCBJRankInfoList), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(MsgCBJRankInfoList), instance.GetType());
 			}
 			// pid and rank go out as plain varints. rank 300 takes two bytes, AC 02, after the
 			// header byte 10.
-			if (a.pidSpecified)
+			if (instance.pidSpecified)
 			{
-				ulong pid = a.pid;
-				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteUInt64(pid, b);
+				ulong pid = instance.pid;
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+				ProtoWriter.WriteUInt64(pid, dest);
 			}
-			if (a.rankSpecified)
+			if (instance.rankSpecified)
 			{
-				uint rank = a.rank;
-				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(rank, b);
+				uint rank = instance.rank;
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+				ProtoWriter.WriteUInt32(rank, dest);
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(instance, dest);
 		}
 
-		private static MsgCBJRankInfoList Read(MsgCBJRankInfoList a, ProtoReader b)
+		private static MsgCBJRankInfoList Read(MsgCBJRankInfoList instance, ProtoReader source)
 		{
 			int fieldNumber;
-			while ((fieldNumber = b.ReadFieldHeader()) > 0)
+			while ((fieldNumber = source.ReadFieldHeader()) > 0)
 			{
 				switch (fieldNumber)
 				{
 				case 1:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCBJRankInfoList msgCBJRankInfoList = new MsgCBJRankInfoList();
-						ProtoReader.NoteObject(msgCBJRankInfoList, b);
-						a = msgCBJRankInfoList;
+						ProtoReader.NoteObject(msgCBJRankInfoList, source);
+						instance = msgCBJRankInfoList;
 					}
-					ulong pid = b.ReadUInt64();
-					a.pid = pid;
-					a.pidSpecified = true;
+					ulong pid = source.ReadUInt64();
+					instance.pid = pid;
+					instance.pidSpecified = true;
 					break;
 				}
 				case 2:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCBJRankInfoList msgCBJRankInfoList2 = new MsgCBJRankInfoList();
-						ProtoReader.NoteObject(msgCBJRankInfoList2, b);
-						a = msgCBJRankInfoList2;
+						ProtoReader.NoteObject(msgCBJRankInfoList2, source);
+						instance = msgCBJRankInfoList2;
 					}
-					uint rank = b.ReadUInt32();
-					a.rank = rank;
-					a.rankSpecified = true;
+					uint rank = source.ReadUInt32();
+					instance.rank = rank;
+					instance.rankSpecified = true;
 					break;
 				}
 				default:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCBJRankInfoList msgCBJRankInfoList3 = new MsgCBJRankInfoList();
-						ProtoReader.NoteObject(msgCBJRankInfoList3, b);
-						a = msgCBJRankInfoList3;
+						ProtoReader.NoteObject(msgCBJRankInfoList3, source);
+						instance = msgCBJRankInfoList3;
 					}
-					b.AppendExtensionData(a);
+					source.AppendExtensionData(instance);
 					break;
 				}
 				}
 			}
-			if (a == null)
+			if (instance == null)
 			{
 				MsgCBJRankInfoList msgCBJRankInfoList4 = new MsgCBJRankInfoList();
-				ProtoReader.NoteObject(msgCBJRankInfoList4, b);
-				a = msgCBJRankInfoList4;
+				ProtoReader.NoteObject(msgCBJRankInfoList4, source);
+				instance = msgCBJRankInfoList4;
 			}
-			return a;
+			return instance;
 		}
 
-		private static void Write(MsgChampionship a, ProtoWriter b)
+		private static void Write(MsgChampionship instance, ProtoWriter dest)
 		{
-			if (a.GetType() != typeof(MsgChampionship))
+			if (instance.GetType() != typeof(MsgChampionship))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(MsgChampionship), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(MsgChampionship), instance.GetType());
 			}
 			// A string field needs both its Specified flag and a non-null value. With the flag set
 			// and the value null, nothing is written for field 1.
-			if (a.room_typeSpecified)
+			if (instance.room_typeSpecified)
 			{
-				string room_type = a.room_type;
+				string room_type = instance.room_type;
 				if (room_type != null)
 				{
-					ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-					ProtoWriter.WriteString(room_type, b);
+					ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+					ProtoWriter.WriteString(room_type, dest);
 				}
 			}
-			if (a.coinSpecified)
+			if (instance.coinSpecified)
 			{
-				uint coin = a.coin;
-				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(coin, b);
+				uint coin = instance.coin;
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+				ProtoWriter.WriteUInt32(coin, dest);
 			}
-			if (a.last_enterSpecified)
+			if (instance.last_enterSpecified)
 			{
-				uint last_enter = a.last_enter;
-				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(last_enter, b);
+				uint last_enter = instance.last_enter;
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+				ProtoWriter.WriteUInt32(last_enter, dest);
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(instance, dest);
 		}
 
-		private static MsgChampionship Read(MsgChampionship a, ProtoReader b)
+		private static MsgChampionship Read(MsgChampionship instance, ProtoReader source)
 		{
 			int fieldNumber;
-			while ((fieldNumber = b.ReadFieldHeader()) > 0)
+			while ((fieldNumber = source.ReadFieldHeader()) > 0)
 			{
 				string room_type;
 				uint last_enter;
 				switch (fieldNumber)
 				{
 				case 1:
-					if (a == null)
+					if (instance == null)
 					{
 						MsgChampionship msgChampionship = new MsgChampionship();
-						ProtoReader.NoteObject(msgChampionship, b);
-						a = msgChampionship;
+						ProtoReader.NoteObject(msgChampionship, source);
+						instance = msgChampionship;
 					}
 					// The Specified flag is set even when ReadString yields null, and in that case
 					// the current room_type is kept.
-					room_type = b.ReadString();
+					room_type = source.ReadString();
 					if (room_type != null)
 					{
-						a.room_type = room_type;
+						instance.room_type = room_type;
 					}
-					a.room_typeSpecified = true;
+					instance.room_typeSpecified = true;
 					break;
 				case 2:
-					if (a == null)
+					if (instance == null)
 					{
 						MsgChampionship msgChampionship2 = new MsgChampionship();
-						ProtoReader.NoteObject(msgChampionship2, b);
-						a = msgChampionship2;
+						ProtoReader.NoteObject(msgChampionship2, source);
+						instance = msgChampionship2;
 					}
-					last_enter = b.ReadUInt32();
-					a.coin = last_enter;
-					a.coinSpecified = true;
+					last_enter = source.ReadUInt32();
+					instance.coin = last_enter;
+					instance.coinSpecified = true;
 					break;
 				case 3:
-					if (a == null)
+					if (instance == null)
 					{
 						MsgChampionship msgChampionship3 = new MsgChampionship();
-						ProtoReader.NoteObject(msgChampionship3, b);
-						a = msgChampionship3;
+						ProtoReader.NoteObject(msgChampionship3, source);
+						instance = msgChampionship3;
 					}
-					last_enter = b.ReadUInt32();
-					a.last_enter = last_enter;
-					a.last_enterSpecified = true;
+					last_enter = source.ReadUInt32();
+					instance.last_enter = last_enter;
+					instance.last_enterSpecified = true;
 					break;
 				default:
-					if (a == null)
+					if (instance == null)
 					{
 						MsgChampionship msgChampionship4 = new MsgChampionship();
-						ProtoReader.NoteObject(msgChampionship4, b);
-						a = msgChampionship4;
+						ProtoReader.NoteObject(msgChampionship4, source);
+						instance = msgChampionship4;
 					}
-					b.AppendExtensionData(a);
+					source.AppendExtensionData(instance);
 					break;
 				}
 			}
-			if (a == null)
+			if (instance == null)
 			{
 				MsgChampionship msgChampionship5 = new MsgChampionship();
-				ProtoReader.NoteObject(msgChampionship5, b);
-				a = msgChampionship5;
+				ProtoReader.NoteObject(msgChampionship5, source);
+				instance = msgChampionship5;
 			}
-			return a;
+			return instance;
 		}
 
-		private static void Write(MsgChampionshipList a, ProtoWriter b)
+		private static void Write(MsgChampionshipList instance, ProtoWriter dest)
 		{
-			if (a.GetType() != typeof(MsgChampionshipList))
+			if (instance.GetType() != typeof(MsgChampionshipList))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(MsgChampionshipList), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(MsgChampionshipList), instance.GetType());
 			}
-			List<MsgChampionship> champ_list = a.champ_list;
+			List<MsgChampionship> champ_list = instance.champ_list;
 			if (champ_list != null)
 			{
 				foreach (MsgChampionship item in champ_list)
 				{
-					ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-					SubItemToken token = ProtoWriter.StartSubItem(item, b);
-					Write(item, b);
-					ProtoWriter.EndSubItem(token, b);
+					ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+					SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+					Write(item, dest);
+					ProtoWriter.EndSubItem(token, dest);
 				}
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(instance, dest);
 		}
 
-		private static MsgChampionshipList Read(MsgChampionshipList a, ProtoReader b)
+		private static MsgChampionshipList Read(MsgChampionshipList instance, ProtoReader source)
 		{
 			int fieldNumber;
-			while ((fieldNumber = b.ReadFieldHeader()) > 0)
+			while ((fieldNumber = source.ReadFieldHeader()) > 0)
 			{
 				if (fieldNumber != 1)
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgChampionshipList msgChampionshipList = new MsgChampionshipList();
-						ProtoReader.NoteObject(msgChampionshipList, b);
-						a = msgChampionshipList;
+						ProtoReader.NoteObject(msgChampionshipList, source);
+						instance = msgChampionshipList;
 					}
-					b.AppendExtensionData(a);
+					source.AppendExtensionData(instance);
 				}
 				else
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgChampionshipList msgChampionshipList2 = new MsgChampionshipList();
-						ProtoReader.NoteObject(msgChampionshipList2, b);
-						a = msgChampionshipList2;
+						ProtoReader.NoteObject(msgChampionshipList2, source);
+						instance = msgChampionshipList2;
 					}
-					List<MsgChampionship> champ_list = a.champ_list;
+					List<MsgChampionship> champ_list = instance.champ_list;
 					if (champ_list == null)
 					{
 						champ_list = new List<MsgChampionship>();
 					}
-					int fieldNumber2 = b.FieldNumber;
+					int fieldNumber2 = source.FieldNumber;
 					do
 					{
-						SubItemToken token = ProtoReader.StartSubItem(b);
-						MsgChampionship item = Read((MsgChampionship)null, b);
-						ProtoReader.EndSubItem(token, b);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						MsgChampionship item = Read((MsgChampionship)null, source);
+						ProtoReader.EndSubItem(token, source);
 						champ_list.Add(item);
 					}
-					while (b.TryReadFieldHeader(fieldNumber2));
+					while (source.TryReadFieldHeader(fieldNumber2));
 				}
 			}
-			if (a == null)
+			if (instance == null)
 			{
 				MsgChampionshipList msgChampionshipList3 = new MsgChampionshipList();
-				ProtoReader.NoteObject(msgChampionshipList3, b);
-				a = msgChampionshipList3;
+				ProtoReader.NoteObject(msgChampionshipList3, source);
+				instance = msgChampionshipList3;
 			}
-			return a;
+			return instance;
 		}
 
-		private static void Write(MsgChat a, ProtoWriter b)
+		private static void Write(MsgChat instance, ProtoWriter dest)
 		{
-			if (a.GetType() != typeof(MsgChat))
+			if (instance.GetType() != typeof(MsgChat))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(MsgChat), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(MsgChat), instance.GetType());
 			}
-			if (a.pidSpecified)
+			if (instance.pidSpecified)
 			{
-				ulong pid = a.pid;
-				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteUInt64(pid, b);
+				ulong pid = instance.pid;
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+				ProtoWriter.WriteUInt64(pid, dest);
 			}
-			if (a.textSpecified)
+			if (instance.textSpecified)
 			{
-				string text = a.text;
+				string text = instance.text;
 				if (text != null)
 				{
-					ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-					ProtoWriter.WriteString(text, b);
+					ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+					ProtoWriter.WriteString(text, dest);
 				}
 			}
-			if (a.voiceSpecified)
+			if (instance.voiceSpecified)
 			{
-				byte[] voice = a.voice;
+				byte[] voice = instance.voice;
 				if (voice != null)
 				{
-					ProtoWriter.WriteFieldHeader(3, WireType.String, b);
-					ProtoWriter.WriteBytes(voice, b);
+					ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+					ProtoWriter.WriteBytes(voice, dest);
 				}
 			}
 			// Only the two channels listed here can be sent, and any other value throws. World
 			// goes out as 0 and Private as 1, whatever numbers the C# enum uses.
-			if (a.channelSpecified)
+			if (instance.channelSpecified)
 			{
-				TMsgChannel channel = a.channel;
-				ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
+				TMsgChannel channel = instance.channel;
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 				switch (channel)
 				{
 				case TMsgChannel.TMsgChannel_World:
-					ProtoWriter.WriteInt32(0, b);
+					ProtoWriter.WriteInt32(0, dest);
 					break;
 				case TMsgChannel.TMsgChannel_Private:
-					ProtoWriter.WriteInt32(1, b);
+					ProtoWriter.WriteInt32(1, dest);
 					break;
 				default:
-					ProtoWriter.ThrowEnumException(b, channel);
+					ProtoWriter.ThrowEnumException(dest, channel);
 					break;
 				}
 			}
-			if (a.channel_idSpecified)
+			if (instance.channel_idSpecified)
 			{
-				uint channel_id = a.channel_id;
-				ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(channel_id, b);
+				uint channel_id = instance.channel_id;
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+				ProtoWriter.WriteUInt32(channel_id, dest);
 			}
-			if (a.usernameSpecified)
+			if (instance.usernameSpecified)
 			{
-				string username = a.username;
+				string username = instance.username;
 				if (username != null)
 				{
-					ProtoWriter.WriteFieldHeader(6, WireType.String, b);
-					ProtoWriter.WriteString(username, b);
+					ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+					ProtoWriter.WriteString(username, dest);
 				}
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(instance, dest);
 		}
 
-		private static MsgChat Read(MsgChat a, ProtoReader b)
+		private static MsgChat Read(MsgChat instance, ProtoReader source)
 		{
 			TMsgChannel channel = default(TMsgChannel);
 			int fieldNumber;
-			while ((fieldNumber = b.ReadFieldHeader()) > 0)
+			while ((fieldNumber = source.ReadFieldHeader()) > 0)
 			{
 				switch (fieldNumber)
 				{
 				case 1:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgChat msgChat = new MsgChat();
-						ProtoReader.NoteObject(msgChat, b);
-						a = msgChat;
+						ProtoReader.NoteObject(msgChat, source);
+						instance = msgChat;
 					}
-					ulong pid = b.ReadUInt64();
-					a.pid = pid;
-					a.pidSpecified = true;
+					ulong pid = source.ReadUInt64();
+					instance.pid = pid;
+					instance.pidSpecified = true;
 					break;
 				}
 				case 2:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgChat msgChat2 = new MsgChat();
-						ProtoReader.NoteObject(msgChat2, b);
-						a = msgChat2;
+						ProtoReader.NoteObject(msgChat2, source);
+						instance = msgChat2;
 					}
-					string text = b.ReadString();
+					string text = source.ReadString();
 					if (text != null)
 					{
-						a.text = text;
+						instance.text = text;
 					}
-					a.textSpecified = true;
+					instance.textSpecified = true;
 					break;
 				}
 				case 3:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgChat msgChat3 = new MsgChat();
-						ProtoReader.NoteObject(msgChat3, b);
-						a = msgChat3;
+						ProtoReader.NoteObject(msgChat3, source);
+						instance = msgChat3;
 					}
-					// AppendBytes adds the incoming bytes to what a.voice already holds. Two
+					// AppendBytes adds the incoming bytes to what instance.voice already holds. Two
 					// field-3 records, or a read into an object that already has voice data,
 					// concatenate instead of replacing.
-					byte[] array = ProtoReader.AppendBytes(a.voice, b);
+					byte[] array = ProtoReader.AppendBytes(instance.voice, source);
 					if (array != null)
 					{
-						a.voice = array;
+						instance.voice = array;
 					}
-					a.voiceSpecified = true;
+					instance.voiceSpecified = true;
 					break;
 				}
 				case 4:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgChat msgChat4 = new MsgChat();
-						ProtoReader.NoteObject(msgChat4, b);
-						a = msgChat4;
+						ProtoReader.NoteObject(msgChat4, source);
+						instance = msgChat4;
 					}
 					// Wire values other than 0 and 1 throw, so the assignment below runs only for
 					// a known channel.
-					int num = b.ReadInt32();
+					int num = source.ReadInt32();
 					switch (num)
 					{
 					case 0:
@@ -545,110 +545,110 @@ namespace SolnoVia
 						channel = TMsgChannel.TMsgChannel_Private;
 						break;
 					default:
-						b.ThrowEnumException(typeof(TMsgChannel), num);
+						source.ThrowEnumException(typeof(TMsgChannel), num);
 						break;
 					}
-					a.channel = channel;
-					a.channelSpecified = true;
+					instance.channel = channel;
+					instance.channelSpecified = true;
 					break;
 				}
 				case 5:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgChat msgChat5 = new MsgChat();
-						ProtoReader.NoteObject(msgChat5, b);
-						a = msgChat5;
+						ProtoReader.NoteObject(msgChat5, source);
+						instance = msgChat5;
 					}
-					uint channel_id = b.ReadUInt32();
-					a.channel_id = channel_id;
-					a.channel_idSpecified = true;
+					uint channel_id = source.ReadUInt32();
+					instance.channel_id = channel_id;
+					instance.channel_idSpecified = true;
 					break;
 				}
 				case 6:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgChat msgChat6 = new MsgChat();
-						ProtoReader.NoteObject(msgChat6, b);
-						a = msgChat6;
+						ProtoReader.NoteObject(msgChat6, source);
+						instance = msgChat6;
 					}
-					string username = b.ReadString();
+					string username = source.ReadString();
 					if (username != null)
 					{
-						a.username = username;
+						instance.username = username;
 					}
-					a.usernameSpecified = true;
+					instance.usernameSpecified = true;
 					break;
 				}
 				default:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgChat msgChat7 = new MsgChat();
-						ProtoReader.NoteObject(msgChat7, b);
-						a = msgChat7;
+						ProtoReader.NoteObject(msgChat7, source);
+						instance = msgChat7;
 					}
-					b.AppendExtensionData(a);
+					source.AppendExtensionData(instance);
 					break;
 				}
 				}
 			}
-			if (a == null)
+			if (instance == null)
 			{
 				MsgChat msgChat8 = new MsgChat();
-				ProtoReader.NoteObject(msgChat8, b);
-				a = msgChat8;
+				ProtoReader.NoteObject(msgChat8, source);
+				instance = msgChat8;
 			}
-			return a;
+			return instance;
 		}
 
-		private static void Write(MsgCheckState a, ProtoWriter b)
+		private static void Write(MsgCheckState instance, ProtoWriter dest)
 		{
-			if (a.GetType() != typeof(MsgCheckState))
+			if (instance.GetType() != typeof(MsgCheckState))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(MsgCheckState), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(MsgCheckState), instance.GetType());
 			}
 			// Lists are written unpacked, with one header per value. commonList [1, 2] gives 08 01
 			// 08 02, and systemList uses header 10 in the same way.
-			List<ulong> commonList = a.commonList;
+			List<ulong> commonList = instance.commonList;
 			if (commonList != null)
 			{
 				foreach (ulong item in commonList)
 				{
-					ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-					ProtoWriter.WriteUInt64(item, b);
+					ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+					ProtoWriter.WriteUInt64(item, dest);
 				}
 			}
-			List<ulong> systemList = a.systemList;
+			List<ulong> systemList = instance.systemList;
 			if (systemList != null)
 			{
 				foreach (ulong item2 in systemList)
 				{
-					ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-					ProtoWriter.WriteUInt64(item2, b);
+					ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+					ProtoWriter.WriteUInt64(item2, dest);
 				}
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(instance, dest);
 		}
 
-		private static MsgCheckState Read(MsgCheckState a, ProtoReader b)
+		private static MsgCheckState Read(MsgCheckState instance, ProtoReader source)
 		{
 			int fieldNumber;
-			while ((fieldNumber = b.ReadFieldHeader()) > 0)
+			while ((fieldNumber = source.ReadFieldHeader()) > 0)
 			{
 				List<ulong> list;
 				int fieldNumber2;
 				switch (fieldNumber)
 				{
 				case 1:
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCheckState msgCheckState = new MsgCheckState();
-						ProtoReader.NoteObject(msgCheckState, b);
-						a = msgCheckState;
+						ProtoReader.NoteObject(msgCheckState, source);
+						instance = msgCheckState;
 					}
-					list = a.commonList;
+					list = instance.commonList;
 					if (list == null)
 					{
 						list = new List<ulong>();
@@ -656,152 +656,152 @@ namespace SolnoVia
 					// Both forms are accepted. A varint wire type means one value per header,
 					// while a length-delimited one carries packed values, for example 0A 02 01 02
 					// for the same [1, 2].
-					if (b.WireType != WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						fieldNumber2 = b.FieldNumber;
+						fieldNumber2 = source.FieldNumber;
 						do
 						{
-							list.Add(b.ReadUInt64());
+							list.Add(source.ReadUInt64());
 						}
-						while (b.TryReadFieldHeader(fieldNumber2));
+						while (source.TryReadFieldHeader(fieldNumber2));
 					}
 					else
 					{
-						SubItemToken token = ProtoReader.StartSubItem(b);
+						SubItemToken token = ProtoReader.StartSubItem(source);
 						// HasSubValue stops at the end of the packed block's declared length, so a
 						// block with no values adds nothing.
-						while (ProtoReader.HasSubValue(WireType.Variant, b))
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
 						{
-							list.Add(b.ReadUInt64());
+							list.Add(source.ReadUInt64());
 						}
-						ProtoReader.EndSubItem(token, b);
+						ProtoReader.EndSubItem(token, source);
 					}
 					break;
 				case 2:
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCheckState msgCheckState2 = new MsgCheckState();
-						ProtoReader.NoteObject(msgCheckState2, b);
-						a = msgCheckState2;
+						ProtoReader.NoteObject(msgCheckState2, source);
+						instance = msgCheckState2;
 					}
-					list = a.systemList;
+					list = instance.systemList;
 					if (list == null)
 					{
 						list = new List<ulong>();
 					}
-					if (b.WireType != WireType.String)
+					if (source.WireType != WireType.String)
 					{
-						fieldNumber2 = b.FieldNumber;
+						fieldNumber2 = source.FieldNumber;
 						do
 						{
-							list.Add(b.ReadUInt64());
+							list.Add(source.ReadUInt64());
 						}
-						while (b.TryReadFieldHeader(fieldNumber2));
+						while (source.TryReadFieldHeader(fieldNumber2));
 					}
 					else
 					{
-						SubItemToken token2 = ProtoReader.StartSubItem(b);
-						while (ProtoReader.HasSubValue(WireType.Variant, b))
+						SubItemToken token2 = ProtoReader.StartSubItem(source);
+						while (ProtoReader.HasSubValue(WireType.Variant, source))
 						{
-							list.Add(b.ReadUInt64());
+							list.Add(source.ReadUInt64());
 						}
-						ProtoReader.EndSubItem(token2, b);
+						ProtoReader.EndSubItem(token2, source);
 					}
 					break;
 				default:
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCheckState msgCheckState3 = new MsgCheckState();
-						ProtoReader.NoteObject(msgCheckState3, b);
-						a = msgCheckState3;
+						ProtoReader.NoteObject(msgCheckState3, source);
+						instance = msgCheckState3;
 					}
-					b.AppendExtensionData(a);
+					source.AppendExtensionData(instance);
 					break;
 				}
 			}
-			if (a == null)
+			if (instance == null)
 			{
 				MsgCheckState msgCheckState4 = new MsgCheckState();
-				ProtoReader.NoteObject(msgCheckState4, b);
-				a = msgCheckState4;
+				ProtoReader.NoteObject(msgCheckState4, source);
+				instance = msgCheckState4;
 			}
-			return a;
+			return instance;
 		}
 
-		private static void Write(MsgCommonMail a, ProtoWriter b)
+		private static void Write(MsgCommonMail instance, ProtoWriter dest)
 		{
-			if (a.GetType() != typeof(MsgCommonMail))
+			if (instance.GetType() != typeof(MsgCommonMail))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(MsgCommonMail), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(MsgCommonMail), instance.GetType());
 			}
 			// Fields are written in ascending number order, but the reader accepts them in any
 			// order. Field numbers must stay in step with the cases in Read below.
-			if (a.mailidSpecified)
+			if (instance.mailidSpecified)
 			{
-				ulong mailid = a.mailid;
-				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteUInt64(mailid, b);
+				ulong mailid = instance.mailid;
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+				ProtoWriter.WriteUInt64(mailid, dest);
 			}
-			if (a.sendidSpecified)
+			if (instance.sendidSpecified)
 			{
-				ulong sendid = a.sendid;
-				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteUInt64(sendid, b);
+				ulong sendid = instance.sendid;
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+				ProtoWriter.WriteUInt64(sendid, dest);
 			}
-			if (a.recvidSpecified)
+			if (instance.recvidSpecified)
 			{
-				ulong recvid = a.recvid;
-				ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-				ProtoWriter.WriteUInt64(recvid, b);
+				ulong recvid = instance.recvid;
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+				ProtoWriter.WriteUInt64(recvid, dest);
 			}
-			if (a.nameSpecified)
+			if (instance.nameSpecified)
 			{
-				string name = a.name;
+				string name = instance.name;
 				if (name != null)
 				{
-					ProtoWriter.WriteFieldHeader(4, WireType.String, b);
-					ProtoWriter.WriteString(name, b);
+					ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+					ProtoWriter.WriteString(name, dest);
 				}
 			}
-			if (a.titleSpecified)
+			if (instance.titleSpecified)
 			{
-				string title = a.title;
+				string title = instance.title;
 				if (title != null)
 				{
-					ProtoWriter.WriteFieldHeader(5, WireType.String, b);
-					ProtoWriter.WriteString(title, b);
+					ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+					ProtoWriter.WriteString(title, dest);
 				}
 			}
-			if (a.contentSpecified)
+			if (instance.contentSpecified)
 			{
-				string content = a.content;
+				string content = instance.content;
 				if (content != null)
 				{
-					ProtoWriter.WriteFieldHeader(6, WireType.String, b);
-					ProtoWriter.WriteString(content, b);
+					ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+					ProtoWriter.WriteString(content, dest);
 				}
 			}
-			if (a.sendtimeSpecified)
+			if (instance.sendtimeSpecified)
 			{
-				uint sendtime = a.sendtime;
-				ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(sendtime, b);
+				uint sendtime = instance.sendtime;
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+				ProtoWriter.WriteUInt32(sendtime, dest);
 			}
 			// reward and sendtime are uint varints. A value of 0 with its flag set is still
 			// written as two bytes.
-			if (a.rewardSpecified)
+			if (instance.rewardSpecified)
 			{
-				uint reward = a.reward;
-				ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(reward, b);
+				uint reward = instance.reward;
+				ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+				ProtoWriter.WriteUInt32(reward, dest);
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(instance, dest);
 		}
 
-		private static MsgCommonMail Read(MsgCommonMail a, ProtoReader b)
+		private static MsgCommonMail Read(MsgCommonMail instance, ProtoReader source)
 		{
 			int fieldNumber;
-			while ((fieldNumber = b.ReadFieldHeader()) > 0)
+			while ((fieldNumber = source.ReadFieldHeader()) > 0)
 			{
 				string name;
 				uint reward;
@@ -809,275 +809,275 @@ namespace SolnoVia
 				{
 				case 1:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCommonMail msgCommonMail = new MsgCommonMail();
-						ProtoReader.NoteObject(msgCommonMail, b);
-						a = msgCommonMail;
+						ProtoReader.NoteObject(msgCommonMail, source);
+						instance = msgCommonMail;
 					}
-					ulong mailid = b.ReadUInt64();
-					a.mailid = mailid;
-					a.mailidSpecified = true;
+					ulong mailid = source.ReadUInt64();
+					instance.mailid = mailid;
+					instance.mailidSpecified = true;
 					break;
 				}
 				case 2:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCommonMail msgCommonMail2 = new MsgCommonMail();
-						ProtoReader.NoteObject(msgCommonMail2, b);
-						a = msgCommonMail2;
+						ProtoReader.NoteObject(msgCommonMail2, source);
+						instance = msgCommonMail2;
 					}
-					ulong sendid = b.ReadUInt64();
-					a.sendid = sendid;
-					a.sendidSpecified = true;
+					ulong sendid = source.ReadUInt64();
+					instance.sendid = sendid;
+					instance.sendidSpecified = true;
 					break;
 				}
 				case 3:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCommonMail msgCommonMail3 = new MsgCommonMail();
-						ProtoReader.NoteObject(msgCommonMail3, b);
-						a = msgCommonMail3;
+						ProtoReader.NoteObject(msgCommonMail3, source);
+						instance = msgCommonMail3;
 					}
-					ulong recvid = b.ReadUInt64();
-					a.recvid = recvid;
-					a.recvidSpecified = true;
+					ulong recvid = source.ReadUInt64();
+					instance.recvid = recvid;
+					instance.recvidSpecified = true;
 					break;
 				}
 				case 4:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCommonMail msgCommonMail4 = new MsgCommonMail();
-						ProtoReader.NoteObject(msgCommonMail4, b);
-						a = msgCommonMail4;
+						ProtoReader.NoteObject(msgCommonMail4, source);
+						instance = msgCommonMail4;
 					}
-					name = b.ReadString();
+					name = source.ReadString();
 					if (name != null)
 					{
-						a.name = name;
+						instance.name = name;
 					}
-					a.nameSpecified = true;
+					instance.nameSpecified = true;
 					break;
 				}
 				case 5:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCommonMail msgCommonMail5 = new MsgCommonMail();
-						ProtoReader.NoteObject(msgCommonMail5, b);
-						a = msgCommonMail5;
+						ProtoReader.NoteObject(msgCommonMail5, source);
+						instance = msgCommonMail5;
 					}
-					name = b.ReadString();
+					name = source.ReadString();
 					if (name != null)
 					{
-						a.title = name;
+						instance.title = name;
 					}
-					a.titleSpecified = true;
+					instance.titleSpecified = true;
 					break;
 				}
 				case 6:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCommonMail msgCommonMail6 = new MsgCommonMail();
-						ProtoReader.NoteObject(msgCommonMail6, b);
-						a = msgCommonMail6;
+						ProtoReader.NoteObject(msgCommonMail6, source);
+						instance = msgCommonMail6;
 					}
-					name = b.ReadString();
+					name = source.ReadString();
 					if (name != null)
 					{
-						a.content = name;
+						instance.content = name;
 					}
-					a.contentSpecified = true;
+					instance.contentSpecified = true;
 					break;
 				}
 				case 7:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCommonMail msgCommonMail7 = new MsgCommonMail();
-						ProtoReader.NoteObject(msgCommonMail7, b);
-						a = msgCommonMail7;
+						ProtoReader.NoteObject(msgCommonMail7, source);
+						instance = msgCommonMail7;
 					}
-					reward = b.ReadUInt32();
-					a.sendtime = reward;
-					a.sendtimeSpecified = true;
+					reward = source.ReadUInt32();
+					instance.sendtime = reward;
+					instance.sendtimeSpecified = true;
 					break;
 				}
 				case 8:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCommonMail msgCommonMail8 = new MsgCommonMail();
-						ProtoReader.NoteObject(msgCommonMail8, b);
-						a = msgCommonMail8;
+						ProtoReader.NoteObject(msgCommonMail8, source);
+						instance = msgCommonMail8;
 					}
-					reward = b.ReadUInt32();
-					a.reward = reward;
-					a.rewardSpecified = true;
+					reward = source.ReadUInt32();
+					instance.reward = reward;
+					instance.rewardSpecified = true;
 					break;
 				}
 				default:
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCommonMail msgCommonMail9 = new MsgCommonMail();
-						ProtoReader.NoteObject(msgCommonMail9, b);
-						a = msgCommonMail9;
+						ProtoReader.NoteObject(msgCommonMail9, source);
+						instance = msgCommonMail9;
 					}
-					b.AppendExtensionData(a);
+					source.AppendExtensionData(instance);
 					break;
 				}
 				}
 			}
-			if (a == null)
+			if (instance == null)
 			{
 				MsgCommonMail msgCommonMail10 = new MsgCommonMail();
-				ProtoReader.NoteObject(msgCommonMail10, b);
-				a = msgCommonMail10;
+				ProtoReader.NoteObject(msgCommonMail10, source);
+				instance = msgCommonMail10;
 			}
-			return a;
+			return instance;
 		}
 
-		private static void Write(MsgCreatePlayer a, ProtoWriter b)
+		private static void Write(MsgCreatePlayer instance, ProtoWriter dest)
 		{
-			if (a.GetType() != typeof(MsgCreatePlayer))
+			if (instance.GetType() != typeof(MsgCreatePlayer))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(MsgCreatePlayer), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(MsgCreatePlayer), instance.GetType());
 			}
-			if (a.nameSpecified)
+			if (instance.nameSpecified)
 			{
-				string name = a.name;
+				string name = instance.name;
 				if (name != null)
 				{
-					ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-					ProtoWriter.WriteString(name, b);
+					ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+					ProtoWriter.WriteString(name, dest);
 				}
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(instance, dest);
 		}
 
-		private static MsgCreatePlayer Read(MsgCreatePlayer a, ProtoReader b)
+		private static MsgCreatePlayer Read(MsgCreatePlayer instance, ProtoReader source)
 		{
 			int fieldNumber;
-			while ((fieldNumber = b.ReadFieldHeader()) > 0)
+			while ((fieldNumber = source.ReadFieldHeader()) > 0)
 			{
 				if (fieldNumber != 1)
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCreatePlayer msgCreatePlayer = new MsgCreatePlayer();
-						ProtoReader.NoteObject(msgCreatePlayer, b);
-						a = msgCreatePlayer;
+						ProtoReader.NoteObject(msgCreatePlayer, source);
+						instance = msgCreatePlayer;
 					}
-					b.AppendExtensionData(a);
+					source.AppendExtensionData(instance);
 				}
 				else
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgCreatePlayer msgCreatePlayer2 = new MsgCreatePlayer();
-						ProtoReader.NoteObject(msgCreatePlayer2, b);
-						a = msgCreatePlayer2;
+						ProtoReader.NoteObject(msgCreatePlayer2, source);
+						instance = msgCreatePlayer2;
 					}
-					string name = b.ReadString();
+					string name = source.ReadString();
 					if (name != null)
 					{
-						a.name = name;
+						instance.name = name;
 					}
-					a.nameSpecified = true;
+					instance.nameSpecified = true;
 				}
 			}
-			if (a == null)
+			if (instance == null)
 			{
 				MsgCreatePlayer msgCreatePlayer3 = new MsgCreatePlayer();
-				ProtoReader.NoteObject(msgCreatePlayer3, b);
-				a = msgCreatePlayer3;
+				ProtoReader.NoteObject(msgCreatePlayer3, source);
+				instance = msgCreatePlayer3;
 			}
-			return a;
+			return instance;
 		}
 
-		private static void Write(MsgDeleteMail a, ProtoWriter b)
+		private static void Write(MsgDeleteMail instance, ProtoWriter dest)
 		{
-			if (a.GetType() != typeof(MsgDeleteMail))
+			if (instance.GetType() != typeof(MsgDeleteMail))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(MsgDeleteMail), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(MsgDeleteMail), instance.GetType());
 			}
 			// idx covers the full ulong range. Values at or above 2^63 take the maximum ten varint
 			// bytes.
-			if (a.idxSpecified)
+			if (instance.idxSpecified)
 			{
-				ulong idx = a.idx;
-				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-				ProtoWriter.WriteUInt64(idx, b);
+				ulong idx = instance.idx;
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+				ProtoWriter.WriteUInt64(idx, dest);
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(instance, dest);
 		}
 
-		private static MsgDeleteMail Read(MsgDeleteMail a, ProtoReader b)
+		private static MsgDeleteMail Read(MsgDeleteMail instance, ProtoReader source)
 		{
 			int fieldNumber;
-			while ((fieldNumber = b.ReadFieldHeader()) > 0)
+			while ((fieldNumber = source.ReadFieldHeader()) > 0)
 			{
 				if (fieldNumber != 1)
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgDeleteMail msgDeleteMail = new MsgDeleteMail();
-						ProtoReader.NoteObject(msgDeleteMail, b);
-						a = msgDeleteMail;
+						ProtoReader.NoteObject(msgDeleteMail, source);
+						instance = msgDeleteMail;
 					}
-					b.AppendExtensionData(a);
+					source.AppendExtensionData(instance);
 				}
 				else
 				{
-					if (a == null)
+					if (instance == null)
 					{
 						MsgDeleteMail msgDeleteMail2 = new MsgDeleteMail();
-						ProtoReader.NoteObject(msgDeleteMail2, b);
-						a = msgDeleteMail2;
+						ProtoReader.NoteObject(msgDeleteMail2, source);
+						instance = msgDeleteMail2;
 					}
-					ulong idx = b.ReadUInt64();
-					a.idx = idx;
-					a.idxSpecified = true;
+					ulong idx = source.ReadUInt64();
+					instance.idx = idx;
+					instance.idxSpecified = true;
 				}
 			}
-			if (a == null)
+			if (instance == null)
 			{
 				MsgDeleteMail msgDeleteMail3 = new MsgDeleteMail();
-				ProtoReader.NoteObject(msgDeleteMail3, b);
-				a = msgDeleteMail3;
+				ProtoReader.NoteObject(msgDeleteMail3, source);
+				instance = msgDeleteMail3;
 			}
-			return a;
+			return instance;
 		}
 
-		private static void Write(MsgEnterGame a, ProtoWriter b)
+		private static void Write(MsgEnterGame instance, ProtoWriter dest)
 		{
-			if (a.GetType() != typeof(MsgEnterGame))
+			if (instance.GetType() != typeof(MsgEnterGame))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(MsgEnterGame), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(MsgEnterGame), instance.GetType());
 			}
-			if (a.room_typeSpecified)
+			if (instance.room_typeSpecified)
 			{
-				string room_type = a.room_type;
+				string room_type = instance.room_type;
 				if (room_type != null)
 				{
-					ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-					ProtoWriter.WriteString(room_type, b);
+					ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+					ProtoWriter.WriteString(room_type, dest);
 				}
 			}
 			// param_0 is written as a field-2 varint only when its flag is set. A value of 0 with
 			// the flag set still costs two bytes, 10 00.
-			if (a.param_0Specified)
+			if (instance.param_0Specified)
 			{
-				uint param_ = a.param_0;
-				ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-				ProtoWriter.WriteUInt32(param_, b);
+				uint param_ = instance.param_0;
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+				ProtoWriter.WriteUInt32(param_, dest);
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(instance, dest);
 		}
 	}
 }
