@@ -9,8 +9,8 @@ namespace SolnoVia
         private static void Write(MsgAddPourRes a, global::ProtoBuf.ProtoWriter b) {
             // Exact type match is required. A derived instance is rejected because this writer
             // only knows the fields declared here and would drop the rest.
-            if (((object)a).GetType() != typeof(MsgAddPourRes)) {
-                ThrowUnexpectedSubtype(typeof(MsgAddPourRes), ((object)a).GetType());
+            if (a.GetType() != typeof(MsgAddPourRes)) {
+                ThrowUnexpectedSubtype(typeof(MsgAddPourRes), a.GetType());
             }
 
             // A field goes on the wire only when its Specified flag is set. A pid of zero with the
@@ -38,7 +38,7 @@ namespace SolnoVia
             }
             // Unknown fields captured by Read are written back after the known fields, so a
             // message passing through this code keeps fields it does not understand.
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace SolnoVia
                             // Field numbers not handled above are stored as extension data on the
                             // message instead of being skipped, which is what lets the writer emit
                             // them again.
-                            b.AppendExtensionData((global::ProtoBuf.IExtensible)a);
+                            b.AppendExtensionData(a);
                             break;
                 }
             }
@@ -96,8 +96,8 @@ namespace SolnoVia
         /// Writes pid, the is_hand flag, then each card as a nested message under field 3.
         /// </summary>
         private static void Write(MsgAskforCardsRes a, global::ProtoBuf.ProtoWriter b) {
-            if (((object)a).GetType() != typeof(MsgAskforCardsRes)) {
-                ThrowUnexpectedSubtype(typeof(MsgAskforCardsRes), ((object)a).GetType());
+            if (a.GetType() != typeof(MsgAskforCardsRes)) {
+                ThrowUnexpectedSubtype(typeof(MsgAskforCardsRes), a.GetType());
             }
 
             if (a.pidSpecified) {
@@ -137,7 +137,7 @@ namespace SolnoVia
                     }
                 }
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace SolnoVia
                         default:
                             if (a == null) a = new MsgAskforCardsRes();
                             global::ProtoBuf.ProtoReader.NoteObject(a, b);
-                            b.AppendExtensionData((global::ProtoBuf.IExtensible)a);
+                            b.AppendExtensionData(a);
                             break;
                 }
             }
@@ -201,8 +201,8 @@ namespace SolnoVia
         /// Writes one card: suit as field 1, index as field 2.
         /// </summary>
         private static void Write(MsgBlackJackCard a, global::ProtoBuf.ProtoWriter b) {
-            if (((object)a).GetType() != typeof(MsgBlackJackCard)) {
-                ThrowUnexpectedSubtype(typeof(MsgBlackJackCard), ((object)a).GetType());
+            if (a.GetType() != typeof(MsgBlackJackCard)) {
+                ThrowUnexpectedSubtype(typeof(MsgBlackJackCard), a.GetType());
             }
 
             if (a.suitSpecified) {
@@ -244,7 +244,7 @@ namespace SolnoVia
 
                 }
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -290,7 +290,7 @@ namespace SolnoVia
                         default:
                             if (a == null) a = new MsgBlackJackCard();
                             global::ProtoBuf.ProtoReader.NoteObject(a, b);
-                            b.AppendExtensionData((global::ProtoBuf.IExtensible)a);
+                            b.AppendExtensionData(a);
                             break;
                 }
             }
@@ -304,8 +304,8 @@ namespace SolnoVia
         /// to 10.
         /// </summary>
         private static void Write(MsgBlackjackPlayerInfo a, global::ProtoBuf.ProtoWriter b) {
-            if (((object)a).GetType() != typeof(MsgBlackjackPlayerInfo)) {
-                ThrowUnexpectedSubtype(typeof(MsgBlackjackPlayerInfo), ((object)a).GetType());
+            if (a.GetType() != typeof(MsgBlackjackPlayerInfo)) {
+                ThrowUnexpectedSubtype(typeof(MsgBlackjackPlayerInfo), a.GetType());
             }
 
             // player_base is a single nested message on field 1, written with its own length
@@ -412,7 +412,7 @@ namespace SolnoVia
 
                 }
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -540,7 +540,7 @@ namespace SolnoVia
                         default:
                             if (a == null) a = new MsgBlackjackPlayerInfo();
                             global::ProtoBuf.ProtoReader.NoteObject(a, b);
-                            b.AppendExtensionData((global::ProtoBuf.IExtensible)a);
+                            b.AppendExtensionData(a);
                             break;
                 }
             }
@@ -552,8 +552,8 @@ namespace SolnoVia
         /// Writes every bet as its own field-1 sub-message.
         /// </summary>
         private static void Write(MsgBlackJackPourList a, global::ProtoBuf.ProtoWriter b) {
-            if (((object)a).GetType() != typeof(MsgBlackJackPourList)) {
-                ThrowUnexpectedSubtype(typeof(MsgBlackJackPourList), ((object)a).GetType());
+            if (a.GetType() != typeof(MsgBlackJackPourList)) {
+                ThrowUnexpectedSubtype(typeof(MsgBlackJackPourList), a.GetType());
             }
 
             if (a.pour_list != null) {
@@ -568,7 +568,7 @@ namespace SolnoVia
                     }
                 }
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -595,7 +595,7 @@ namespace SolnoVia
                         default:
                             if (a == null) a = new MsgBlackJackPourList();
                             global::ProtoBuf.ProtoReader.NoteObject(a, b);
-                            b.AppendExtensionData((global::ProtoBuf.IExtensible)a);
+                            b.AppendExtensionData(a);
                             break;
                 }
             }
@@ -607,8 +607,8 @@ namespace SolnoVia
         /// Writes the room in field order: state, sur_time, makers, players, then seats.
         /// </summary>
         private static void Write(MsgBlackjackRoomInfo a, global::ProtoBuf.ProtoWriter b) {
-            if (((object)a).GetType() != typeof(MsgBlackjackRoomInfo)) {
-                ThrowUnexpectedSubtype(typeof(MsgBlackjackRoomInfo), ((object)a).GetType());
+            if (a.GetType() != typeof(MsgBlackjackRoomInfo)) {
+                ThrowUnexpectedSubtype(typeof(MsgBlackjackRoomInfo), a.GetType());
             }
 
             if (a.room_stateSpecified) {
@@ -697,7 +697,7 @@ namespace SolnoVia
                     }
                 }
             }
-            global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
+            global::ProtoBuf.ProtoWriter.AppendExtensionData(a, b);
         }
 
         /// <summary>
@@ -800,7 +800,7 @@ namespace SolnoVia
                         default:
                             if (a == null) a = new MsgBlackjackRoomInfo();
                             global::ProtoBuf.ProtoReader.NoteObject(a, b);
-                            b.AppendExtensionData((global::ProtoBuf.IExtensible)a);
+                            b.AppendExtensionData(a);
                             break;
                 }
             }
