@@ -35,8 +35,8 @@ return instance;
 
 
 private static void Write(MsgPrizePool instance, ProtoBuf.ProtoWriter dest)
-{ if(((object)instance).GetType() != typeof(MsgPrizePool))
-	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgPrizePool), ((object)instance).GetType()); }
+{ if(instance.GetType() != typeof(MsgPrizePool))
+	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgPrizePool), instance.GetType()); }
 // A string field is written only when its flag is set and the value is non-null. A set flag with a
 // null string produces no field at all.
 if(instance.room_typeSpecified) { string val_room_type = instance.room_type; if (val_room_type != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
@@ -79,8 +79,8 @@ return instance;
 
 
 private static void Write(MsgRankingPlayer instance, ProtoBuf.ProtoWriter dest)
-{ if(((object)instance).GetType() != typeof(MsgRankingPlayer))
-	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRankingPlayer), ((object)instance).GetType()); }
+{ if(instance.GetType() != typeof(MsgRankingPlayer))
+	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRankingPlayer), instance.GetType()); }
 if(instance.nameSpecified) { string val_name = instance.name; if (val_name != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
 ProtoBuf.ProtoWriter.WriteString(val_name, dest);
 
@@ -156,8 +156,8 @@ return instance;
 
 
 private static void Write(MsgRankingTop instance, ProtoBuf.ProtoWriter dest)
-{ if(((object)instance).GetType() != typeof(MsgRankingTop))
-	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRankingTop), ((object)instance).GetType()); }
+{ if(instance.GetType() != typeof(MsgRankingTop))
+	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRankingTop), instance.GetType()); }
 // A null list writes nothing, and so does an empty list. The reader cannot tell the two apart.
 if(instance.player_list != null) { foreach(MsgRankingPlayer list_element in instance.player_list) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
 // The sub-item token reserves the length prefix before the element's fields are written.
@@ -230,8 +230,8 @@ return instance;
 
 
 private static void Write(MsgRequestList instance, ProtoBuf.ProtoWriter dest)
-{ if(((object)instance).GetType() != typeof(MsgRequestList))
-	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRequestList), ((object)instance).GetType()); }
+{ if(instance.GetType() != typeof(MsgRequestList))
+	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRequestList), instance.GetType()); }
 if(instance.checkSpecified) { uint val_check = instance.check; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(val_check, dest);
 }
@@ -255,8 +255,8 @@ return instance;
 
 
 private static void Write(MsgRequestMail instance, ProtoBuf.ProtoWriter dest)
-{ if(((object)instance).GetType() != typeof(MsgRequestMail))
-	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRequestMail), ((object)instance).GetType()); }
+{ if(instance.GetType() != typeof(MsgRequestMail))
+	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRequestMail), instance.GetType()); }
 // One header plus varint per element, unpacked. Three ids cost three field headers rather than one
 // length prefix.
 if(instance.commonList != null) { foreach(ulong list_element in instance.commonList) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
@@ -325,8 +325,8 @@ return instance;
 
 
 private static void Write(MsgReward instance, ProtoBuf.ProtoWriter dest)
-{ if(((object)instance).GetType() != typeof(MsgReward))
-	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgReward), ((object)instance).GetType()); }
+{ if(instance.GetType() != typeof(MsgReward))
+	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgReward), instance.GetType()); }
 if(instance.moneySpecified) { ulong val_money = instance.money; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt64(val_money, dest);
 }
@@ -383,8 +383,8 @@ return instance;
 
 
 private static void Write(MsgRoleAction instance, ProtoBuf.ProtoWriter dest)
-{ if(((object)instance).GetType() != typeof(MsgRoleAction))
-	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRoleAction), ((object)instance).GetType()); }
+{ if(instance.GetType() != typeof(MsgRoleAction))
+	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRoleAction), instance.GetType()); }
 if(instance.roleIDSpecified) { ulong val_roleID = instance.roleID; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt64(val_roleID, dest);
 }
@@ -418,8 +418,8 @@ return instance;
 
 
 private static void Write(MsgRoomInfo instance, ProtoBuf.ProtoWriter dest)
-{ if(((object)instance).GetType() != typeof(MsgRoomInfo))
-	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRoomInfo), ((object)instance).GetType()); }
+{ if(instance.GetType() != typeof(MsgRoomInfo))
+	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRoomInfo), instance.GetType()); }
 if(instance.game_typeSpecified) { string val_game_type = instance.game_type; if (val_game_type != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
 ProtoBuf.ProtoWriter.WriteString(val_game_type, dest);
 
@@ -462,8 +462,8 @@ return instance;
 
 
 private static void Write(MsgRoomInfoList instance, ProtoBuf.ProtoWriter dest)
-{ if(((object)instance).GetType() != typeof(MsgRoomInfoList))
-	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRoomInfoList), ((object)instance).GetType()); }
+{ if(instance.GetType() != typeof(MsgRoomInfoList))
+	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRoomInfoList), instance.GetType()); }
 if(instance.room_typeSpecified) { string val_room_type = instance.room_type; if (val_room_type != null) { ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
 ProtoBuf.ProtoWriter.WriteString(val_room_type, dest);
 
@@ -497,8 +497,8 @@ return instance;
 
 
 private static void Write(MsgRoulette instance, ProtoBuf.ProtoWriter dest)
-{ if(((object)instance).GetType() != typeof(MsgRoulette))
-	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRoulette), ((object)instance).GetType()); }
+{ if(instance.GetType() != typeof(MsgRoulette))
+	{ ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(MsgRoulette), instance.GetType()); }
 // angle is a uint32 varint, so only non-negative values can be sent.
 if(instance.angleSpecified) { uint val_angle = instance.angle; ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 ProtoBuf.ProtoWriter.WriteUInt32(val_angle, dest);

@@ -78,8 +78,8 @@ namespace SolnoVia {
     private static void Write(global::SolnoVia.MsgSession instance, global::ProtoBuf.ProtoWriter dest) {
       // This writer only knows the fields of this exact type, so a derived instance is rejected
       // instead of being written with its extra state dropped.
-      if(((object)instance).GetType() != typeof(global::SolnoVia.MsgSession)) {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgSession), ((object)instance).GetType());
+      if(instance.GetType() != typeof(global::SolnoVia.MsgSession)) {
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgSession), instance.GetType());
       }
       // The Specified flag alone decides whether a field is written. A zero with the flag set is
       // sent, and a non-zero value without it is left out.
@@ -168,8 +168,8 @@ namespace SolnoVia {
     }
     
     private static void Write(global::SolnoVia.MsgSetSession instance, global::ProtoBuf.ProtoWriter dest) {
-      if(((object)instance).GetType() != typeof(global::SolnoVia.MsgSetSession)) {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgSetSession), ((object)instance).GetType());
+      if(instance.GetType() != typeof(global::SolnoVia.MsgSetSession)) {
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgSetSession), instance.GetType());
       }
       if(instance.seedSpecified) {
         uint seed = instance.seed;
@@ -236,8 +236,8 @@ namespace SolnoVia {
     /// varint.
     /// </summary>
     private static void Write(global::SolnoVia.MsgShopBonusInfo instance, global::ProtoBuf.ProtoWriter dest) {
-      if(((object)instance).GetType() != typeof(global::SolnoVia.MsgShopBonusInfo)) {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgShopBonusInfo), ((object)instance).GetType());
+      if(instance.GetType() != typeof(global::SolnoVia.MsgShopBonusInfo)) {
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgShopBonusInfo), instance.GetType());
       }
       if(instance.item_idSpecified) {
         string item_id = instance.item_id;
@@ -343,8 +343,8 @@ namespace SolnoVia {
     /// Writes the bonus list as repeated nested messages under field 1.
     /// </summary>
     private static void Write(global::SolnoVia.MsgShopInfo instance, global::ProtoBuf.ProtoWriter dest) {
-      if(((object)instance).GetType() != typeof(global::SolnoVia.MsgShopInfo)) {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgShopInfo), ((object)instance).GetType());
+      if(instance.GetType() != typeof(global::SolnoVia.MsgShopInfo)) {
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgShopInfo), instance.GetType());
       }
       // A null list writes no field. An empty list writes none either, so a reader cannot tell the
       // two apart.
@@ -421,8 +421,8 @@ namespace SolnoVia {
     }
     
     private static void Write(global::SolnoVia.MsgString instance, global::ProtoBuf.ProtoWriter dest) {
-      if(((object)instance).GetType() != typeof(global::SolnoVia.MsgString)) {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgString), ((object)instance).GetType());
+      if(instance.GetType() != typeof(global::SolnoVia.MsgString)) {
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgString), instance.GetType());
       }
       if(instance.strSpecified) {
         string str = instance.str;
@@ -475,8 +475,8 @@ namespace SolnoVia {
     /// 1, 5 and 6 are written whenever flagged.
     /// </summary>
     private static void Write(global::SolnoVia.MsgSystemMail instance, global::ProtoBuf.ProtoWriter dest) {
-      if(((object)instance).GetType() != typeof(global::SolnoVia.MsgSystemMail)) {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgSystemMail), ((object)instance).GetType());
+      if(instance.GetType() != typeof(global::SolnoVia.MsgSystemMail)) {
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgSystemMail), instance.GetType());
       }
       if(instance.mailidSpecified) {
         ulong mailid = instance.mailid;
@@ -618,8 +618,8 @@ namespace SolnoVia {
     /// field 5.
     /// </summary>
     private static void Write(global::SolnoVia.MsgSystemTemplate instance, global::ProtoBuf.ProtoWriter dest) {
-      if(((object)instance).GetType() != typeof(global::SolnoVia.MsgSystemTemplate)) {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgSystemTemplate), ((object)instance).GetType());
+      if(instance.GetType() != typeof(global::SolnoVia.MsgSystemTemplate)) {
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgSystemTemplate), instance.GetType());
       }
       if(instance.nameSpecified) {
         string name = instance.name;
@@ -758,8 +758,8 @@ namespace SolnoVia {
     /// Writes the nested player info, the unpacked card list, then state and pour.
     /// </summary>
     private static void Write(global::SolnoVia.MsgTexasPokerPlayerInfo instance, global::ProtoBuf.ProtoWriter dest) {
-      if(((object)instance).GetType() != typeof(global::SolnoVia.MsgTexasPokerPlayerInfo)) {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgTexasPokerPlayerInfo), ((object)instance).GetType());
+      if(instance.GetType() != typeof(global::SolnoVia.MsgTexasPokerPlayerInfo)) {
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SolnoVia.MsgTexasPokerPlayerInfo), instance.GetType());
       }
       if(instance.player_info != null) {
         global::SolnoVia.MsgPlayerInfo player_info = instance.player_info;
