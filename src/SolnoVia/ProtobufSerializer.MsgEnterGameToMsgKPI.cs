@@ -74,7 +74,7 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
             // The header is (field << 3) | wire type, so field 1 as a varint is the single byte
             // 0x08. A roleid of 300 then follows as the two varint bytes 0xAC 0x02.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)instance.roleid, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt64(instance.roleid, dest);
         }
         if (instance.nameSpecified) {
             string value = instance.name;
@@ -99,7 +99,7 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
         }
         if (instance.channel_idSpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt32((uint)instance.channel_id, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt32(instance.channel_id, dest);
         }
         if (instance.usernameSpecified) {
             string value = instance.username;
@@ -207,19 +207,19 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
     
         if (instance.roleidSpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)instance.roleid, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt64(instance.roleid, dest);
         }
         if (instance.nationalitySpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt32((uint)instance.nationality, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt32(instance.nationality, dest);
         }
         if (instance.sexSpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt32((uint)instance.sex, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt32(instance.sex, dest);
         }
         if (instance.moneySpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)instance.money, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt64(instance.money, dest);
         }
         if (instance.gametypeSpecified) {
             string value = instance.gametype;
@@ -251,7 +251,7 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
         // numbers are per message. Changing either number breaks peers that use the other.
         if (instance.channel_idSpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt32((uint)instance.channel_id, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt32(instance.channel_id, dest);
         }
         if (instance.usernameSpecified) {
             string value = instance.username;
@@ -395,11 +395,11 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
     
         if (instance.roleidSpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)instance.roleid, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt64(instance.roleid, dest);
         }
         if (instance.moneySpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)instance.money, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt64(instance.money, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -458,7 +458,7 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
     
         if (instance.idSpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)instance.id, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt64(instance.id, dest);
         }
         if (instance.nameSpecified) {
             string value = instance.name;
@@ -469,7 +469,7 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
         }
         if (instance.moneySpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)instance.money, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt64(instance.money, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -537,7 +537,7 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
     
         if (instance.checkSpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt32((uint)instance.check, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt32(instance.check, dest);
         }
             global::System.Collections.Generic.List<global::SolnoVia.MsgFriendBase> value_friend_list = instance.friend_list;
         if (value_friend_list != null) {
@@ -614,7 +614,7 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
     
         if (instance.idxSpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)instance.idx, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt64(instance.idx, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -662,7 +662,7 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
     
         if (instance.idSpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt32((uint)instance.id, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt32(instance.id, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -710,7 +710,7 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
     
         if (instance.dbidSpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)instance.dbid, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt64(instance.dbid, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -757,7 +757,7 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
     
         if (instance.tarIDSpecified) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-            global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)instance.tarID, dest);
+            global::ProtoBuf.ProtoWriter.WriteUInt64(instance.tarID, dest);
         }
         if (instance.roomTypeSpecified) {
             string value = instance.roomType;
@@ -849,7 +849,7 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
             // -3 becomes 5. Small negative values therefore stay one byte instead of the ten a
             // plain varint would take.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.SignedVariant, dest);
-            global::ProtoBuf.ProtoWriter.WriteInt64((long)instance.kpi_value, dest);
+            global::ProtoBuf.ProtoWriter.WriteInt64(instance.kpi_value, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
