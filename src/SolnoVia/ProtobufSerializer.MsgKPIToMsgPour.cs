@@ -105,8 +105,7 @@ namespace SolnoVia
             List<MsgKPI> items = object_.kpi_count;
             if (items != null)
             {
-                List<MsgKPI> list = items;
-                foreach (MsgKPI item in list)
+                foreach (MsgKPI item in items)
                 {
                     // Each element is written as its own length-delimited field 1 entry with tag
                     // byte 10, not as one packed block. An empty or null list writes nothing.
@@ -152,14 +151,13 @@ namespace SolnoVia
                         // re-enter this case.
                         do
                         {
-                            List<MsgKPI> target = items;
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // Passing null makes the nested reader build a fresh MsgKPI for each
                             // entry, even for an empty sub-message. That reader never returns
                             // null, so no list element is null.
                             MsgKPI item = Read((MsgKPI)null, source);
                             ProtoReader.EndSubItem(token, source);
-                            target.Add(item);
+                            items.Add(item);
                         } while (source.TryReadFieldHeader(listField));
                         continue;
                 }
@@ -390,12 +388,10 @@ namespace SolnoVia
                 ProtoWriter.WriteUInt32(systemSize, dest);
             }
             List<MsgCommonMail> commonItems = object_.commonList;
-            List<MsgCommonMail> commonList;
             SubItemToken subToken;
             if (commonItems != null)
             {
-                commonList = commonItems;
-                foreach (MsgCommonMail commonMail in commonList)
+                foreach (MsgCommonMail commonMail in commonItems)
                 {
                     // Common mails use field 3 and system mails use field 4. Swapping the numbers
                     // would put each mail into the other list on read.
@@ -408,8 +404,7 @@ namespace SolnoVia
             List<MsgSystemMail> systemItems = object_.systemList;
             if (systemItems != null)
             {
-                List<MsgSystemMail> systemList = systemItems;
-                foreach (MsgSystemMail systemMail in systemList)
+                foreach (MsgSystemMail systemMail in systemItems)
                 {
                     ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
                     subToken = ProtoWriter.StartSubItem(systemMail, dest);
@@ -466,11 +461,10 @@ namespace SolnoVia
                         int listField = source.FieldNumber;
                         do
                         {
-                            List<MsgCommonMail> commonTarget = commonList;
                             SubItemToken subToken = ProtoReader.StartSubItem(source);
                             MsgCommonMail commonMail = Read((MsgCommonMail)null, source);
                             ProtoReader.EndSubItem(subToken, source);
-                            commonTarget.Add(commonMail);
+                            commonList.Add(commonMail);
                         } while (source.TryReadFieldHeader(listField));
                         continue;
                     case 4:
@@ -490,11 +484,10 @@ namespace SolnoVia
                         listField = source.FieldNumber;
                         do
                         {
-                            List<MsgSystemMail> systemTarget = systemList;
                             SubItemToken subToken = ProtoReader.StartSubItem(source);
                             MsgSystemMail systemMail = Read((MsgSystemMail)null, source);
                             ProtoReader.EndSubItem(subToken, source);
-                            systemTarget.Add(systemMail);
+                            systemList.Add(systemMail);
                         } while (source.TryReadFieldHeader(listField));
                         continue;
                 }
