@@ -233,19 +233,19 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
             // A nested message is length-delimited, so its header uses wire type String rather
             // than Variant.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-            // StartSubItem reserves the length prefix, and the returned key must be handed back to
+            // StartSubItem reserves the length prefix, and the returned token must be handed back to
             // EndSubItem, which fills in the length once the nested fields are written. Start and
             // end calls must nest in this order.
-            var oldKey = global::ProtoBuf.ProtoWriter.StartSubItem(value_count, dest);
+            var token = global::ProtoBuf.ProtoWriter.StartSubItem(value_count, dest);
                 Write(value_count, dest);
-                global::ProtoBuf.ProtoWriter.EndSubItem(oldKey, dest);
+                global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
             global::SolnoVia.MsgFriendBase value_info = instance.info;
         if (value_info != null) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
-            var oldKey = global::ProtoBuf.ProtoWriter.StartSubItem(value_info, dest);
+            var token = global::ProtoBuf.ProtoWriter.StartSubItem(value_info, dest);
                 Write(value_info, dest);
-                global::ProtoBuf.ProtoWriter.EndSubItem(oldKey, dest);
+                global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         // channel_id is field 8 in this message but field 5 in MsgFriendBase, because field
         // numbers are per message. Changing either number breaks peers that use the other.
@@ -330,11 +330,11 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
                     // StartSubItem limits the reader to the nested message's length, so the inner
                     // Read stops at its end. EndSubItem then restores the outer limit, so the two
                     // calls must stay paired around the inner Read.
-                    var oldKey = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                    var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
             // The existing count is passed in, so a second field 6 in the same input merges its
             // fields into the same object instead of replacing it.
             global::SolnoVia.MsgKPICount value = Read(instance.count, source);
-                    global::ProtoBuf.ProtoReader.EndSubItem(oldKey, source);
+                    global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                 if (value != null) { instance.count = value; }
                 break; //case 0x6:
             }
@@ -343,11 +343,11 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
                     instance = new global::SolnoVia.MsgFriendDetail();
                     global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                 }
-                    var oldKey = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                    var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
             // Like count, info is merged into any MsgFriendBase already present rather than
             // replaced.
             global::SolnoVia.MsgFriendBase value = Read(instance.info, source);
-                    global::ProtoBuf.ProtoReader.EndSubItem(oldKey, source);
+                    global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                 if (value != null) { instance.info = value; }
                 break; //case 0x7:
             }
@@ -544,9 +544,9 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
             // Every element is passed to Write(MsgFriendBase), which calls GetType on it.
             foreach (var item in value_friend_list) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-            var oldKey = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+            var token = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
                 Write(item, dest);
-                global::ProtoBuf.ProtoWriter.EndSubItem(oldKey, dest);
+                global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -579,14 +579,14 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
                 // the same field without going back to the outer switch.
                 int fieldNumber = source.FieldNumber;
                 do {
-                    global::SolnoVia.MsgFriendBase increment_x;
-                        var oldKey = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                    global::SolnoVia.MsgFriendBase friend;
+                        var token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                     // Each element is read into a fresh instance because null is passed. By
                     // contrast, the single nested fields in MsgFriendDetail merge into the
                     // existing object.
-                    increment_x = Read((global::SolnoVia.MsgFriendBase)null, source);
-                        global::ProtoBuf.ProtoReader.EndSubItem(oldKey, source);
-                    list.Add(increment_x);
+                    friend = Read((global::SolnoVia.MsgFriendBase)null, source);
+                        global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                    list.Add(friend);
                 } while (source.TryReadFieldHeader(fieldNumber));
                 break; //case 0x2:
             }
