@@ -154,7 +154,7 @@ public class FriendModule : BaseObject
         if (!mFriendDetail.ContainsKey(lookID))
             return null;
 
-        return (FriendDetail)mFriendDetail[lookID];
+        return mFriendDetail[lookID];
     }
 
     public ApplyDetail getApplyDetail()
@@ -162,7 +162,7 @@ public class FriendModule : BaseObject
         if(!mApplyDetail.ContainsKey(lookID))
             return null;
 
-        return (ApplyDetail)mApplyDetail[lookID];
+        return mApplyDetail[lookID];
     }
 
     /// <summary>
@@ -177,7 +177,7 @@ public class FriendModule : BaseObject
             if (friend.Value.userID == userID)
             {
                 friend.Value.fbname = fbName;
-                friend.Value.sex    = (int)sex;
+                friend.Value.sex    = sex;
                 break;
             }
 
@@ -206,7 +206,7 @@ public class FriendModule : BaseObject
             if (apply.Value.userID == userID)
             {
                 apply.Value.fbname = fbName;
-                apply.Value.sex = (int)sex;
+                apply.Value.sex = sex;
                 return;
             }
 
@@ -268,22 +268,22 @@ public class FriendModule : BaseObject
     public void sendFriendDetail()
     {
         MsgInt64 msg = new MsgInt64();
-        msg.dbid = (ulong)lookID;
+        msg.dbid = lookID;
         NetManager.GetInstance().SendMsgToServer("FD", msg);
     }
 
     public void sendApplyDetail()
     {
         MsgInt64 msg = new MsgInt64();
-        msg.dbid = (ulong)lookID;
+        msg.dbid = lookID;
         NetManager.GetInstance().SendMsgToServer("AD", msg);
     }
 
     public void sendFriendGift(ulong roleID, ulong money)
     {
         MsgFriendGift msg = new MsgFriendGift();
-        msg.roleid = (ulong)roleID;
-       msg.money = (ulong)money;
+        msg.roleid = roleID;
+       msg.money = money;
         NetManager.GetInstance().SendMsgToServer("GF", msg);
     }
 
@@ -306,28 +306,28 @@ public class FriendModule : BaseObject
         }
 
         MsgInt64 msg = new MsgInt64();
-        msg.dbid = (ulong)roleID;
+        msg.dbid = roleID;
         NetManager.GetInstance().SendMsgToServer("APF", msg);
     }
 
     public void sendAddFriend(ulong roleID)
     {
         MsgInt64 msg = new MsgInt64();
-        msg.dbid = (ulong)roleID;
+        msg.dbid = roleID;
         NetManager.GetInstance().SendMsgToServer("AF", msg);
     }
 
     public void sendDelApply(ulong roleID)
     {
         MsgInt64 msg = new MsgInt64();
-        msg.dbid = (ulong)roleID;
+        msg.dbid = roleID;
         NetManager.GetInstance().SendMsgToServer("DA", msg);
     }
 
     public void sendDelFriend(ulong roleID)
     {
         MsgInt64 msg = new MsgInt64();
-        msg.dbid = (ulong)roleID;
+        msg.dbid = roleID;
         NetManager.GetInstance().SendMsgToServer("DF", msg);
     }
 
@@ -337,7 +337,7 @@ public class FriendModule : BaseObject
 	public void sendFriendInvite(ulong roleID)
 	{
 		MsgInt64 msg = new MsgInt64();
-		msg.dbid = (ulong)roleID;
+		msg.dbid = roleID;
 		NetManager.GetInstance().SendMsgToServer("IVF", msg);
 		GameMessage.ShowMessage("SEND INVITATION SUCCESSED");
 	}
@@ -345,7 +345,7 @@ public class FriendModule : BaseObject
 	public void sendInviteEnterGame(ulong roleID)
 	{
 		MsgInt64 msg = new MsgInt64();
-		msg.dbid = (ulong)roleID;
+		msg.dbid = roleID;
 		NetManager.GetInstance().SendMsgToServer("IVE", msg);
 	}
 
