@@ -127,7 +127,7 @@ public class FortuneModule : BaseObject
     public void RevcFortune(Message msg)
     {
         Stream m = new MemoryStream(msg.ReadBytes());
-        SolnoVia.MsgReward dReward = ((ProtoBuf.Meta.TypeModel)Game.Serial).Deserialize(m, null, typeof(SolnoVia.MsgReward)) as SolnoVia.MsgReward;
+        SolnoVia.MsgReward dReward = Game.Serial.Deserialize(m, null, typeof(SolnoVia.MsgReward)) as SolnoVia.MsgReward;
 
        
         Game.Instance.GameState["LastFortuneTime"] =  Convert.ToInt32(dReward.time);
@@ -156,7 +156,7 @@ public class FortuneModule : BaseObject
     public void RevcRate(Message msg)
     {
         Stream m = new MemoryStream(msg.ReadBytes());
-        SolnoVia.MsgReward dReward = ((ProtoBuf.Meta.TypeModel)Game.Serial).Deserialize(m, null, typeof(SolnoVia.MsgReward)) as SolnoVia.MsgReward;
+        SolnoVia.MsgReward dReward = Game.Serial.Deserialize(m, null, typeof(SolnoVia.MsgReward)) as SolnoVia.MsgReward;
 
         Game.Instance.GameState["LastRateTime"] = Convert.ToInt32(dReward.time);
        
@@ -200,7 +200,7 @@ public class FortuneModule : BaseObject
     public void RevcRMBRate(Message msg)
     {
         Stream m = new MemoryStream(msg.ReadBytes());
-        SolnoVia.MsgReward dReward = ((ProtoBuf.Meta.TypeModel)Game.Serial).Deserialize(m, null, typeof(SolnoVia.MsgReward)) as SolnoVia.MsgReward;
+        SolnoVia.MsgReward dReward = Game.Serial.Deserialize(m, null, typeof(SolnoVia.MsgReward)) as SolnoVia.MsgReward;
 
         Game.Instance.GameState["LastFortuneRate"] = dReward.rate;
 

@@ -123,7 +123,7 @@ public class FriendCellGUI : MonoBehaviour
         if (null == lists) return;
         // The list may have shrunk since the row was filled, so a stale index is dropped; a
         // negative index is not checked.
-        if (param1 >= (int)(lists.Count)) return;
+        if (param1 >= lists.Count) return;
         fm.sendFriendGift(lists[param1].roleID, 1);
     }
 
@@ -136,7 +136,7 @@ public class FriendCellGUI : MonoBehaviour
         if (null == fm) return;
         List<FriendBase> lists = fm.getFriendList();
         if (null == lists) return;
-        if (param1 >= (int)(lists.Count)) return;
+        if (param1 >= lists.Count) return;
         fm.sendDelFriend(lists[param1].roleID);
     }
     #endregion

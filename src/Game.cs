@@ -155,7 +155,7 @@ public class Game : MonoBehaviour, IGame
     void OnApplicationFocus()
     {
         // talkingdata
-        LoginModule loginModule = ModuleManager.Instance.GetModule<LoginModule>() as LoginModule;
+        LoginModule loginModule = ModuleManager.Instance.GetModule<LoginModule>();
         if (loginModule == null)
         {
             return;
@@ -720,7 +720,7 @@ public class Game : MonoBehaviour, IGame
     {
         get
         {
-            return ModuleManager.Instance.GetModule<LanguageModule>() as LanguageModule;
+            return ModuleManager.Instance.GetModule<LanguageModule>();
         }
     }
 
