@@ -40,7 +40,6 @@ public class Circle : MonoBehaviour {
             line.SetPosition (i, new Vector3(x,y,z) );
 	
 		
-			Vector3 v3 = new Vector3(x,y,z);
 			// m_fStarAngle is advanced in place, so a second call continues from where the first
 			// ended.
 			m_fStarAngle += (m_fCircleAngle / segments);

@@ -91,7 +91,6 @@ public class CoolDownTimeModule : BaseObject, IUpdate
 	public int AddCoolDownTime(long startTime, long endTime, object notifyName, object param)
 	{
 		
-        int result = 0;
         CoolDownTime coolDownTime = new CoolDownTime();
 		coolDownTime.mFinishNotify = notifyName;
 		coolDownTime.mParam = param;
@@ -100,8 +99,7 @@ public class CoolDownTimeModule : BaseObject, IUpdate
         coolDownTime.mPassTime = Utilities.getTime() - startTime;
         // Starts from whole seconds; the next update sets the exact milliseconds.
         coolDownTime.mPassTimeMS = coolDownTime.mPassTime*1000;
-        result = AddCoolDownTime(coolDownTime);
-        return result;
+        return AddCoolDownTime(coolDownTime);
 	}
     //根据CoolDownID移除对象
     private void RemoveCoolDownTime(int coolDownTimeID)

@@ -403,8 +403,7 @@ public class Game : MonoBehaviour, IGame
         if (sceneData == null || sceneData.SceneType == null)
             return null;
 
-        var result = Activator.CreateInstance(sceneData.SceneType) as BaseScene;
-        return result;
+        return Activator.CreateInstance(sceneData.SceneType) as BaseScene;
     }
 
     public void CreateScene(string fileName, Type sceneType)
@@ -543,7 +542,6 @@ public class Game : MonoBehaviour, IGame
     //这里是倒计时结束处理函数
     private void TimeFinish(BaseObject obj)
     {
-        BaseObject Obj = obj;
     }
 
     public void InitAllModulesData()
