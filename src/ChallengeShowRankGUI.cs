@@ -43,9 +43,9 @@ public class ChallengeShowRankGUI : BaseUI
     void InitInfo()
     {
         int channel = System.Convert.ToInt32(Game.Instance.GameState["roleChannle"]);
-        // The share button is only turned on for channel 10; for other channels it keeps whatever
-        // state the prefab sets.
-        if (channel == 10)
+        // The share button is only turned on for Facebook accounts; for other channels it keeps
+        // whatever state the prefab sets.
+        if (channel == (int)Channel.CHANNEL_FACEBOOK)
         {
             BtnShare.gameObject.SetActive(true);
         }

@@ -72,7 +72,7 @@ public class FortuneModule : BaseObject
     /// </summary>
     public int GetNextRateTime()
     {
-        int ref_sec = 24 * 60 * 60; //一天刷新一次
+        int ref_sec = day_sec; //一天刷新一次
 
         int curr_day = Convert.ToInt32(Game.Instance.GetServerTime() / ref_sec);
 

@@ -99,9 +99,9 @@ public class FriendDetailGUI : BaseUI {
             LblDetailName.text = data.name;
             LblGameNow.text = data.gametype.ToString();
 
-            // Channel 10 tries the cached Facebook picture first and falls back to the role icon
+            // A Facebook account tries its cached picture first and falls back to the role icon
             // resource when the cache gives null.
-            if (data.channel_id == 10) {
+            if (data.channel_id == (int)Channel.CHANNEL_FACEBOOK) {
                 Texture tex = m_PlayerDataModule.PoPFBTexture(data.userID);
                 if (null != tex) {
                     DetailRoleIcon.mainTexture = tex;
@@ -142,7 +142,7 @@ public class FriendDetailGUI : BaseUI {
             LblDetailName.text = data.name;
             LblGameNow.text = data.gametype.ToString();
 
-            if (data.channel_id == 10) {
+            if (data.channel_id == (int)Channel.CHANNEL_FACEBOOK) {
                 Texture tex = m_PlayerDataModule.PoPFBTexture(data.userID);
                 if (null != tex) {
                     DetailRoleIcon.mainTexture = tex;
@@ -215,7 +215,7 @@ public class FriendDetailGUI : BaseUI {
 
         PlayerDataModule module = ModuleManager.Instance.GetModule<PlayerDataModule>();
         LblDetailName.text = data.name;
-        if (data.channel_id == 10) {
+        if (data.channel_id == (int)Channel.CHANNEL_FACEBOOK) {
             string lookingUsrID = module.AskInsideDetailUserID;
             string thisID = Game.Instance.GameState["userName"].ToString();
             if (thisID == lookingUsrID) {

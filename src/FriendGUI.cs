@@ -199,14 +199,15 @@ public class FriendGUI : BaseUI {
             module.sendApplyDetail();
             return;
         }
-        // For channel 10, flag 7 opens the detail at once; otherwise with bit 2 set Facebook info
-        // is fetched, else the server detail is asked for again.
-        if (detail.channel_id == 10) {
-            if (detail.flag == 7) {
+        // For Facebook accounts, a flag of BIT_REQUEST_ALL opens the detail at once; otherwise with
+        // BIT_REQUEST_FACEBOOK set Facebook info is fetched, else the server detail is asked for
+        // again.
+        if (detail.channel_id == (int)Channel.CHANNEL_FACEBOOK) {
+            if (detail.flag == (int)Request_flag.BIT_REQUEST_ALL) {
                 player.RequestListOpenDetail();
                 return;
             }
-            if ((detail.flag & 2) >= 1) {
+            if ((detail.flag & (int)Request_flag.BIT_REQUEST_FACEBOOK) >= 1) {
                 module.applyFaceBookInfo(module.lookID);
             } else {
                 module.sendApplyDetail();
@@ -239,12 +240,12 @@ public class FriendGUI : BaseUI {
             module.sendFriendDetail();
             return;
         }
-        if (detail.channel_id == 10) {
-            if (detail.flag == 7) {
+        if (detail.channel_id == (int)Channel.CHANNEL_FACEBOOK) {
+            if (detail.flag == (int)Request_flag.BIT_REQUEST_ALL) {
                 player.FriendListOpenDetail();
                 return;
             }
-            if ((detail.flag & 2) >= 1) {
+            if ((detail.flag & (int)Request_flag.BIT_REQUEST_FACEBOOK) >= 1) {
                 module.friendFaceBookInfo(module.lookID);
             } else {
                 module.sendFriendDetail();
