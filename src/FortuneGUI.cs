@@ -266,27 +266,27 @@ public class FortuneGUI : BaseUI
         MsgReward Msg = notify.Content as MsgReward;
         if (null == Msg) return;
 
-        float Angle = GetCoinAngle(Convert.ToInt32(Msg.money));
-        RotateObject rotate1 = TexZhuanpan.gameObject.AddComponent<RotateObject>();
+        float CoinAngle = GetCoinAngle(Convert.ToInt32(Msg.money));
+        RotateObject coinRotate = TexZhuanpan.gameObject.AddComponent<RotateObject>();
         // 3600 - 720 = 2880 degrees, eight full turns, plus the stop angle; e.g. a stop angle of
         // 40 gives 2920.
-        rotate1.axisAngle = new Vector3(0, 0, 3600 - 720 + Angle); //转的圈数和角度
-        rotate1.loopType = iTween.LoopType.none;                                  //单次转动
-        rotate1.easeType = iTween.EaseType.easeOutCubic;                          //转动模式
-        rotate1.time = 8f;                                                          //转动所需时间
-        rotate1.delay = 0;                                                         //拉起后延迟多少秒再转动
+        coinRotate.axisAngle = new Vector3(0, 0, 3600 - 720 + CoinAngle); //转的圈数和角度
+        coinRotate.loopType = iTween.LoopType.none;                                  //单次转动
+        coinRotate.easeType = iTween.EaseType.easeOutCubic;                          //转动模式
+        coinRotate.time = 8f;                                                          //转动所需时间
+        coinRotate.delay = 0;                                                         //拉起后延迟多少秒再转动
 
-        float Rate = GetRateAngle(Msg.rate);
-        RotateObject rotate2 = TexBeiLvPan.gameObject.AddComponent<RotateObject>();
+        float RateAngle = GetRateAngle(Msg.rate);
+        RotateObject rateRotate = TexBeiLvPan.gameObject.AddComponent<RotateObject>();
         // Turns the other way: eight turns plus (360 - stop angle), e.g. stop 40 gives -3200,
         // which lands at 40 degrees.
-        rotate2.axisAngle = new Vector3(0, 0, -(3600 - 720 + (360 - Rate))); //转的圈数和角度
-        rotate2.loopType = iTween.LoopType.none;                                  //单次转动
-        rotate2.easeType = iTween.EaseType.easeOutCubic;                          //转动模式
+        rateRotate.axisAngle = new Vector3(0, 0, -(3600 - 720 + (360 - RateAngle))); //转的圈数和角度
+        rateRotate.loopType = iTween.LoopType.none;                                  //单次转动
+        rateRotate.easeType = iTween.EaseType.easeOutCubic;                          //转动模式
         // The multiplier wheel takes 10 s, longer than the coin wheel's 8 s, and the +10 block
         // below matches it.
-        rotate2.time = 10f;                                                          //转动所需时间
-        rotate2.delay = 0;                                                         //拉起后延迟多少秒再转动
+        rateRotate.time = 10f;                                                          //转动所需时间
+        rateRotate.delay = 0;                                                         //拉起后延迟多少秒再转动
 
         m_lastRateTime = Game.Instance.GetServerTime() + 10;
     }
@@ -299,9 +299,9 @@ public class FortuneGUI : BaseUI
         MsgReward Msg = notify.Content as MsgReward;
         if (null == Msg) return;
 
-        float Rate = GetRateAngle(Msg.rate);
+        float RateAngle = GetRateAngle(Msg.rate);
         RotateObject rotate = TexBeiLvPan.gameObject.AddComponent<RotateObject>();
-        rotate.axisAngle = new Vector3(0, 0, -(3600 - 720 + (360 - Rate))); //转的圈数和角度
+        rotate.axisAngle = new Vector3(0, 0, -(3600 - 720 + (360 - RateAngle))); //转的圈数和角度
         rotate.loopType = iTween.LoopType.none;                                  //单次转动
         rotate.easeType = iTween.EaseType.easeOutCubic;                          //转动模式
         rotate.time = 10f;                                                          //转动所需时间
@@ -317,7 +317,7 @@ public class FortuneGUI : BaseUI
 
         // Content holds the final coins granted; nCoin and nRate are only used for the "coin×rate
         // = total" text.
-        int GetReward = Convert.ToInt32(notify.Content);
+        int rewardCoins = Convert.ToInt32(notify.Content);
         long coin = Convert.ToInt64(notify["nCoin"]);
         float rate = Convert.ToSingle(notify["nRate"]);
 
@@ -334,7 +334,7 @@ public class FortuneGUI : BaseUI
 
         this.PanelGetTexiao.gameObject.SetActive(true);
 
-        LblRewardCoins.text = "+ " + GetReward;
+        LblRewardCoins.text = "+ " + rewardCoins;
 
         TScleReward.Play();
         TPosReward.Play();
