@@ -7,7 +7,7 @@ using System.Collections.Generic;
 /// </summary>
 public class CoolDownTimeModule : BaseObject, IUpdate
 {
-    private int mTempCoolDownTimeID = 0;
+    private int mLastCoolDownTimeID = 0;
     private Dictionary<int, CoolDownTime> mCoolDownTimeDict = new Dictionary<int, CoolDownTime>();
     private List<int> mRemovedCoolDownTimeIDList = new List<int>();
 
@@ -83,7 +83,7 @@ public class CoolDownTimeModule : BaseObject, IUpdate
             return 0;
         }
         // IDs start at 1 and never repeat, so 0 can stand for "not added".
-        coolDownTime.mCoolDownTimeID = ++mTempCoolDownTimeID;
+        coolDownTime.mCoolDownTimeID = ++mLastCoolDownTimeID;
         mCoolDownTimeDict.Add(coolDownTime.mCoolDownTimeID, coolDownTime);
         return coolDownTime.mCoolDownTimeID;
     }

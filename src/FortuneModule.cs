@@ -13,7 +13,7 @@ public class FortuneModule : BaseObject
     public long mTimeOut = 0;
 
     private int m_nFortuneCoin;
-    private float m_nFortuneRate;
+    private float m_fFortuneRate;
 
     public FortuneModule()
     {
@@ -38,11 +38,11 @@ public class FortuneModule : BaseObject
     {
         set
         {
-            this.m_nFortuneRate = value;
+            this.m_fFortuneRate = value;
         }
         get
         {
-            return m_nFortuneRate;
+            return m_fFortuneRate;
         }
     }
 
