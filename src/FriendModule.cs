@@ -706,9 +706,9 @@ public class FriendModule : BaseObject
 
         PlayerDataModule module = ModuleManager.Instance.GetModule<PlayerDataModule>();
         // module is not null-checked here, unlike in the receive handlers.
-        Texture fbtest = module.PoPFBTexture(f.userID);
+        Texture fbTexture = module.PoPFBTexture(f.userID);
 
-        if (fbtest == null)
+        if (fbTexture == null)
         {
             try
             {
@@ -819,9 +819,9 @@ public class FriendModule : BaseObject
         d.flag |= (int)Request_flag.BIT_REQUEST_USERINFO;
 
         PlayerDataModule module = ModuleManager.Instance.GetModule<PlayerDataModule>();
-        Texture fbtest = module.PoPFBTexture(f.userID);
+        Texture fbTexture = module.PoPFBTexture(f.userID);
 
-        if(fbtest == null)
+        if(fbTexture == null)
         {
             try
             {
