@@ -42,10 +42,10 @@ public class FriendCellGUI : MonoBehaviour
 			// Any exception while reading the picture cache or starting a download is swallowed;
 			// the name is already set and the icon keeps its last texture.
 			try{
-	            Texture ShareIcon = pdm.PoPFBTexture(data.userID);
-	            if (null != ShareIcon)
+	            Texture fbIcon = pdm.PoPFBTexture(data.userID);
+	            if (null != fbIcon)
 	            {
-	                RoleIcon.mainTexture = ShareIcon;
+	                RoleIcon.mainTexture = fbIcon;
 	            }
 	            else
 	            {
@@ -77,22 +77,22 @@ public class FriendCellGUI : MonoBehaviour
             return;
         }
 
-        FriendModule pdm = ModuleManager.Instance.GetModule<FriendModule>();
-        if (null == pdm) return;
+        FriendModule fm = ModuleManager.Instance.GetModule<FriendModule>();
+        if (null == fm) return;
 
-        Dictionary<string, string> Folks = FaceBookUtil.DeserializeJSONProfile(result.Text);
+        Dictionary<string, string> profile = FaceBookUtil.DeserializeJSONProfile(result.Text);
         // An empty profile is ignored; a profile missing id, last_name, first_name or gender
         // throws on lookup.
-        if (Folks.Count <= 0) return;
+        if (profile.Count <= 0) return;
 
-        string uuser_id = Folks["id"];
+        string userID = profile["id"];
         // The name is built as last name followed by first name with no space between.
-        string uusername = Folks["last_name"] + Folks["first_name"];
-        int iusgender = Folks["gender"] == "male" ? 1 : 0;
+        string userName = profile["last_name"] + profile["first_name"];
+        int sex = profile["gender"] == "male" ? 1 : 0;
 
-        pdm.refreshFriendBase(uuser_id, uusername, iusgender);
+        fm.refreshFriendBase(userID, userName, sex);
 
-        LblName.text = uusername.ToString();
+        LblName.text = userName.ToString();
     }
 
     //获取 好友头像时 回调 刷新头像
