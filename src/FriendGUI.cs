@@ -181,16 +181,16 @@ public class FriendGUI : BaseUI {
         if (null == player) {
             return;
         }
-        List<ApplyBase> FriendInfoList = module.getApplyList();
-        if (FriendInfoList == null) {
+        List<ApplyBase> ApplyInfoList = module.getApplyList();
+        if (ApplyInfoList == null) {
             return;
         }
         // The index comes from binding time; the list may have shrunk since then, so an
         // out-of-range index is ignored.
-        if (param1 >= FriendInfoList.Count) {
+        if (param1 >= ApplyInfoList.Count) {
             return;
         }
-        module.lookID = FriendInfoList[param1].roleID;
+        module.lookID = ApplyInfoList[param1].roleID;
 
         // With no cached detail the detail is requested first; the reply is expected to come back
         // through the "openApplyDetailPage" notification.
