@@ -242,15 +242,15 @@ public class FriendDetailGUI : BaseUI {
 
         // GameState["roleID"] is unboxed straight to ulong, so the stored value must be a ulong or
         // the cast throws.
-        ulong thisID2 = (ulong)Game.Instance.GameState["roleID"];
-        if (thisID2 != data.pid) {
+        ulong myRoleID = (ulong)Game.Instance.GameState["roleID"];
+        if (myRoleID != data.pid) {
             BtnMail.gameObject.SetActive(true);
             BtnGift.gameObject.SetActive(true);
             BtnAdd.gameObject.SetActive(true);
         } else {
             LoginModule login = ModuleManager.Instance.GetModule<LoginModule>();
             // Renaming is offered only for the local player on the RELEASE channel.
-            if (login.ChannelNow == TChannel.RELEASE && thisID2 == data.pid) {
+            if (login.ChannelNow == TChannel.RELEASE && myRoleID == data.pid) {
                 BtnChangeName.gameObject.SetActive(true);
                 UIManager.SetButtonEventHandler(BtnChangeName.gameObject, EnumButtonEvent.OnClick, OpenChangeNamePanel, 0, 0);
             }
@@ -263,7 +263,7 @@ public class FriendDetailGUI : BaseUI {
             if (m_ChallengeModule.IsChallenge) {
                 BtnGift.gameObject.SetActive(false);
             } else {
-                if (thisID2 != data.pid) {
+                if (myRoleID != data.pid) {
                     BtnGift.gameObject.SetActive(true);
                 }
             }
@@ -294,25 +294,25 @@ public class FriendDetailGUI : BaseUI {
             return;
         }
 
-        string total1 = "0";
-        string total2 = "0";
-        string total3 = "0";
-        string total4 = "0";
+        string playCount = "0";
+        string bankerCount = "0";
+        string winCount = "0";
+        string winWinCount = "0";
         for (int i = 0; i < data.kpi_count.Count; i++) {
             if (data.kpi_count[i].kpi_type == TKPIType.TKT_PLAY_COUNT) {
-                total1 = data.kpi_count[i].kpi_value.ToString();
+                playCount = data.kpi_count[i].kpi_value.ToString();
             }
             if (data.kpi_count[i].kpi_type == TKPIType.TKT_BANKER_COUNT) {
-                total2 = data.kpi_count[i].kpi_value.ToString();
+                bankerCount = data.kpi_count[i].kpi_value.ToString();
             }
             if (data.kpi_count[i].kpi_type == TKPIType.TKT_WIN_COUNT) {
-                total3 = data.kpi_count[i].kpi_value.ToString();
+                winCount = data.kpi_count[i].kpi_value.ToString();
             }
             if (data.kpi_count[i].kpi_type == TKPIType.TKT_WIN_WIN) {
-                total4 = data.kpi_count[i].kpi_value.ToString();
+                winWinCount = data.kpi_count[i].kpi_value.ToString();
             }
         }
-        LblGameHistory.text = total1 + "\n" + total2 + "\n" + total3 + "\n" + total4;
+        LblGameHistory.text = playCount + "\n" + bankerCount + "\n" + winCount + "\n" + winWinCount;
     }
 
     public void FBRefreshUI(Notification notify) {
