@@ -309,8 +309,8 @@ public class Game : MonoBehaviour, IGame
 		if (m_rTimingCountList.Count == 0)
 			return;
         DateTime time = DateTime.Parse("01/01/1970");
-        long ticks = Game.Instance.GetCurrentServerTime();
-        time = time.AddSeconds(ticks);
+        long serverSeconds = Game.Instance.GetCurrentServerTime();
+        time = time.AddSeconds(serverSeconds);
 		
 		for(int i = m_rTimingCountList.Count - 1; i >= 0; --i)
 		{
@@ -367,8 +367,8 @@ public class Game : MonoBehaviour, IGame
     /// </summary>
     public long GetServerTime()
     {
-        long CurTime = Utilities.getTime() - SaveServerTime;
-        return ServerTime + CurTime;
+        long elapsed = Utilities.getTime() - SaveServerTime;
+        return ServerTime + elapsed;
     }
 
     // 获取GMT+8时间。
@@ -663,7 +663,7 @@ public class Game : MonoBehaviour, IGame
     /// </summary>
     private void InitValue()
     {
-        long ticks = Utilities.getTime();
+        long now = Utilities.getTime();
         GameState["2001013"] = 1024;    //最高金额
         GameState["2001014"] = 50;		//最低金额 最小下注额
         GameState["2001015"] = 50;		//拉动条速度
@@ -674,8 +674,8 @@ public class Game : MonoBehaviour, IGame
         GameState["PreCurRoomNum"] = 2;
         GameState["2001008"] = 10;		//init elixir
         GameState["1001045"] = 0;		//start time
-        GameState["GoldResultedLastTime"] = ticks;	//gold resulted time
-        GameState["ElixirResultedLastTime"] = ticks;//elixir resulted time
+        GameState["GoldResultedLastTime"] = now;	//gold resulted time
+        GameState["ElixirResultedLastTime"] = now;//elixir resulted time
         GameState["PreCost"] = 0;
         GameState["CurLook"] = 1;
         Instance.GameState["1010001"] = 1010001;
