@@ -6,7 +6,7 @@ public class CountDown : MonoBehaviour
     public UILabel countLabel;
 
 	private int leaveSeconds;
-	private TweenScale tweenpos;
+	private TweenScale tweenScale;
 	public float totalSeconds = 50;
 
     public int type;
@@ -33,12 +33,12 @@ public class CountDown : MonoBehaviour
 		
 		// Adds a new TweenScale each time Start runs, shrinking the label from 80 to 20 in 0.2
 		// seconds.
-		tweenpos= countLabel.gameObject.AddComponent<TweenScale>();
-		tweenpos.from = new Vector3(80f,80f,80f);
+		tweenScale= countLabel.gameObject.AddComponent<TweenScale>();
+		tweenScale.from = new Vector3(80f,80f,80f);
 		
-		tweenpos.to = new Vector3(20f, 20f ,20f);	
-		tweenpos.duration = 0.2f;
-		tweenpos.Play(true);
+		tweenScale.to = new Vector3(20f, 20f ,20f);	
+		tweenScale.duration = 0.2f;
+		tweenScale.Play(true);
 		
 		// From here totalSeconds holds the end time rather than a duration.
 		totalSeconds = totalSeconds + Time.time;
