@@ -18,7 +18,7 @@ public static class Config
     public static void Load()
     {
         Notification notify = new Notification("LoadOK", null, null);
-        notify.Send(true, true, (EventHandler)null);
+        notify.Send(true, true, null);
 
     }
 
