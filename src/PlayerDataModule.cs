@@ -516,16 +516,16 @@ public class PlayerDataModule : BaseObject
     public void CheckAskRoomCount()
     {
         // Seconds per day. Taking the server time modulo this gives the second of the current day.
-        int a3b = 86400;
-        int one = Convert.ToInt32 (Game.Instance.GetServerTime() % a3b);
+        int secondsPerDay = 86400;
+        int secondOfDay = Convert.ToInt32 (Game.Instance.GetServerTime() % secondsPerDay);
         // Runs at most once per server second, however often it is polled.
-        if (m_nOldTime == one)
+        if (m_nOldTime == secondOfDay)
         {
             return;
         }
-        m_nOldTime = one;
+        m_nOldTime = secondOfDay;
 
-        int check = one - m_StartAskRommCountTime;
+        int check = secondOfDay - m_StartAskRommCountTime;
         // Asks every 15 seconds from the start mark. Because the day time wraps at midnight, and
         // the check only runs when this method is called during the exact matching second, some
         // 15-second marks can be missed.
@@ -640,15 +640,15 @@ public class PlayerDataModule : BaseObject
         {
             return shortMoney;
         }
-        long tempm = money / 1000;
-        if (tempm >= 1)
+        long thousands = money / 1000;
+        if (thousands >= 1)
         {
-            shortMoney = tempm.ToString() + ",K";
+            shortMoney = thousands.ToString() + ",K";
         }
-        long tempms = money / 1000000;
-        if (tempms >= 1)
+        long millions = money / 1000000;
+        if (millions >= 1)
         {
-            shortMoney = tempms.ToString() + ",M";
+            shortMoney = millions.ToString() + ",M";
         }
         return shortMoney;
     }
