@@ -50,7 +50,7 @@ public class PlayerData : BaseObject
         MsgInt64 result = (MsgInt64)Game.Serial.Deserialize(ms,null , typeof(MsgInt64));
         // This stores a ulong, while RevcAddMoney stores a long. Readers of "roleMoney" should use
         // Convert rather than a direct cast.
-        Game.Instance.GameState["roleMoney"] = Convert.ToUInt64(result.dbid) ;
+        Game.Instance.GameState["roleMoney"] = result.dbid ;
     }
     public void RevcAddMoney(Message msg)
     {

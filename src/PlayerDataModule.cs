@@ -221,7 +221,7 @@ public class PlayerDataModule : BaseObject
     {
         // The server time is read as a 32-bit value and then widened to long before it is passed
         // on.
-        long nowTime = (long)msg.ReadInt32();
+        long nowTime = msg.ReadInt32();
         Game.Instance.CalculateService(nowTime);
     }
 
@@ -300,7 +300,7 @@ public class PlayerDataModule : BaseObject
     public void SetPlayerData(MsgPlayerInfo playerInfo, bool state)
     {
         Game.Instance.GameState["roleLevel"] = Convert.ToInt32(playerInfo.level);
-        Game.Instance.GameState["roleMoney"] = Convert.ToInt64(playerInfo.money);
+        Game.Instance.GameState["roleMoney"] = playerInfo.money;
         Game.Instance.GameState["roleVipExp"] = Convert.ToDouble(playerInfo.vip_exp);
         Game.Instance.GameState["flagIdx"] = Convert.ToInt64(playerInfo.flag_bit);
         Game.Instance.GameState["roleChannle"] = Convert.ToInt32(playerInfo.channel_id);
@@ -481,7 +481,7 @@ public class PlayerDataModule : BaseObject
         // actually applied.
         dic.Add("首次绑定FB得钱", BindFaceBookReward);
         TalkingDataGA.OnEvent("首次绑定FB得钱", dic);
-        Game.Instance.GameState["roleMoney"] = Convert.ToInt64(info.money);
+        Game.Instance.GameState["roleMoney"] = info.money;
     }
 
     public void SendAskPlyDataOutside(ulong id)
