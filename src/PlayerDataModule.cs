@@ -618,8 +618,7 @@ public class PlayerDataModule : BaseObject
     {
         // A direct unbox: this throws InvalidCastException if roleMoney was last stored as
         // anything other than a boxed long. CB_AD_VideoReward and CB_AD_WallReward store a long.
-        long money = (long)Game.Instance.GameState["roleMoney"];
-        return money;
+        return (long)Game.Instance.GameState["roleMoney"];
     }
 
     public double GetVipExp()
@@ -695,8 +694,7 @@ public class PlayerDataModule : BaseObject
 
     public int GetPlayerLevel()
     {
-        int playerLevel = (int)Game.Instance.GameState["roleLevel"];
-        return playerLevel;
+        return (int)Game.Instance.GameState["roleLevel"];
     }
 
     public void ChatOpenDetail(ulong roleID)
@@ -725,8 +723,7 @@ public class PlayerDataModule : BaseObject
     public string GetIconIndexString(ulong PlyId)
     {
         int returnIndex = GetIconIndex(PlyId);
-        string iconStr =  "Texture/UI/Heads/Head" + returnIndex;
-        return iconStr;
+        return "Texture/UI/Heads/Head" + returnIndex;
     }
 
     public void FriendListOpenDetail()
@@ -796,7 +793,7 @@ public class PlayerDataModule : BaseObject
 
 		// The second top-level node of the XML document is taken as the root. The first is usually
 		// the XML declaration.
-		XmlNodeList mGameConfigList = StaticFunction.LoadXml("" + "Config/GameConfig").FirstChild.NextSibling.ChildNodes;
+		XmlNodeList mGameConfigList = StaticFunction.LoadXml("Config/GameConfig").FirstChild.NextSibling.ChildNodes;
         // All tables are cleared first, so a reload replaces them. Within one load, the first
         // entry for a duplicate key wins.
         GameIndexDict.Clear();
@@ -1063,7 +1060,7 @@ public class PlayerDataModule : BaseObject
 
     private void LoadBlackJackConfig()
     {
-        XmlNodeList mBlackJackConfigList = StaticFunction.LoadXml("" + "Config/GameBlackJack").FirstChild.NextSibling.ChildNodes;
+        XmlNodeList mBlackJackConfigList = StaticFunction.LoadXml("Config/GameBlackJack").FirstChild.NextSibling.ChildNodes;
         RoomCoinDict.Clear();
         for (int i = 0; i < mBlackJackConfigList.Count; ++i)
         {
