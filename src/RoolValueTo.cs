@@ -6,24 +6,24 @@ using UnityEngine;
 /// </summary>
 public class RoolValueTo : MonoBehaviour
 {
-    private float startTime;
-    private float endtime;
-    private float num;
-    private float num2;
+    private float elapsedTime;
+    private float duration;
+    private float ratePerSecond;
+    private float currentValue;
     private UILabel lbl;
-    private static RoolValueTo r;
+    private static RoolValueTo latest;
     private void Awake()
     {
-        r = this;
+        latest = this;
     }
     private void Update()
     {
-        if (startTime <= endtime)
+        if (elapsedTime <= duration)
         {           
             // The last frame adds only the time left, and the sum is rounded, so the label stops at the end value.
-            num2 += Mathf.Min(Time.deltaTime, endtime - startTime) *num;            
-            lbl.text = Mathf.RoundToInt(num2).ToString();
-            startTime += Time.deltaTime;
+            currentValue += Mathf.Min(Time.deltaTime, duration - elapsedTime) *ratePerSecond;            
+            lbl.text = Mathf.RoundToInt(currentValue).ToString();
+            elapsedTime += Time.deltaTime;
         }
         else
         {
@@ -40,14 +40,14 @@ public class RoolValueTo : MonoBehaviour
 
     public static void StartRool(UILabel label,int startValue,int endValue ,float time)
     {
-        // On an active object, the new component's Awake runs inside AddComponent and sets r,
+        // On an active object, the new component's Awake runs inside AddComponent and sets latest,
         // which the next lines configure.
         label.gameObject.AddComponent("RoolValueTo");
-        r.lbl = label;
-        r.endtime = time;
-        r.num2 = startValue;
+        latest.lbl = label;
+        latest.duration = time;
+        latest.currentValue = startValue;
         // Rate per second. For example, 20000 to 40000 over 2 seconds gives 10000 per second.
-        r.num = (endValue - startValue) /time;
+        latest.ratePerSecond = (endValue - startValue) /time;
     }
 
 }
