@@ -20,10 +20,10 @@ public class Selfvector
     public override bool Equals(object obj)
     {
         Selfvector other = obj as Selfvector;
-        float xx = System.Math.Abs(x - other.x);
-        float yy = System.Math.Abs(y - other.y);
-        float zz = System.Math.Abs(z - other.z);
-       if( xx <=0.00001f && yy<=0.00001f && zz<= 0.00001f )
+        float dx = System.Math.Abs(x - other.x);
+        float dy = System.Math.Abs(y - other.y);
+        float dz = System.Math.Abs(z - other.z);
+       if( dx <=0.00001f && dy<=0.00001f && dz<= 0.00001f )
        { return true ; }
        return false ;
     }
@@ -87,32 +87,32 @@ public class reward : BaseObject
         int hour = day <= 0 ? seconds / hour_sec : (seconds - day * day_sec) / hour_sec;
         int minute = (day <= 0 && hour <= 0) ? seconds / min_sec : (seconds - day * day_sec - hour * hour_sec) / min_sec;
         int second = (day <= 0 && hour <= 0 && minute <= 0) ? seconds : seconds - day * day_sec - hour * hour_sec - minute * min_sec;
-        string temp = "1秒";
+        string text = "1秒";
         if (day > 0)
         {
             mTimeOut = hour_sec * 1000;
-            temp = day.ToString() + "天:";
-            temp += hour.ToString().PadLeft(2, '0') + "时";
+            text = day.ToString() + "天:";
+            text += hour.ToString().PadLeft(2, '0') + "时";
         }
         else if (hour > 0)
         {
             mTimeOut = 1000 ;
-            temp = hour.ToString().PadLeft(2, '0') + ":";
-            temp += minute.ToString().PadLeft(2, '0') + ":";
-            temp += second.ToString().PadLeft(2, '0');
+            text = hour.ToString().PadLeft(2, '0') + ":";
+            text += minute.ToString().PadLeft(2, '0') + ":";
+            text += second.ToString().PadLeft(2, '0');
         }
         else if (minute > 0)
         {
             mTimeOut = 1000 ;
-            temp = minute.ToString().PadLeft(2, '0') + ":";
-            temp += second.ToString().PadLeft(2, '0') + "";
+            text = minute.ToString().PadLeft(2, '0') + ":";
+            text += second.ToString().PadLeft(2, '0') + "";
         }
         else if (second > 0)
         {
             mTimeOut = 1000 ;
-            temp = second.ToString().PadLeft(2, '0') + "秒"  ;
+            text = second.ToString().PadLeft(2, '0') + "秒"  ;
         }
-        return temp;
+        return text;
     }
     /// <summary>
     /// No request is sent while the countdown is still running.
