@@ -13,9 +13,8 @@ public class Selfvector
     }
     public override int GetHashCode()
     {
-        int hashcode = 0;
              // Equals allows a tolerance, so only a hash that is the same for every vector agrees with it.
-             return hashcode; 
+             return 0; 
          }
     public override bool Equals(object obj)
     {
