@@ -70,8 +70,8 @@ public class NoticeGUI : BaseUI {
 
         // notify.Content carries the boxed notice index, which is also the child position because
         // cells are created in list order.
-        Transform temp = m_Grid_Notices.GetChild((int)notify.Content);
-        UITexture texture = temp.GetComponent<UITexture>();
+        Transform cell = m_Grid_Notices.GetChild((int)notify.Content);
+        UITexture texture = cell.GetComponent<UITexture>();
         // The key is cleaned the same way as in AsyncLoadImages; both places must stay in step or
         // the lookup throws.
         texture.mainTexture = NoticeGUI.ImageDic[NoticeList[(int)notify.Content].picName.Replace(".", string.Empty).Replace("/", string.Empty).Replace(":", string.Empty)];
@@ -98,10 +98,10 @@ public class NoticeGUI : BaseUI {
             return;
         }
         for (int i = 0; i < NoticeList.Count; i++) {
-            GameObject temp = NGUITools.AddChild(m_Grid_Notices.gameObject, Resources.Load("Prefab/CasinoUI/NoticeSPCell") as GameObject);
-            temp.name = i.ToString();
+            GameObject cellObj = NGUITools.AddChild(m_Grid_Notices.gameObject, Resources.Load("Prefab/CasinoUI/NoticeSPCell") as GameObject);
+            cellObj.name = i.ToString();
 
-            NoticeSPCell cell = temp.GetComponent<NoticeSPCell>();
+            NoticeSPCell cell = cellObj.GetComponent<NoticeSPCell>();
             if (cell != null) {
                 cell.SetOpen(NoticeList[i].openInfo);
             }
@@ -132,17 +132,17 @@ public class NoticeGUI : BaseUI {
         if (imgData.Bo && File.Exists(FileTools.SaveFilePath() + "/" + name)) {
 
             url = FileTools.SaveFilePath() + "/" + name;
-            Texture2D text = new Texture2D(1, 1, TextureFormat.ARGB32, false);
-            byte[] imgData1 = File.ReadAllBytes(url);
+            Texture2D cachedTexture = new Texture2D(1, 1, TextureFormat.ARGB32, false);
+            byte[] cachedBytes = File.ReadAllBytes(url);
 
-            if (imgData1 != null) {
-                string md5 = Utilities.GetMD5Hash(imgData1);
+            if (cachedBytes != null) {
+                string md5 = Utilities.GetMD5Hash(cachedBytes);
                 if (md5 == imgData.MD5) {
-                    text.LoadImage(imgData1);
-                    NoticeGUI.ImageDic[name] = text;
+                    cachedTexture.LoadImage(cachedBytes);
+                    NoticeGUI.ImageDic[name] = cachedTexture;
                     yield return null;
                 } else {
-                    Destroy(text);
+                    Destroy(cachedTexture);
                 }
             }
         }
@@ -194,8 +194,8 @@ public class NoticeGUI : BaseUI {
         // Dots are appended without clearing earlier ones; LoadImage's early return keeps this to
         // a single call per grid.
         for (int i = 0; i < allCount; i++) {
-            GameObject temp = NGUITools.AddChild(m_Grid_Dian.gameObject, Resources.Load("Prefab/CasinoUI/NoticeSPDianCell") as GameObject);
-            temp.transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
+            GameObject dot = NGUITools.AddChild(m_Grid_Dian.gameObject, Resources.Load("Prefab/CasinoUI/NoticeSPDianCell") as GameObject);
+            dot.transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
 
         }
         m_Grid_Dian.Reposition();
@@ -205,16 +205,16 @@ public class NoticeGUI : BaseUI {
 
     private void SetSpNumber(int index) {
         for (int i = 0; i < m_Grid_Dian.transform.childCount; i++) {
-            Transform temp = m_Grid_Dian.transform.GetChild(i);
+            Transform child = m_Grid_Dian.transform.GetChild(i);
 
-            NoticeSPDianCell tt = temp.GetComponent<NoticeSPDianCell>();
-            if (tt != null) {
+            NoticeSPDianCell dot = child.GetComponent<NoticeSPDianCell>();
+            if (dot != null) {
                 // The current page's dot gets the visible sprite, and all other dots are switched
                 // to the transparent one.
                 if (i == index) {
-                    tt.setDian(false);
+                    dot.setDian(false);
                 } else {
-                    tt.setDian(true);
+                    dot.setDian(true);
                 }
             }
         }

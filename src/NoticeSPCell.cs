@@ -9,13 +9,13 @@ public class NoticeSPCell : MonoBehaviour {
 
     public void SetDian(int allCount, int index) {
         for (int i = 0; i < allCount; i++) {
-            GameObject temp = NGUITools.AddChild(m_Grid_Dian.gameObject, Resources.Load("Prefab/CasinoUI/NoticeSPDianCell") as GameObject);
-            temp.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+            GameObject dot = NGUITools.AddChild(m_Grid_Dian.gameObject, Resources.Load("Prefab/CasinoUI/NoticeSPDianCell") as GameObject);
+            dot.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
 
             if (index == i) {
-                UISprite tt = temp.GetComponent<UISprite>();
-                if (tt != null) {
-                    tt.spriteName = "4";
+                UISprite sprite = dot.GetComponent<UISprite>();
+                if (sprite != null) {
+                    sprite.spriteName = "4";
                 }
             }
         }
