@@ -106,16 +106,16 @@ public class RoomChatCell : MonoBehaviour
             GameMessage.ShowMessage("CAN NOT GO IN");    return;
         }
 
-        ChallengeModule allModule = ModuleManager.Instance.GetModule<ChallengeModule>();
+        ChallengeModule challengeModule = ModuleManager.Instance.GetModule<ChallengeModule>();
         PlayerDataModule pModule = ModuleManager.Instance.GetModule<PlayerDataModule>();
         if (pModule.SelectGameIndex == 1) return;
         int index = pModule.SelectGameIndex;
         Dictionary<string, GameIndexClass> gameDict = PlayerDataModule.GameIndexDict;
         // ElementAt relies on the dictionary's enumeration order matching the game index
         // numbering.
-        KeyValuePair<string, GameIndexClass> player = gameDict.ElementAt(index);
+        KeyValuePair<string, GameIndexClass> game = gameDict.ElementAt(index);
         long money = Convert.ToInt64(Game.Instance.GameState["roleMoney"]);
-        int cost = player.Value.mGameDetailList[pModule.SelectRoomIndex].nNeedScore;
+        int cost = game.Value.mGameDetailList[pModule.SelectRoomIndex].nNeedScore;
         if (money < cost)
         {
             GameMessage.ShowMessage("NOT ENOUGH COINS");

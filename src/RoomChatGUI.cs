@@ -224,14 +224,14 @@ public class RoomChatGUI : BaseUI
                 else break;
             }
         }
-        int oldheight = 0;
+        int newCellHeight = 0;
         GameObject gobj = NGUITools.AddChild(m_Panel_ShowMessage.gameObject, (GameObject)Resources.Load(ChatCellPath));
         RoomChatShortCell chatcell = gobj.GetComponent<RoomChatShortCell>();
         if (chatcell != null)
         {
-            if (isInvite) { oldheight = chatcell.SetInvite(chatInfo.rolename, chatInfo.text, chatInfo.pid); }
-            else if (isSound) oldheight = chatcell.SetChatSound(chatInfo.rolename, chatInfo.voice, chatInfo.pid);
-            else oldheight = chatcell.SetChatInfo(chatInfo.rolename, chatInfo.text, chatInfo.pid);
+            if (isInvite) { newCellHeight = chatcell.SetInvite(chatInfo.rolename, chatInfo.text, chatInfo.pid); }
+            else if (isSound) newCellHeight = chatcell.SetChatSound(chatInfo.rolename, chatInfo.voice, chatInfo.pid);
+            else newCellHeight = chatcell.SetChatInfo(chatInfo.rolename, chatInfo.text, chatInfo.pid);
         }
         // chatcell is used without a null check here, so the prefab must carry RoomChatShortCell.
         chatcell.transform.localPosition = CellInitPos;
@@ -252,7 +252,7 @@ public class RoomChatGUI : BaseUI
         {
             // Older cells are shifted up by the new cell's background height, e.g. 40 for a
             // one-line message.
-            Vector3 dis = new Vector3(0, oldheight, 0);
+            Vector3 shift = new Vector3(0, newCellHeight, 0);
             for (int i = 0; i < cellList.Count; i++)
             {
                 if (cellList[i] == null)
@@ -265,7 +265,7 @@ public class RoomChatGUI : BaseUI
                 // Snapping each cell to its tween target first finishes any move still running, so
                 // repeated shifts do not drift.
                 cellList[i].transform.localPosition = cellList[i].m_TP_Move.to;
-                TweenPosition.Begin(cellList[i].gameObject, 0.3f, cellList[i].transform.localPosition + dis);
+                TweenPosition.Begin(cellList[i].gameObject, 0.3f, cellList[i].transform.localPosition + shift);
             }
         }
         cellList.Add(chatcell);
