@@ -29,15 +29,15 @@ public class MovePanleAndCard : MonoBehaviour
 					Destroy (panelPosition);
 
 					GameObject go = null;
-					LittleGameCell _bodyCell = level.GetComponent<LittleGameCell> ();
-					if (null != _bodyCell) {
-						go = _bodyCell.RoleTexture;
+					LittleGameCell littleGameCell = level.GetComponent<LittleGameCell> ();
+					if (null != littleGameCell) {
+						go = littleGameCell.RoleTexture;
 					}
 					// When a level carries both cell types, the MainGameCell texture wins because
 					// it is read second.
-					MainGameCell _bodyCell2 = level.GetComponent<MainGameCell> ();
-					if (null != _bodyCell2) {
-						go = _bodyCell2.RoleTexture;
+					MainGameCell mainGameCell = level.GetComponent<MainGameCell> ();
+					if (null != mainGameCell) {
+						go = mainGameCell.RoleTexture;
 					}
 				});
 
@@ -55,7 +55,7 @@ public class MovePanleAndCard : MonoBehaviour
 	/// </summary>
 	public void ShakeAllRoleTexure (GameObject levelTrans, float time, float length)
 	{//抖动动画
-		Vector3 localVecGameObject = levelTrans.transform.localPosition;
+		Vector3 originalPosition = levelTrans.transform.localPosition;
 	
 		TweenPosition tweener = levelTrans.AddComponent<TweenPosition> ();
 		// Subtracting a negative x offset puts the start point length units to the right of the
@@ -66,17 +66,17 @@ public class MovePanleAndCard : MonoBehaviour
 		tweener.method = UITweener.Method.EaseInOut;
 		tweener.style = UITweener.Style.PingPong;
 		tweener.Play (true);
-		StartCoroutine (DelShakeRole (tweener, localVecGameObject, levelTrans));	
+		StartCoroutine (DelShakeRole (tweener, originalPosition, levelTrans));	
 	}
 
-	IEnumerator DelShakeRole (TweenPosition tweener, Vector3 localVecGameObject, GameObject obj)
+	IEnumerator DelShakeRole (TweenPosition tweener, Vector3 originalPosition, GameObject obj)
 	{
 		// The shake is cut off after 0.3 seconds regardless of the time argument, so a longer time
 		// never completes a full cycle.
 		yield return new WaitForSeconds (0.3f);
 		Destroy (tweener);
 		// Without this reset, the object would stay wherever the tween left it mid-swing.
-		obj.transform.localPosition = localVecGameObject;
+		obj.transform.localPosition = originalPosition;
 		
 	}
 	

@@ -75,13 +75,13 @@ public class RoleInfo : MonoBehaviour
 	public void ShowMoneyAnimation (int to, string suffix)
 	{
 		// Strips "M" and "K" so abbreviated text parses; "12K" animates from 12, not 12000.
-		string s = Coin.text.Replace ("M", string.Empty);
-		s = s.Replace ("K", string.Empty);
+		string coinText = Coin.text.Replace ("M", string.Empty);
+		coinText = coinText.Replace ("K", string.Empty);
 		// The suffix is stored for OnDelayMoney, so each tick shows value plus suffix.
 		m_suffix = suffix;
 		Hashtable args = new Hashtable ();
 		args.Add ("time", 2.0f);
-		args.Add ("from", int.Parse (s));
+		args.Add ("from", int.Parse (coinText));
 		args.Add ("to", to);
 		args.Add ("onupdate", "OnDelayMoney");
 		iTween.ValueTo (gameObject, args);
@@ -129,8 +129,8 @@ public class RoleInfo : MonoBehaviour
 		if (currtTime < 0)
 			return;
 		// Fill equals remaining time over total; 5 of 20 seconds gives 0.25.
-		float oldValue = value / totalTime;//剩余秒数占总时间的百分率
-		SptTimeCountDown.fillAmount = oldValue;
+		float fillRatio = value / totalTime;//剩余秒数占总时间的百分率
+		SptTimeCountDown.fillAmount = fillRatio;
 	}
 	
 	
