@@ -34,10 +34,8 @@ public class MtDebugModule : BaseObject
             return;
         }
 
-        List<string> stringlist = new List<string>();
-        
         // A non-list content throws InvalidCastException here instead of returning.
-        stringlist = (List<string>)notify.Content;
+        List<string> stringlist = (List<string>)notify.Content;
         if (stringlist == null)
         {
             return;

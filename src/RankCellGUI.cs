@@ -15,7 +15,7 @@ public class RankCellGUI : MonoBehaviour
     /// </summary>
     public void SetMainGameCell(SolnoVia.MsgRankingPlayer ply_info,int index)
     {
-        LblName.text = ply_info.name.ToString();
+        LblName.text = ply_info.name;
         // "#,#" turns zero into an empty string, so zero is written out as plain digits.
         if(ply_info.score == 0)
         {

@@ -69,7 +69,7 @@ public class RequestCellGUI : MonoBehaviour
         string name = dict["last_name"] + dict["first_name"];
         int gender = (dict["gender"] == "male") ? 1 : 0;
         friendModules.refreshApplyBase(usrID, name, gender);
-        LblRequest.text = name.ToString();
+        LblRequest.text = name;
     }
 
     void ApplyCallbackPicture(Texture tex, ulong id, string userID)

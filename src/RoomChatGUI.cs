@@ -104,8 +104,7 @@ public class RoomChatGUI : BaseUI
         // Only byte[] content is played; anything else is ignored silently.
         byte[] bSound = notify.Content as byte[];
         if (bSound == null) return;
-        byte[] ss = bSound as byte[];
-        USpeaker.Get(speaker).ReceiveAudio(ss);
+        USpeaker.Get(speaker).ReceiveAudio(bSound);
     }
     /// <summary>
     /// 接到聊天文字广播
