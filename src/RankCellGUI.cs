@@ -30,11 +30,11 @@ public class RankCellGUI : MonoBehaviour
         // as sprites "Num_Chal_1" and "Num_Chal_2".
         for (int i = 0; i < (index+1).ToString().Length; i++ )
         {
-            string NumIndex = (index + 1).ToString().Substring(i, 1);
+            string digit = (index + 1).ToString().Substring(i, 1);
 
             GameObject o = NGUITools.AddChild(GridRank.gameObject, Resources.Load("Prefab/CasinoUI/RankNumCell") as GameObject);
             UISprite sprite = o.GetComponent<UISprite>();
-            sprite.spriteName = "Num_Chal_" + NumIndex;
+            sprite.spriteName = "Num_Chal_" + digit;
         }
         PlayerDataModule pdModule = ModuleManager.Instance.GetModule<PlayerDataModule>();
         // Channel 10 is a Facebook player. It uses the cached profile picture, or else shows the

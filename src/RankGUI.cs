@@ -55,8 +55,8 @@ public class RankGUI : BaseUI
         for (int i = 0; i < plyDatilList.Count; i++)
         {
             GameObject o = NGUITools.AddChild(GridRank.gameObject, Resources.Load("Prefab/CasinoUI/RankCellGUI") as GameObject);
-            RankCellGUI m_RankCell = o.GetComponent<RankCellGUI>();
-            m_RankCell.SetMainGameCell(plyDatilList[i],i);
+            RankCellGUI rankCell = o.GetComponent<RankCellGUI>();
+            rankCell.SetMainGameCell(plyDatilList[i],i);
             
         }
         // The grid and scroll view are reset after all rows exist, so the list starts at the top.

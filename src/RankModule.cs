@@ -31,12 +31,12 @@ public class RankModule : BaseObject
     public void RevcMoneyRank(Net.Message msg)
     {
         MemoryStream ms = new MemoryStream(msg.ReadBytes());
-        MsgRankingTop srmsg = (MsgRankingTop)Game.Serial.Deserialize(ms, null, typeof(MsgRankingTop));
-        m_rank = Convert.ToInt32(srmsg.my_rank);
+        MsgRankingTop ranking = (MsgRankingTop)Game.Serial.Deserialize(ms, null, typeof(MsgRankingTop));
+        m_rank = Convert.ToInt32(ranking.my_rank);
         PlyRankList.Clear();
         // Clear empties the previous list object, so a list returned earlier by GetPlyList becomes
         // empty. The field then points at the new list from the reply.
-        PlyRankList = srmsg.player_list;
+        PlyRankList = ranking.player_list;
         // The rank screen opens only when data arrives, so SendAskMoneyRank is the way to show it.
         UIManager.GetInstance().OpenUI(EnumUIType.RankGUI);
     }
