@@ -51,10 +51,10 @@ public class Notification : IEnumerable<KeyValuePair<string, object>>
         {
             foreach (object item in dicParams)
             {
-                Dictionary<string, object> dicData = item as Dictionary<string, object>;
-                if (dicData == null)
+                Dictionary<string, object> paramDic = item as Dictionary<string, object>;
+                if (paramDic == null)
                     continue;
-                foreach (KeyValuePair<string, object> kvp in dicData)
+                foreach (KeyValuePair<string, object> kvp in paramDic)
                 {
                     this[kvp.Key] = kvp.Value;
                 }
