@@ -45,10 +45,10 @@ public class MtDebugGUI : BaseUI
 	public void showdebugs (ButtonScript obj, object args, int param1, int param2)
 	{
 		TextListDebug.Clear ();
-		List<string> debugString = mtDebugModule.debugStringList;
-		for (int i = 0; i < debugString.Count; i++) {
+		List<string> debugLines = mtDebugModule.debugStringList;
+		for (int i = 0; i < debugLines.Count; i++) {
 			// Each line is prefixed with its index, for example "3: login guest".
-			TextListDebug.Add (i + ": " + debugString [i]);
+			TextListDebug.Add (i + ": " + debugLines [i]);
 		}
 	}
 	

@@ -181,10 +181,10 @@ public class MtUpdateGUI : BaseUI
 
 	private void SetFBLoginAccount ()
 	{
-		string uid = db.UnityDBCS.GetInstance ().m_login.FBID;
+		string fbId = db.UnityDBCS.GetInstance ().m_login.FBID;
 		// A stored Facebook id selects Facebook login; an empty or null one falls back to guest
 		// login.
-		if (string.IsNullOrEmpty (uid)) {
+		if (string.IsNullOrEmpty (fbId)) {
 			//auto login by guest
 			LoginByGuest ();
 		} else {

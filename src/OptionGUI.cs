@@ -130,17 +130,17 @@ public class OptionGUI : BaseUI
         bjModule.ClearBetsList();
         // The current scene is assumed to be the blackjack scene, since this handler is only wired
         // while in a game.
-        BlackJack.GameScene scenes = Game.Instance.GetCurScene() as BlackJack.GameScene;
-        if(scenes.Star != null)
+        BlackJack.GameScene scene = Game.Instance.GetCurScene() as BlackJack.GameScene;
+        if(scene.Star != null)
         {
             // The balance is only taken from the seat at type 0 tables outside a challenge; a
             // negative seat balance is stored as 0.
-            if(scenes.Star.Type == 0 && csModule.IsChallenge == false)
+            if(scene.Star.Type == 0 && csModule.IsChallenge == false)
             {
                 long money = 0;
-                if (scenes.Star.Coin > 0)
+                if (scene.Star.Coin > 0)
                 {
-                    money = scenes.Star.Coin;
+                    money = scene.Star.Coin;
                 }
                 Game.Instance.GameState["roleMoney"] = money;
             }

@@ -47,10 +47,10 @@ public class PropertyValueCell : MonoBehaviour {
     {
         // Recolours every UILabel under this object, not just the two fields, including labels in
         // nested children.
-        UILabel[] lbs = GetComponentsInChildren<UILabel>();
-        for (int i = 0; i < lbs.Length; i++)
+        UILabel[] labels = GetComponentsInChildren<UILabel>();
+        for (int i = 0; i < labels.Length; i++)
         {
-            lbs[i].color = color;
+            labels[i].color = color;
         }
     }
 
