@@ -351,8 +351,8 @@ public class PlayerDataModule : BaseObject
         // pidSpecified is false.
         if (mModule.ChannelNow == TChannel.Default)
         {
-            string str = GetIconIndexString(playerInfo.pid);
-            Game.Instance.GameState["UserTexture"] = Resources.Load(str) as Texture2D;
+            string iconPath = GetIconIndexString(playerInfo.pid);
+            Game.Instance.GameState["UserTexture"] = Resources.Load(iconPath) as Texture2D;
         }
 
         // Every sync resends each Google purchase record still held in the local database.
@@ -712,8 +712,8 @@ public class PlayerDataModule : BaseObject
     public int GetIconIndex(ulong PlyId) {
         int returnIndex = 0;
         string plyIDStr = PlyId.ToString();
-        string tempStr = plyIDStr.Substring(plyIDStr.Length-1, 1);
-        returnIndex = Convert.ToInt32(tempStr);
+        string lastDigit = plyIDStr.Substring(plyIDStr.Length-1, 1);
+        returnIndex = Convert.ToInt32(lastDigit);
         if (returnIndex > 5) {
             returnIndex = returnIndex - 6;
         }
