@@ -11,7 +11,7 @@ namespace SolnoVia
         /// Reads one KPI entry. Field 1 holds the type and field 3 the value; field 2 and every
         /// other number go to extension data.
         /// </summary>
-        private static MsgKPI Read(MsgKPI object_, ProtoReader source)
+        private static MsgKPI Read(MsgKPI instance, ProtoReader source)
         {
             // This holds the mapped enum. It starts at 0 but is only stored once one of the four
             // cases has set it.
@@ -23,13 +23,13 @@ namespace SolnoVia
                 switch (field)
                 {
                     case 1:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             // The instance is created lazily when the first field arrives.
                             // NoteObject registers it with the reader before any member is set.
                             MsgKPI created = new MsgKPI();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         int rawValue = source.ReadInt32();
                         // Only raw values 1 to 4 map to a TKPIType. A raw value of 0, a negative
@@ -55,54 +55,54 @@ namespace SolnoVia
                                 source.ThrowEnumException(typeof(TKPIType), rawValue);
                                 break;
                         }
-                        object_.kpi_type = kpiType;
-                        object_.kpi_typeSpecified = true;
+                        instance.kpi_type = kpiType;
+                        instance.kpi_typeSpecified = true;
                         continue;
                     case 3:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgKPI created = new MsgKPI();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         // The signed-variant hint makes the 64-bit read undo zigzag encoding. The
                         // varint 1 reads as -1 and 2 reads as 1; without the hint the same bytes
                         // would be taken as plain two's-complement values.
                         source.Hint(WireType.SignedVariant);
                         long kpiValue = source.ReadInt64();
-                        object_.kpi_value = kpiValue;
-                        object_.kpi_valueSpecified = true;
+                        instance.kpi_value = kpiValue;
+                        instance.kpi_valueSpecified = true;
                         continue;
                 }
                 // A field number not handled above is kept as extension data instead of being
                 // dropped, so it survives a later Write.
-                if (object_ == null)
+                if (instance == null)
                 {
                     MsgKPI created = new MsgKPI();
                     ProtoReader.NoteObject(created, source);
-                    object_ = created;
+                    instance = created;
                 }
-                source.AppendExtensionData(object_);
+                source.AppendExtensionData(instance);
             }
             // An empty message still yields a new, registered instance, so callers never receive
             // null.
-            if (object_ == null)
+            if (instance == null)
             {
                 MsgKPI created = new MsgKPI();
                 ProtoReader.NoteObject(created, source);
-                object_ = created;
+                instance = created;
             }
-            return object_;
+            return instance;
         }
-        private static void Write(MsgKPICount object_, ProtoWriter dest)
+        private static void Write(MsgKPICount instance, ProtoWriter dest)
         {
             // Only the exact type is accepted. An instance of a derived class throws, because this
             // writer emits only the fields declared here.
-            if (object_.GetType() != typeof(MsgKPICount))
+            if (instance.GetType() != typeof(MsgKPICount))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(MsgKPICount), object_.GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgKPICount), instance.GetType());
             }
-            List<MsgKPI> items = object_.kpi_count;
+            List<MsgKPI> items = instance.kpi_count;
             if (items != null)
             {
                 foreach (MsgKPI item in items)
@@ -120,26 +120,26 @@ namespace SolnoVia
             }
             // Unknown fields captured during a read are written back after the known ones. A
             // message passed through this code keeps fields it does not model.
-            ProtoWriter.AppendExtensionData(object_, dest);
+            ProtoWriter.AppendExtensionData(instance, dest);
         }
         /// <summary>
         /// The list comes from repeated field 1 entries. No count is sent on the wire; the number
         /// of elements is the number of entries that appear.
         /// </summary>
-        private static MsgKPICount Read(MsgKPICount object_, ProtoReader source)
+        private static MsgKPICount Read(MsgKPICount instance, ProtoReader source)
         {
             for (int field; (field = source.ReadFieldHeader()) > 0; )
             {
                 switch (field)
                 {
                     case 1:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgKPICount created = new MsgKPICount();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
-                        List<MsgKPI> items = object_.kpi_count;
+                        List<MsgKPI> items = instance.kpi_count;
                         if (items == null)
                         {
                             items = new List<MsgKPI>();
@@ -161,83 +161,83 @@ namespace SolnoVia
                         } while (source.TryReadFieldHeader(listField));
                         continue;
                 }
-                if (object_ == null)
+                if (instance == null)
                 {
                     MsgKPICount created = new MsgKPICount();
                     ProtoReader.NoteObject(created, source);
-                    object_ = created;
+                    instance = created;
                 }
-                source.AppendExtensionData(object_);
+                source.AppendExtensionData(instance);
             }
-            if (object_ == null)
+            if (instance == null)
             {
                 MsgKPICount created = new MsgKPICount();
                 ProtoReader.NoteObject(created, source);
-                object_ = created;
+                instance = created;
             }
-            return object_;
+            return instance;
         }
-        private static void Write(MsgLoadPlayer object_, ProtoWriter dest)
+        private static void Write(MsgLoadPlayer instance, ProtoWriter dest)
         {
-            if (object_.GetType() != typeof(MsgLoadPlayer))
+            if (instance.GetType() != typeof(MsgLoadPlayer))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(MsgLoadPlayer), object_.GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgLoadPlayer), instance.GetType());
             }
             // The field is emitted only when its Specified flag is set. A set flag with value 0
             // still writes the field, and a clear flag omits it whatever the value.
-            if (object_.player_idxSpecified)
+            if (instance.player_idxSpecified)
             {
-                uint value = object_.player_idx;
+                uint value = instance.player_idx;
                 // Tag byte 8 is followed by a plain varint. For example, a player_idx of 300 is
                 // sent as the two bytes 0xAC 0x02.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(value, dest);
             }
-            ProtoWriter.AppendExtensionData(object_, dest);
+            ProtoWriter.AppendExtensionData(instance, dest);
         }
-        private static MsgLoadPlayer Read(MsgLoadPlayer object_, ProtoReader source)
+        private static MsgLoadPlayer Read(MsgLoadPlayer instance, ProtoReader source)
         {
             for (int field; (field = source.ReadFieldHeader()) > 0; )
             {
                 switch (field)
                 {
                     case 1:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgLoadPlayer created = new MsgLoadPlayer();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         uint value = source.ReadUInt32();
-                        object_.player_idx = value;
-                        object_.player_idxSpecified = true;
+                        instance.player_idx = value;
+                        instance.player_idxSpecified = true;
                         continue;
                 }
-                if (object_ == null)
+                if (instance == null)
                 {
                     MsgLoadPlayer created = new MsgLoadPlayer();
                     ProtoReader.NoteObject(created, source);
-                    object_ = created;
+                    instance = created;
                 }
-                source.AppendExtensionData(object_);
+                source.AppendExtensionData(instance);
             }
-            if (object_ == null)
+            if (instance == null)
             {
                 MsgLoadPlayer created = new MsgLoadPlayer();
                 ProtoReader.NoteObject(created, source);
-                object_ = created;
+                instance = created;
             }
-            return object_;
+            return instance;
         }
-        private static void Write(MsgLogin object_, ProtoWriter dest)
+        private static void Write(MsgLogin instance, ProtoWriter dest)
         {
-            if (object_.GetType() != typeof(MsgLogin))
+            if (instance.GetType() != typeof(MsgLogin))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(MsgLogin), object_.GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgLogin), instance.GetType());
             }
-            if (object_.tokenSpecified)
+            if (instance.tokenSpecified)
             {
-                string token = object_.token;
+                string token = instance.token;
                 // A null token is skipped even when tokenSpecified is set, so the field is then
                 // absent on the wire.
                 if (token != null)
@@ -248,146 +248,146 @@ namespace SolnoVia
                     ProtoWriter.WriteString(token, dest);
                 }
             }
-            if (object_.versionSpecified)
+            if (instance.versionSpecified)
             {
-                uint version = object_.version;
+                uint version = instance.version;
                 // version is sent as four fixed little-endian bytes whatever its size, so a
                 // version of 1 costs four bytes here instead of one.
                 ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
                 ProtoWriter.WriteUInt32(version, dest);
             }
-            ProtoWriter.AppendExtensionData(object_, dest);
+            ProtoWriter.AppendExtensionData(instance, dest);
         }
         /// <summary>
         /// Reads a login message: field 1 is the token and field 2 the version, and either may be
         /// absent.
         /// </summary>
-        private static MsgLogin Read(MsgLogin object_, ProtoReader source)
+        private static MsgLogin Read(MsgLogin instance, ProtoReader source)
         {
             for (int field; (field = source.ReadFieldHeader()) > 0; )
             {
                 switch (field)
                 {
                     case 1:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgLogin created = new MsgLogin();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         string token = source.ReadString();
                         if (token != null)
                         {
-                            object_.token = token;
+                            instance.token = token;
                         }
                         // The flag is set on every field 1 occurrence, and the last occurrence in
                         // the stream wins.
-                        object_.tokenSpecified = true;
+                        instance.tokenSpecified = true;
                         continue;
                     case 2:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgLogin created = new MsgLogin();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         // ReadUInt32 follows the wire type in the header. It decodes the four-byte
                         // form the writer uses for field 2 as well as a varint.
                         uint version = source.ReadUInt32();
-                        object_.version = version;
-                        object_.versionSpecified = true;
+                        instance.version = version;
+                        instance.versionSpecified = true;
                         continue;
                 }
-                if (object_ == null)
+                if (instance == null)
                 {
                     MsgLogin created = new MsgLogin();
                     ProtoReader.NoteObject(created, source);
-                    object_ = created;
+                    instance = created;
                 }
-                source.AppendExtensionData(object_);
+                source.AppendExtensionData(instance);
             }
-            if (object_ == null)
+            if (instance == null)
             {
                 MsgLogin created = new MsgLogin();
                 ProtoReader.NoteObject(created, source);
-                object_ = created;
+                instance = created;
             }
-            return object_;
+            return instance;
         }
-        private static void Write(MsgLookMail object_, ProtoWriter dest)
+        private static void Write(MsgLookMail instance, ProtoWriter dest)
         {
-            if (object_.GetType() != typeof(MsgLookMail))
+            if (instance.GetType() != typeof(MsgLookMail))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(MsgLookMail), object_.GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgLookMail), instance.GetType());
             }
-            if (object_.idxSpecified)
+            if (instance.idxSpecified)
             {
-                ulong idx = object_.idx;
+                ulong idx = instance.idx;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt64(idx, dest);
             }
-            ProtoWriter.AppendExtensionData(object_, dest);
+            ProtoWriter.AppendExtensionData(instance, dest);
         }
         /// <summary>
         /// The mail index is a 64-bit varint, so values up to 2^64-1 take at most ten bytes.
         /// </summary>
-        private static MsgLookMail Read(MsgLookMail object_, ProtoReader source)
+        private static MsgLookMail Read(MsgLookMail instance, ProtoReader source)
         {
             for (int field; (field = source.ReadFieldHeader()) > 0; )
             {
                 switch (field)
                 {
                     case 1:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgLookMail created = new MsgLookMail();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         ulong idx = source.ReadUInt64();
-                        object_.idx = idx;
-                        object_.idxSpecified = true;
+                        instance.idx = idx;
+                        instance.idxSpecified = true;
                         continue;
                 }
-                if (object_ == null)
+                if (instance == null)
                 {
                     MsgLookMail created = new MsgLookMail();
                     ProtoReader.NoteObject(created, source);
-                    object_ = created;
+                    instance = created;
                 }
-                source.AppendExtensionData(object_);
+                source.AppendExtensionData(instance);
             }
-            if (object_ == null)
+            if (instance == null)
             {
                 MsgLookMail created = new MsgLookMail();
                 ProtoReader.NoteObject(created, source);
-                object_ = created;
+                instance = created;
             }
-            return object_;
+            return instance;
         }
         /// <summary>
         /// Writes the two counts first as fields 1 and 2, then each common mail as field 3 and each
         /// system mail as field 4. The reader accepts these fields in any order.
         /// </summary>
-        private static void Write(MsgMailList object_, ProtoWriter dest)
+        private static void Write(MsgMailList instance, ProtoWriter dest)
         {
-            if (object_.GetType() != typeof(MsgMailList))
+            if (instance.GetType() != typeof(MsgMailList))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(MsgMailList), object_.GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgMailList), instance.GetType());
             }
-            if (object_.commonSizeSpecified)
+            if (instance.commonSizeSpecified)
             {
-                uint commonSize = object_.commonSize;
+                uint commonSize = instance.commonSize;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(commonSize, dest);
             }
-            if (object_.systemSizeSpecified)
+            if (instance.systemSizeSpecified)
             {
-                uint systemSize = object_.systemSize;
+                uint systemSize = instance.systemSize;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(systemSize, dest);
             }
-            List<MsgCommonMail> commonItems = object_.commonList;
+            List<MsgCommonMail> commonItems = instance.commonList;
             SubItemToken subToken;
             if (commonItems != null)
             {
@@ -401,7 +401,7 @@ namespace SolnoVia
                     ProtoWriter.EndSubItem(subToken, dest);
                 }
             }
-            List<MsgSystemMail> systemItems = object_.systemList;
+            List<MsgSystemMail> systemItems = instance.systemList;
             if (systemItems != null)
             {
                 foreach (MsgSystemMail systemMail in systemItems)
@@ -412,9 +412,9 @@ namespace SolnoVia
                     ProtoWriter.EndSubItem(subToken, dest);
                 }
             }
-            ProtoWriter.AppendExtensionData(object_, dest);
+            ProtoWriter.AppendExtensionData(instance, dest);
         }
-        private static MsgMailList Read(MsgMailList object_, ProtoReader source)
+        private static MsgMailList Read(MsgMailList instance, ProtoReader source)
         {
             for (int field; (field = source.ReadFieldHeader()) > 0; )
             {
@@ -423,35 +423,35 @@ namespace SolnoVia
                 switch (field)
                 {
                     case 1:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgMailList created = new MsgMailList();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         size = source.ReadUInt32();
-                        object_.commonSize = size;
-                        object_.commonSizeSpecified = true;
+                        instance.commonSize = size;
+                        instance.commonSizeSpecified = true;
                         continue;
                     case 2:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgMailList created = new MsgMailList();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         size = source.ReadUInt32();
-                        object_.systemSize = size;
-                        object_.systemSizeSpecified = true;
+                        instance.systemSize = size;
+                        instance.systemSizeSpecified = true;
                         continue;
                     case 3:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgMailList created = new MsgMailList();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
-                        List<MsgCommonMail> commonList = object_.commonList;
+                        List<MsgCommonMail> commonList = instance.commonList;
                         if (commonList == null)
                         {
                             commonList = new List<MsgCommonMail>();
@@ -468,13 +468,13 @@ namespace SolnoVia
                         } while (source.TryReadFieldHeader(listField));
                         continue;
                     case 4:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgMailList created = new MsgMailList();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
-                        List<MsgSystemMail> systemList = object_.systemList;
+                        List<MsgSystemMail> systemList = instance.systemList;
                         if (systemList == null)
                         {
                             systemList = new List<MsgSystemMail>();
@@ -491,73 +491,73 @@ namespace SolnoVia
                         } while (source.TryReadFieldHeader(listField));
                         continue;
                 }
-                if (object_ == null)
+                if (instance == null)
                 {
                     MsgMailList created = new MsgMailList();
                     ProtoReader.NoteObject(created, source);
-                    object_ = created;
+                    instance = created;
                 }
-                source.AppendExtensionData(object_);
+                source.AppendExtensionData(instance);
             }
-            if (object_ == null)
+            if (instance == null)
             {
                 MsgMailList created = new MsgMailList();
                 ProtoReader.NoteObject(created, source);
-                object_ = created;
+                instance = created;
             }
-            return object_;
+            return instance;
         }
-        private static void Write(MsgPart object_, ProtoWriter dest)
+        private static void Write(MsgPart instance, ProtoWriter dest)
         {
-            if (object_.GetType() != typeof(MsgPart))
+            if (instance.GetType() != typeof(MsgPart))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(MsgPart), object_.GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgPart), instance.GetType());
             }
-            if (object_.msg_idxSpecified)
+            if (instance.msg_idxSpecified)
             {
-                uint msgIdx = object_.msg_idx;
+                uint msgIdx = instance.msg_idx;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(msgIdx, dest);
             }
-            if (object_.part_idxSpecified)
+            if (instance.part_idxSpecified)
             {
-                uint partIdx = object_.part_idx;
+                uint partIdx = instance.part_idx;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(partIdx, dest);
             }
-            if (object_.part_maxSpecified)
+            if (instance.part_maxSpecified)
             {
-                uint partMax = object_.part_max;
+                uint partMax = instance.part_max;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(partMax, dest);
             }
-            if (object_.msg_nameSpecified)
+            if (instance.msg_nameSpecified)
             {
-                string msgName = object_.msg_name;
+                string msgName = instance.msg_name;
                 if (msgName != null)
                 {
                     ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
                     ProtoWriter.WriteString(msgName, dest);
                 }
             }
-            if (object_.msg_bodySpecified)
+            if (instance.msg_bodySpecified)
             {
                 // The body is raw bytes with a length prefix. A null array is skipped even when
                 // msg_bodySpecified is set; an empty array writes a zero length.
-                byte[] msgBody = object_.msg_body;
+                byte[] msgBody = instance.msg_body;
                 if (msgBody != null)
                 {
                     ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
                     ProtoWriter.WriteBytes(msgBody, dest);
                 }
             }
-            ProtoWriter.AppendExtensionData(object_, dest);
+            ProtoWriter.AppendExtensionData(instance, dest);
         }
         /// <summary>
         /// Reads one message fragment. Fields 1 to 3 are plain varint counters, field 4 is the name
         /// and field 5 the body bytes.
         /// </summary>
-        private static MsgPart Read(MsgPart object_, ProtoReader source)
+        private static MsgPart Read(MsgPart instance, ProtoReader source)
         {
             for (int field; (field = source.ReadFieldHeader()) > 0; )
             {
@@ -565,211 +565,211 @@ namespace SolnoVia
                 switch (field)
                 {
                     case 1:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPart created = new MsgPart();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         value = source.ReadUInt32();
-                        object_.msg_idx = value;
-                        object_.msg_idxSpecified = true;
+                        instance.msg_idx = value;
+                        instance.msg_idxSpecified = true;
                         continue;
                     case 2:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPart created = new MsgPart();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         value = source.ReadUInt32();
-                        object_.part_idx = value;
-                        object_.part_idxSpecified = true;
+                        instance.part_idx = value;
+                        instance.part_idxSpecified = true;
                         continue;
                     case 3:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPart created = new MsgPart();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         value = source.ReadUInt32();
-                        object_.part_max = value;
-                        object_.part_maxSpecified = true;
+                        instance.part_max = value;
+                        instance.part_maxSpecified = true;
                         continue;
                     case 4:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPart created = new MsgPart();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         string msgName = source.ReadString();
                         if (msgName != null)
                         {
-                            object_.msg_name = msgName;
+                            instance.msg_name = msgName;
                         }
-                        object_.msg_nameSpecified = true;
+                        instance.msg_nameSpecified = true;
                         continue;
                     case 5:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPart created = new MsgPart();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         // AppendBytes joins the new bytes onto any msg_body already present. A
                         // message that carries field 5 twice therefore ends with both payloads
                         // concatenated, not just the last one.
-                        byte[] msgBody = ProtoReader.AppendBytes(object_.msg_body, source);
+                        byte[] msgBody = ProtoReader.AppendBytes(instance.msg_body, source);
                         if (msgBody != null)
                         {
-                            object_.msg_body = msgBody;
+                            instance.msg_body = msgBody;
                         }
-                        object_.msg_bodySpecified = true;
+                        instance.msg_bodySpecified = true;
                         continue;
                 }
-                if (object_ == null)
+                if (instance == null)
                 {
                     MsgPart created = new MsgPart();
                     ProtoReader.NoteObject(created, source);
-                    object_ = created;
+                    instance = created;
                 }
-                source.AppendExtensionData(object_);
+                source.AppendExtensionData(instance);
             }
-            if (object_ == null)
+            if (instance == null)
             {
                 MsgPart created = new MsgPart();
                 ProtoReader.NoteObject(created, source);
-                object_ = created;
+                instance = created;
             }
-            return object_;
+            return instance;
         }
         /// <summary>
         /// The fields are written in ascending number from 1 to 16. Each one is emitted only when
         /// its Specified flag is set, and strings are also skipped when null.
         /// </summary>
-        private static void Write(MsgPlayerInfo object_, ProtoWriter dest)
+        private static void Write(MsgPlayerInfo instance, ProtoWriter dest)
         {
-            if (object_.GetType() != typeof(MsgPlayerInfo))
+            if (instance.GetType() != typeof(MsgPlayerInfo))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(MsgPlayerInfo), object_.GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgPlayerInfo), instance.GetType());
             }
-            if (object_.pidSpecified)
+            if (instance.pidSpecified)
             {
-                ulong pid = object_.pid;
+                ulong pid = instance.pid;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt64(pid, dest);
             }
-            if (object_.nameSpecified)
+            if (instance.nameSpecified)
             {
-                string name = object_.name;
+                string name = instance.name;
                 if (name != null)
                 {
                     ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
                     ProtoWriter.WriteString(name, dest);
                 }
             }
-            if (object_.levelSpecified)
+            if (instance.levelSpecified)
             {
-                uint level = object_.level;
+                uint level = instance.level;
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(level, dest);
             }
-            if (object_.vip_expSpecified)
+            if (instance.vip_expSpecified)
             {
                 // A double always takes eight fixed bytes after tag byte 33, which is field 4 with
                 // the fixed64 wire type.
-                double vipExp = object_.vip_exp;
+                double vipExp = instance.vip_exp;
                 ProtoWriter.WriteFieldHeader(4, WireType.Fixed64, dest);
                 ProtoWriter.WriteDouble(vipExp, dest);
             }
-            if (object_.moneySpecified)
+            if (instance.moneySpecified)
             {
-                long money = object_.money;
+                long money = instance.money;
                 // Zigzag encoding keeps small negative amounts short. A plain varint of -1 would
                 // take ten bytes, while zigzag sends it as the single byte 1.
                 ProtoWriter.WriteFieldHeader(5, WireType.SignedVariant, dest);
                 ProtoWriter.WriteInt64(money, dest);
             }
-            if (object_.sexSpecified)
+            if (instance.sexSpecified)
             {
-                uint sex = object_.sex;
+                uint sex = instance.sex;
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(sex, dest);
             }
-            if (object_.flag_bitSpecified)
+            if (instance.flag_bitSpecified)
             {
-                ulong flagBit = object_.flag_bit;
+                ulong flagBit = instance.flag_bit;
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 ProtoWriter.WriteUInt64(flagBit, dest);
             }
-            if (object_.usernameSpecified)
+            if (instance.usernameSpecified)
             {
-                string username = object_.username;
+                string username = instance.username;
                 if (username != null)
                 {
                     ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
                     ProtoWriter.WriteString(username, dest);
                 }
             }
-            if (object_.channel_idSpecified)
+            if (instance.channel_idSpecified)
             {
-                uint channelId = object_.channel_id;
+                uint channelId = instance.channel_id;
                 ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(channelId, dest);
             }
-            if (object_.roulette_moneySpecified)
+            if (instance.roulette_moneySpecified)
             {
-                uint rouletteMoney = object_.roulette_money;
+                uint rouletteMoney = instance.roulette_money;
                 ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(rouletteMoney, dest);
             }
-            if (object_.roulette_rateSpecified)
+            if (instance.roulette_rateSpecified)
             {
-                float rouletteRate = object_.roulette_rate;
+                float rouletteRate = instance.roulette_rate;
                 // The float is sent as four fixed bytes after tag byte 93, which is field 11 with
                 // the fixed32 wire type.
                 ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, dest);
                 ProtoWriter.WriteSingle(rouletteRate, dest);
             }
-            if (object_.roulette_money_timeSpecified)
+            if (instance.roulette_money_timeSpecified)
             {
-                uint rouletteMoneyTime = object_.roulette_money_time;
+                uint rouletteMoneyTime = instance.roulette_money_time;
                 ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(rouletteMoneyTime, dest);
             }
-            if (object_.roulette_rate_timeSpecified)
+            if (instance.roulette_rate_timeSpecified)
             {
-                uint rouletteRateTime = object_.roulette_rate_time;
+                uint rouletteRateTime = instance.roulette_rate_time;
                 ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(rouletteRateTime, dest);
             }
-            if (object_.uidSpecified)
+            if (instance.uidSpecified)
             {
-                uint uid = object_.uid;
+                uint uid = instance.uid;
                 ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(uid, dest);
             }
-            if (object_.watch_ads_numberSpecified)
+            if (instance.watch_ads_numberSpecified)
             {
-                uint watchAdsNumber = object_.watch_ads_number;
+                uint watchAdsNumber = instance.watch_ads_number;
                 ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(watchAdsNumber, dest);
             }
-            if (object_.watch_ads_timeSpecified)
+            if (instance.watch_ads_timeSpecified)
             {
-                uint watchAdsTime = object_.watch_ads_time;
+                uint watchAdsTime = instance.watch_ads_time;
                 ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(watchAdsTime, dest);
             }
-            ProtoWriter.AppendExtensionData(object_, dest);
+            ProtoWriter.AppendExtensionData(instance, dest);
         }
         /// <summary>
         /// Reads all sixteen player fields. A field that is absent leaves both its member and its
         /// Specified flag untouched, so callers can tell an omitted value from a sent zero.
         /// </summary>
-        private static MsgPlayerInfo Read(MsgPlayerInfo object_, ProtoReader source)
+        private static MsgPlayerInfo Read(MsgPlayerInfo instance, ProtoReader source)
         {
             for (int field; (field = source.ReadFieldHeader()) > 0; )
             {
@@ -781,234 +781,234 @@ namespace SolnoVia
                 switch (field)
                 {
                     case 1:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         longValue = source.ReadUInt64();
-                        object_.pid = longValue;
-                        object_.pidSpecified = true;
+                        instance.pid = longValue;
+                        instance.pidSpecified = true;
                         continue;
                     case 2:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         text = source.ReadString();
                         if (text != null)
                         {
-                            object_.name = text;
+                            instance.name = text;
                         }
-                        object_.nameSpecified = true;
+                        instance.nameSpecified = true;
                         continue;
                     case 3:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         value = source.ReadUInt32();
-                        object_.level = value;
-                        object_.levelSpecified = true;
+                        instance.level = value;
+                        instance.levelSpecified = true;
                         continue;
                     case 4:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         // ReadDouble reads the eight-byte form the writer emits for field 4.
                         double vipExp = source.ReadDouble();
-                        object_.vip_exp = vipExp;
-                        object_.vip_expSpecified = true;
+                        instance.vip_exp = vipExp;
+                        instance.vip_expSpecified = true;
                         continue;
                     case 5:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         // This follows the same zigzag rule as the writer's field 5: -1 travels as
                         // 1, 1 as 2 and -2 as 3. Dropping the hint would misread every value,
                         // negative or not.
                         source.Hint(WireType.SignedVariant);
                         long money = source.ReadInt64();
-                        object_.money = money;
-                        object_.moneySpecified = true;
+                        instance.money = money;
+                        instance.moneySpecified = true;
                         continue;
                     case 6:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         value = source.ReadUInt32();
-                        object_.sex = value;
-                        object_.sexSpecified = true;
+                        instance.sex = value;
+                        instance.sexSpecified = true;
                         continue;
                     case 7:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         longValue = source.ReadUInt64();
-                        object_.flag_bit = longValue;
-                        object_.flag_bitSpecified = true;
+                        instance.flag_bit = longValue;
+                        instance.flag_bitSpecified = true;
                         continue;
                     case 8:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         text = source.ReadString();
                         if (text != null)
                         {
-                            object_.username = text;
+                            instance.username = text;
                         }
-                        object_.usernameSpecified = true;
+                        instance.usernameSpecified = true;
                         continue;
                     case 9:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         value = source.ReadUInt32();
-                        object_.channel_id = value;
-                        object_.channel_idSpecified = true;
+                        instance.channel_id = value;
+                        instance.channel_idSpecified = true;
                         continue;
                     case 10:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         value = source.ReadUInt32();
-                        object_.roulette_money = value;
-                        object_.roulette_moneySpecified = true;
+                        instance.roulette_money = value;
+                        instance.roulette_moneySpecified = true;
                         continue;
                     case 11:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         // ReadSingle reads the four-byte form written for field 11. Only single
                         // precision survives, about seven significant digits.
                         float rouletteRate = source.ReadSingle();
-                        object_.roulette_rate = rouletteRate;
-                        object_.roulette_rateSpecified = true;
+                        instance.roulette_rate = rouletteRate;
+                        instance.roulette_rateSpecified = true;
                         continue;
                     case 12:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         value = source.ReadUInt32();
-                        object_.roulette_money_time = value;
-                        object_.roulette_money_timeSpecified = true;
+                        instance.roulette_money_time = value;
+                        instance.roulette_money_timeSpecified = true;
                         continue;
                     case 13:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         value = source.ReadUInt32();
-                        object_.roulette_rate_time = value;
-                        object_.roulette_rate_timeSpecified = true;
+                        instance.roulette_rate_time = value;
+                        instance.roulette_rate_timeSpecified = true;
                         continue;
                     case 14:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         value = source.ReadUInt32();
-                        object_.uid = value;
-                        object_.uidSpecified = true;
+                        instance.uid = value;
+                        instance.uidSpecified = true;
                         continue;
                     case 15:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         value = source.ReadUInt32();
-                        object_.watch_ads_number = value;
-                        object_.watch_ads_numberSpecified = true;
+                        instance.watch_ads_number = value;
+                        instance.watch_ads_numberSpecified = true;
                         continue;
                     case 16:
-                        if (object_ == null)
+                        if (instance == null)
                         {
                             MsgPlayerInfo created = new MsgPlayerInfo();
                             ProtoReader.NoteObject(created, source);
-                            object_ = created;
+                            instance = created;
                         }
                         value = source.ReadUInt32();
-                        object_.watch_ads_time = value;
-                        object_.watch_ads_timeSpecified = true;
+                        instance.watch_ads_time = value;
+                        instance.watch_ads_timeSpecified = true;
                         continue;
                 }
-                if (object_ == null)
+                if (instance == null)
                 {
                     MsgPlayerInfo created = new MsgPlayerInfo();
                     ProtoReader.NoteObject(created, source);
-                    object_ = created;
+                    instance = created;
                 }
-                source.AppendExtensionData(object_);
+                source.AppendExtensionData(instance);
             }
-            if (object_ == null)
+            if (instance == null)
             {
                 MsgPlayerInfo created = new MsgPlayerInfo();
                 ProtoReader.NoteObject(created, source);
-                object_ = created;
+                instance = created;
             }
-            return object_;
+            return instance;
         }
         /// <summary>
         /// Writes a bet: pour goes out as field 1 and num as field 2. Both are plain varints and
         /// are emitted only when flagged.
         /// </summary>
-        private static void Write(MsgPour object_, ProtoWriter dest)
+        private static void Write(MsgPour instance, ProtoWriter dest)
         {
-            if (object_.GetType() != typeof(MsgPour))
+            if (instance.GetType() != typeof(MsgPour))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(MsgPour), object_.GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(MsgPour), instance.GetType());
             }
-            if (object_.pourSpecified)
+            if (instance.pourSpecified)
             {
-                uint pour = object_.pour;
+                uint pour = instance.pour;
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(pour, dest);
             }
-            if (object_.numSpecified)
+            if (instance.numSpecified)
             {
-                uint count = object_.num;
+                uint count = instance.num;
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(count, dest);
             }
-            ProtoWriter.AppendExtensionData(object_, dest);
+            ProtoWriter.AppendExtensionData(instance, dest);
         }
     }
 }
