@@ -452,7 +452,7 @@ public class LoginModule : BaseObject {
 		if(user == null){
 			return;
 		}
-		LoginModule loginModule = ModuleManager.Instance.GetModule<LoginModule>() as LoginModule;
+		LoginModule loginModule = ModuleManager.Instance.GetModule<LoginModule>();
 	
 		WWW www;
 		
@@ -513,7 +513,7 @@ public class LoginModule : BaseObject {
 				 
 		        result = www.data.Substring( result.Length);
 				
-				LoginModule loginModule = ModuleManager.Instance.GetModule<LoginModule>() as LoginModule;
+				LoginModule loginModule = ModuleManager.Instance.GetModule<LoginModule>();
 				
 				//赋值
 				loginModule.PHPresult = result;
@@ -687,7 +687,7 @@ public class LoginModule : BaseObject {
 		
 		Dictionary<string, object> jd = notify.Content as Dictionary<string, object>;
 		
-		AnnouncementModule am = ModuleManager.Instance.GetModule<AnnouncementModule>() as AnnouncementModule;
+		AnnouncementModule am = ModuleManager.Instance.GetModule<AnnouncementModule>();
 		//清理服务器数据
 		am.ResetServerSource();
 		
@@ -1015,7 +1015,7 @@ public class LoginModule : BaseObject {
 	//登录超时
 	public void SetTimeOutLoginAgain()
 	{
-		PlayerDataModule pdm = ModuleManager.Instance.GetModule<PlayerDataModule>() as PlayerDataModule;
+		PlayerDataModule pdm = ModuleManager.Instance.GetModule<PlayerDataModule>();
 		if(pdm == null){
 			return;
 		}
@@ -1032,7 +1032,7 @@ public class LoginModule : BaseObject {
 	
 	public void SetTimeOutReLoginLoginAgain()
 	{
-		PlayerDataModule pdm = ModuleManager.Instance.GetModule<PlayerDataModule>() as PlayerDataModule;
+		PlayerDataModule pdm = ModuleManager.Instance.GetModule<PlayerDataModule>();
 		if(pdm == null){
 			return;
 		}
@@ -1048,8 +1048,8 @@ public class LoginModule : BaseObject {
 	}
 	
 	private void FBAutoReLoginLoginAgain(BaseObject obj){
-		LoginModule loginModule = ModuleManager.Instance.GetModule<LoginModule>() as LoginModule;
-		PlayerDataModule pdm = ModuleManager.Instance.GetModule<PlayerDataModule>() as PlayerDataModule;
+		LoginModule loginModule = ModuleManager.Instance.GetModule<LoginModule>();
+		PlayerDataModule pdm = ModuleManager.Instance.GetModule<PlayerDataModule>();
 		if(pdm.isNeedReLogin){
 			return;
 		}
@@ -1068,7 +1068,7 @@ public class LoginModule : BaseObject {
 	
 	
 	private void FBAutoLoginAgain(BaseObject obj){
-		PlayerDataModule pdm = ModuleManager.Instance.GetModule<PlayerDataModule>() as PlayerDataModule;
+		PlayerDataModule pdm = ModuleManager.Instance.GetModule<PlayerDataModule>();
 		if(pdm.isAlreadyLogin){
 			return;
 		}
