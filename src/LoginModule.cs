@@ -60,18 +60,18 @@ public class LoginModule : BaseObject {
 	}
 	
 	public void setServerList(string name, string version, string state, string login_url, string bind_url, string rePost_url, List<ServerListInfo> serverlistinfo){
-		ServerList t = new ServerList();
-		t.name = name;
-		t.version = version;
-		t.state = state;
-		t.login_url = login_url;
-		t.bind_url = bind_url;
-		t.repost_url = rePost_url;
+		ServerList serverList = new ServerList();
+		serverList.name = name;
+		serverList.version = version;
+		serverList.state = state;
+		serverList.login_url = login_url;
+		serverList.bind_url = bind_url;
+		serverList.repost_url = rePost_url;
 		
 		for(int i = 0; i < serverlistinfo.Count; i++){
-			t.ServerListInfo.Add(serverlistinfo[i]);
+			serverList.ServerListInfo.Add(serverlistinfo[i]);
 		}
-		m_ServerList.Add(t);
+		m_ServerList.Add(serverList);
 	}
 	
 	public List<ServerList> getServerList(){
@@ -465,8 +465,8 @@ public class LoginModule : BaseObject {
 		}else{
 			form.AddField("usr", user.cymevelUserId);
 		}
-		int newRole = Convert.ToInt32(user.channel);
-		loginModule.ChannelNow = (TChannel)newRole;
+		int channel = Convert.ToInt32(user.channel);
+		loginModule.ChannelNow = (TChannel)channel;
 		form.AddField("self_channel", "216801902");
 		form.AddField("channel", 2.ToString());
 		form.AddField("login_token", user.loginToken);
@@ -789,14 +789,14 @@ public class LoginModule : BaseObject {
 	
 		try{
 			//得到这个类的类型
-			Type module = Assembly.GetExecutingAssembly().GetType(msgStruct.ClassName);
+			Type moduleType = Assembly.GetExecutingAssembly().GetType(msgStruct.ClassName);
 			
 			//取已注册的模块，没有时创建一个该类的实例
-			object obj = ModuleManager.Instance.GetModule(msgStruct.ClassName) ?? Activator.CreateInstance(module);
-			MethodInfo fi = module.GetMethod(msgStruct.MethodName, BindingFlags.IgnoreCase | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+			object obj = ModuleManager.Instance.GetModule(msgStruct.ClassName) ?? Activator.CreateInstance(moduleType);
+			MethodInfo method = moduleType.GetMethod(msgStruct.MethodName, BindingFlags.IgnoreCase | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
 			//执行指定方法
 			
-			fi.Invoke(obj, null);
+			method.Invoke(obj, null);
 		}
 		catch(Exception e){
 			GameDebug.LogError("load module data " + msgStruct.ClassName + "." + msgStruct.MethodName + " failed: " + e);
@@ -1024,9 +1024,9 @@ public class LoginModule : BaseObject {
 		}
 		
 			
-	    DateTime time = System.DateTime.Parse("01/01/1970");
-	    DateTime deltaTime = time.AddSeconds(Game.Instance.GetCurrentServerTime()+12);
-        pdm.AddTimeCountdown(deltaTime,FBAutoLoginAgain);
+	    DateTime epoch = System.DateTime.Parse("01/01/1970");
+	    DateTime deadline = epoch.AddSeconds(Game.Instance.GetCurrentServerTime()+12);
+        pdm.AddTimeCountdown(deadline,FBAutoLoginAgain);
 		
 	}
 	
@@ -1041,9 +1041,9 @@ public class LoginModule : BaseObject {
 		}
 		
 			
-	    DateTime time = System.DateTime.Parse("01/01/1970");
-	    DateTime deltaTime = time.AddSeconds(Game.Instance.GetCurrentServerTime()+12);
-        pdm.AddTimeCountdown(deltaTime,FBAutoReLoginLoginAgain);
+	    DateTime epoch = System.DateTime.Parse("01/01/1970");
+	    DateTime deadline = epoch.AddSeconds(Game.Instance.GetCurrentServerTime()+12);
+        pdm.AddTimeCountdown(deadline,FBAutoReLoginLoginAgain);
 		
 	}
 	
