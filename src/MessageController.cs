@@ -105,17 +105,17 @@ public class MessageController
     /// <summary>
     /// The same delegate may be added more than once, and it is then invoked once per entry.
     /// </summary>
-    public void AddNotification(string NotificationNames, ControllerHandler handler)
+    public void AddNotification(string notificationName, ControllerHandler handler)
     {
         List<ControllerHandler> lstDelegate = null;
-        if (!dicData.ContainsKey(NotificationNames))
+        if (!dicData.ContainsKey(notificationName))
         {
             lstDelegate = new List<ControllerHandler>();
-            dicData.Add(NotificationNames, lstDelegate);
+            dicData.Add(notificationName, lstDelegate);
         }
         else
         {
-            lstDelegate = dicData[NotificationNames];
+            lstDelegate = dicData[notificationName];
         }
         lstDelegate.Add(handler);
     }
@@ -124,18 +124,18 @@ public class MessageController
     /// Removes one matching entry. The list is dropped once it is empty, so the dispatcher lookup
     /// then misses quickly.
     /// </summary>
-    public void RemoveNotification(string NotificationNames, ControllerHandler handler)
+    public void RemoveNotification(string notificationName, ControllerHandler handler)
     {
-        if (dicData.ContainsKey(NotificationNames))
+        if (dicData.ContainsKey(notificationName))
         {
-            List<ControllerHandler> lstDelegate = dicData[NotificationNames];
+            List<ControllerHandler> lstDelegate = dicData[notificationName];
             if (lstDelegate.Contains(handler))
             {
                 lstDelegate.Remove(handler);
             }
             if (lstDelegate.Count <= 0)
             {
-                dicData.Remove(NotificationNames);
+                dicData.Remove(notificationName);
             }
         }
     }
@@ -143,28 +143,28 @@ public class MessageController
     /// <summary>
     /// 发送消息
     /// </summary>
-    /// <param name="NotificationNames"></param>
+    /// <param name="notificationName"></param>
     /// <param name="sender"></param>
     /// <param name="content"></param>
     /// <param name="isMapping"></param>
-    public void SendNotification(string NotificationNames, object sender, object content, bool isMapping)
+    public void SendNotification(string notificationName, object sender, object content, bool isMapping)
     {
-        SendNotification(new Notification(NotificationNames, sender, content), isMapping);
+        SendNotification(new Notification(notificationName, sender, content), isMapping);
     }
 
-    public void SendNotification(string NotificationNames, object sender, object content, bool isMapping, params object[] dicParams)
+    public void SendNotification(string notificationName, object sender, object content, bool isMapping, params object[] dicParams)
     {
-        SendNotification(new Notification(NotificationNames, sender, content, dicParams), isMapping);
+        SendNotification(new Notification(notificationName, sender, content, dicParams), isMapping);
     }
      
-    public void SendNotification(string NotificationNames, object sender)
+    public void SendNotification(string notificationName, object sender)
     {
-        SendNotification(new Notification(NotificationNames, sender, null), false);
+        SendNotification(new Notification(notificationName, sender, null), false);
     }
 
-    public void SendNotification(string NotificationNames, object sender, object content)
+    public void SendNotification(string notificationName, object sender, object content)
     {
-        SendNotification(new Notification(NotificationNames, sender, content), false);
+        SendNotification(new Notification(notificationName, sender, content), false);
     }
 
     /// <summary>
