@@ -79,9 +79,9 @@ public class LoginRobNoticeModules : BaseObject, IUpdate
 			foreach(object jd in list)
 			{
 				//类强转
-				LoginRobNoticeInfo firstItem = LoginRobNoticeInfo.LoginRobNotice_Item(jd as Dictionary<string, object>);
+				LoginRobNoticeInfo item = LoginRobNoticeInfo.LoginRobNotice_Item(jd as Dictionary<string, object>);
 				//临时添加到list;
-				Loglist.Add(firstItem);
+				Loglist.Add(item);
 			}
 		}
 
@@ -494,7 +494,7 @@ public class MailModule : BaseObject
 		Int32 money = msg.ReadInt32();//money
 		// The second value is the mail ID, read as Int32, whereas the common reward reply reads an
 		// Int64.
-		Int32 itemcount = msg.ReadInt32();//idx
+		Int32 idx = msg.ReadInt32();//idx
 		Int64 monTemp = Convert.ToInt64(Game.Instance.GameState["roleMoney"]);
 		// Money is added locally from the reply value; a negative amount lowers the balance.
 		Int64 mon = monTemp + money; 
@@ -503,7 +503,7 @@ public class MailModule : BaseObject
         notify.Send();
 
 		UInt64 roleid = (UInt64)Game.Instance.GameState["roleID"];
-		UInt64 mailID = (UInt64)itemcount;
+		UInt64 mailID = (UInt64)idx;
 		refreshSystemState(mailID);
 
 		Dictionary<string, object> dict = new Dictionary<string, object>();
