@@ -498,7 +498,7 @@ public class MailModule : BaseObject
 		Int64 monTemp = Convert.ToInt64(Game.Instance.GameState["roleMoney"]);
 		// Money is added locally from the reply value; a negative amount lowers the balance.
 		Int64 mon = monTemp + money; 
-		Game.Instance.GameState["roleMoney"] = Convert.ToInt64(mon);
+		Game.Instance.GameState["roleMoney"] = mon;
 		Notification notify = new Notification("ref_money_gui", this); 
         notify.Send();
 
@@ -534,7 +534,7 @@ public class MailModule : BaseObject
 
 		Int64 monTemp = Convert.ToInt64(Game.Instance.GameState["roleMoney"]);//roleMoney UInt64->int64
 		Int64 mon = monTemp + money; 
-		Game.Instance.GameState["roleMoney"] = Convert.ToInt64(mon);
+		Game.Instance.GameState["roleMoney"] = mon;
 		Notification notify = new Notification("ref_money_gui", this); 
         notify.Send();
 
