@@ -91,7 +91,7 @@ public class LoginRobNoticeInfo
 		// Every listed key must be present and parse, or this throws; nothing is defaulted. Note
 		// the wire keys differ from field names: lostMagicStone reads "lostDimensity" and
 		// isDiamondAttack reads "isPay".
-		LoginRobNoticeInfo tmpItem = new LoginRobNoticeInfo
+		return new LoginRobNoticeInfo
          {
              attackName = jd["attackName"].ToString(),//昵称
              attackID = int.Parse(jd["attackID"].ToString()),//RID
@@ -115,6 +115,5 @@ public class LoginRobNoticeInfo
 			 brokenRooms = int.Parse(jd["brokenRooms"].ToString()),
 			 isDiamondAttack = int.Parse( jd["isPay"].ToString() )
          };
-         return tmpItem;
      }
 }
