@@ -29,9 +29,9 @@ public class HandleCommonError : BaseObject
 		// Any error ends a pending request, so the connecting overlay is closed before the code is
 		// even examined.
 		UIManager.GetInstance().CloseUI(EnumUIType.MtConnectingGUI);
-        TErrorType t = (TErrorType)(msg.ReadInt32()); 
-        GameDebug.LogWarning(t.ToString());
-        switch (t)
+        TErrorType errorType = (TErrorType)(msg.ReadInt32()); 
+        GameDebug.LogWarning(errorType.ToString());
+        switch (errorType)
         {
             case TErrorType.TEC_MONEY_NOT_ENOUGH:
                 // The server sends the real balance, which replaces the client value so it cannot
