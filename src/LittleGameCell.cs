@@ -77,34 +77,34 @@ public class LittleGameCell : MonoBehaviour {
             Dictionary<string, ChallengeRoomIndexClass> ChallengeIndexDict = PlayerDataModule.ChallengeIndexDict;
             // Throws if m_sRoomType has no entry in ChallengeIndexDict; only the list being null
             // is handled.
-            List<ChallengeDetailClass> ChalDetailDict = ChallengeIndexDict[m_sRoomType].mChalDetailList;
-            if (ChalDetailDict == null) {
+            List<ChallengeDetailClass> ChalDetailList = ChallengeIndexDict[m_sRoomType].mChalDetailList;
+            if (ChalDetailList == null) {
                 return;
             }
             hasChallengeNow = false;
             // The details must be sorted by nOpenTime. DetailIndex ends on the last slot already
             // opened, and -1 means none has opened yet today.
-            for (int i = 0; i < ChalDetailDict.Count; i++) {
-                if (NowTimeAll > ChalDetailDict[i].nOpenTime) {
+            for (int i = 0; i < ChalDetailList.Count; i++) {
+                if (NowTimeAll > ChalDetailList[i].nOpenTime) {
                     DetailIndex = i;
                 }
-                if (NowTimeAll > ChalDetailDict[i].nOpenTime && NowTimeAll < ChalDetailDict[i].nCloseTime) {
+                if (NowTimeAll > ChalDetailList[i].nOpenTime && NowTimeAll < ChalDetailList[i].nCloseTime) {
                     hasChallengeNow = true;
                 }
             }
             string Result = string.Empty;
             string TempData = string.Empty;
             int SecondAll = 0;
-            if (DetailIndex <= ChalDetailDict.Count - 1) {
+            if (DetailIndex <= ChalDetailList.Count - 1) {
                 // Seconds until the next opening. Before the first slot it is the first open time
                 // minus now. After the last slot it wraps to tomorrow's first slot; e.g. at 82800
                 // with the first open at 3600, 86400-82800+3600 = 7200.
                 if (DetailIndex == -1) {
-                    SecondAll = ChalDetailDict[0].nOpenTime - NowTimeAll;
-                } else if (DetailIndex == ChalDetailDict.Count - 1) {
-                    SecondAll = DAY_SECONDS - NowTimeAll + ChalDetailDict[0].nOpenTime;
+                    SecondAll = ChalDetailList[0].nOpenTime - NowTimeAll;
+                } else if (DetailIndex == ChalDetailList.Count - 1) {
+                    SecondAll = DAY_SECONDS - NowTimeAll + ChalDetailList[0].nOpenTime;
                 } else {
-                    SecondAll = ChalDetailDict[DetailIndex + 1].nOpenTime - NowTimeAll;
+                    SecondAll = ChalDetailList[DetailIndex + 1].nOpenTime - NowTimeAll;
                 }
                 // Formats as H:M:S with no zero padding, so 7205 seconds shows as "2:0:5".
                 int SHour = SecondAll / 3600;
@@ -115,8 +115,8 @@ public class LittleGameCell : MonoBehaviour {
             }
             if (hasChallengeNow) {
                 Result = "Gaming Now...";
-                int ProgressTimeShow = ChalDetailDict[DetailIndex].nCloseTime - NowTimeAll;
-                int ProgressTimeAll = ChalDetailDict[DetailIndex].nCloseTime - ChalDetailDict[DetailIndex].nOpenTime;
+                int ProgressTimeShow = ChalDetailList[DetailIndex].nCloseTime - NowTimeAll;
+                int ProgressTimeAll = ChalDetailList[DetailIndex].nCloseTime - ChalDetailList[DetailIndex].nOpenTime;
                 // Fraction of the running slot still left: 1 at opening, falling to 0 at closing.
                 // A slot whose close equals its open would divide by zero.
                 ProgressTime.value = Convert.ToSingle(ProgressTimeShow) / Convert.ToSingle(ProgressTimeAll);
