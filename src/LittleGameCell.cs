@@ -185,19 +185,18 @@ public class LittleGameCell : MonoBehaviour {
             PanelChallenge.gameObject.SetActive(false);
             LblRoomName.alpha = 1;
             SkelNormal.gameObject.SetActive(true);
-            List<int> test = new List<int>();
             // RoomCoinDict must hold this room type.
-            test = PlayerDataModule.RoomCoinDict[m_Detail.sRoomType];
+            List<int> roomCoins = PlayerDataModule.RoomCoinDict[m_Detail.sRoomType];
             string MinBet = string.Empty;
             string MaxBet = string.Empty;
-            int MinBetNum = test[0];
+            int MinBetNum = roomCoins[0];
             // The max bet is taken as 200 times the min bet. Values of 1000 or more are shown in
             // whole thousands, so 1500 shows as "1K".
             int MaxBetNum = MinBetNum * 200;
             if (MinBetNum >= 1000) {
                 MinBet = "MIN BET : " + MinBetNum / 1000 + "K";
             } else {
-                MinBet = "MIN BET : " + test[0];
+                MinBet = "MIN BET : " + roomCoins[0];
             }
             if (MaxBetNum >= 1000) {
                 MaxBet = "MAX BET : " + MaxBetNum / 1000 + "K";
