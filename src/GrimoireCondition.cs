@@ -16,7 +16,6 @@ public class GrimoireCondition : XmlNodeData {
             if (int.TryParse(temp[0], out ConditionType))
             {
             }
-            int tem = 0;
             if (int.TryParse(temp[1], out ConditionValue))
             {
             }

@@ -73,7 +73,6 @@ public class LittleGameCell : MonoBehaviour {
 
         if (m_bIsChallenge) {
             int DetailIndex = -1;
-            PlayerDataModule module = ModuleManager.Instance.GetModule<PlayerDataModule>();
             Dictionary<string, ChallengeRoomIndexClass> ChallengeIndexDict = PlayerDataModule.ChallengeIndexDict;
             // Throws if m_sRoomType has no entry in ChallengeIndexDict; only the list being null
             // is handled.

@@ -89,7 +89,7 @@ public class MailGUI : BaseUI {
         } else {
             for (int i = TableMail.transform.childCount; i < mailList.Count; i++) {//用item免去每次search和clear。不然hold不住10W的玩家
 
-                GameObject showGameObj = NGUITools.AddChild(TableMail.gameObject, Resources.Load("Prefab/CasinoUI/MailCellGUI") as GameObject);
+                NGUITools.AddChild(TableMail.gameObject, Resources.Load("Prefab/CasinoUI/MailCellGUI") as GameObject);
 
             }
         }
