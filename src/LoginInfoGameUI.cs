@@ -27,16 +27,16 @@ public class LoginInfoGameUI : BaseUI
     {
         UIManager.SetButtonEventHandler(Btn_Login.gameObject, EnumButtonEvent.OnClick, SetLoginId, 0, 0);
         UIManager.SetButtonEventHandler(Btn_Back.gameObject, EnumButtonEvent.OnClick, ButtonBackReponse, 0, 0);
-        GameObject list = (GameObject)Resources.Load("Prefab/UI/control/LoginIntoGameCell");
+        GameObject cellPrefab = (GameObject)Resources.Load("Prefab/UI/control/LoginIntoGameCell");
 
         // Cells stack downward from y = 85 in 40-unit steps: 85, 45, 5, -35 and so on, following
         // the dictionary's order.
-        float m_LowZ = 85;
+        float cellY = 85;
         if (LoginData.Instance().dicAllServer.Count != 0)
         {
             foreach (KeyValuePair<int, ServerInfo> keyvalue in LoginData.Instance().dicAllServer)
             {
-                GameObject obj = NGUITools.AddChild(Pan_List.gameObject, list);
+                GameObject obj = NGUITools.AddChild(Pan_List.gameObject, cellPrefab);
 
                 LoginInfoGameCell t_LoginInfoGameCell = obj.GetComponent<LoginInfoGameCell>();
                 // The server ID travels as param1, so CheckOn can read it without looking up the
@@ -44,9 +44,9 @@ public class LoginInfoGameUI : BaseUI
                 UIManager.SetButtonEventHandler(t_LoginInfoGameCell.gameObject, EnumButtonEvent.OnClick, CheckOn, keyvalue.Key, 0);
                 t_LoginInfoGameCell.SetCellData(keyvalue.Value);
 
-                Vector3 pos = new Vector3(0, m_LowZ, 0);
+                Vector3 pos = new Vector3(0, cellY, 0);
                 t_LoginInfoGameCell.transform.localPosition = pos;
-                m_LowZ += -40;
+                cellY += -40;
                 cellList.Add(t_LoginInfoGameCell);
             }
         }
