@@ -70,7 +70,7 @@ public class LoginInfoGameUI : BaseUI
         {
             for (int i = 0; i < cellList.Count; i++)
             {
-                LoginInfoGameCell cell = (LoginInfoGameCell)cellList[i];
+                LoginInfoGameCell cell = cellList[i];
                 cell.IsSelect(false);
             }
             script.IsSelect(true);

@@ -101,7 +101,7 @@ public class MailGUI : BaseUI {
             MailCellGUI item = showGameObj.GetComponent<MailCellGUI>();
             item.showMailInfo(mailList[i], i);
 
-            UIManager.SetButtonEventHandler(showGameObj.gameObject, EnumButtonEvent.OnClick, SelectMail, i, i);
+            UIManager.SetButtonEventHandler(showGameObj, EnumButtonEvent.OnClick, SelectMail, i, i);
         }
         TableMail.repositionNow = true;
     }

@@ -48,7 +48,7 @@ public class MainChooseGUI : MonoBehaviour {
                 continue;
             }
             GameObject clickbutton = Grid_Games.transform.GetChild(i).gameObject;
-            UIManager.SetButtonEventHandler(clickbutton.gameObject, EnumButtonEvent.OnClick, EnterGameScene, i, 0);
+            UIManager.SetButtonEventHandler(clickbutton, EnumButtonEvent.OnClick, EnterGameScene, i, 0);
 
 
         }
