@@ -43,8 +43,8 @@ public class MainChooseGUI : MonoBehaviour {
         // index i is taken as the grid child position, and Grid_Games needs at least as many
         // children as there are entries.
         for (int i = 0; i < GameIndexDict.Count; i++) {
-            KeyValuePair<string, GameIndexClass> temp = GameIndexDict.ElementAt(i);
-            if (temp.Value == null) {
+            KeyValuePair<string, GameIndexClass> entry = GameIndexDict.ElementAt(i);
+            if (entry.Value == null) {
                 continue;
             }
             GameObject clickbutton = Grid_Games.transform.GetChild(i).gameObject;

@@ -88,8 +88,8 @@ public class MessageModule : BaseObject, IUpdate
     //登陆中通知数据角色
     public static void CB_LOAD_PLAYER(Net.Message msg)
     {
-        LoginModule loginmodul = ModuleManager.Instance.GetModule<LoginModule>();
-        loginmodul.SetLoginStep(EnumLoginModuleStep.GOINGAME);
+        LoginModule loginModule = ModuleManager.Instance.GetModule<LoginModule>();
+        loginModule.SetLoginStep(EnumLoginModuleStep.GOINGAME);
     }
     #endregion
 
