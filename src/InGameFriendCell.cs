@@ -18,7 +18,7 @@ public class InGameFriendCell : MonoBehaviour {
         if (null == module) {                                                                                                   
             return;                                                                                                                 
         }
-        if (data.channel_id == 10) {
+        if (data.channel_id == (int)TChannel.CHANNEL_FACEBOOK) {
             SptFB.alpha = 1;
             try {
                 // Without a cached picture the role icon is shown and a 128 by 128 Facebook

@@ -812,7 +812,7 @@ public class LoginModule : BaseObject {
 		string account = Utilities.GetMD5Hash32(PlatformTools.GetIns().GetMacAddress());
 		form.AddField("guestname", account);
 		form.AddField("session", FB.AccessToken);
-		form.AddField("channel", 10);
+		form.AddField("channel", (int)TChannel.CHANNEL_FACEBOOK);
 		string url = m_bind_url;
 		GameDebug.Log(" send bind facebook url: " +url);
 		www = new WWW(url, form);
