@@ -45,7 +45,7 @@ public class IdleAction : MonoBehaviour
         }
         else
         {
-            float animationTime = 1.0f;
+            float animationTime = CHANGE_SHOW_TIME;
 
             if (!string.IsNullOrEmpty(AfterAnimationName))
             {
