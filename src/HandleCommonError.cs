@@ -37,8 +37,8 @@ public class HandleCommonError : BaseObject
                 // The server sends the real balance, which replaces the client value so it cannot
                 // stay too high.
                 long money = msg.ReadInt64();
-                PlayerDataModule mPlayerSate = ModuleManager.Instance.GetModule<PlayerDataModule>();
-                mPlayerSate.ChangePlayerData("roleMoney", money);
+                PlayerDataModule moneyPlayerModule = ModuleManager.Instance.GetModule<PlayerDataModule>();
+                moneyPlayerModule.ChangePlayerData("roleMoney", money);
 
                 GameMessage.ShowMessage("Not Enough Coins");
                 
@@ -140,8 +140,8 @@ public class HandleCommonError : BaseObject
                 GameMessage.ShowMessage(" Not Enough Rooms!!! ");
                 // The game flag is cleared and the game UI is closed before the scene reloads, so
                 // the reloaded scene starts outside a game.
-                PlayerDataModule mHeroModule = ModuleManager.Instance.GetModule<PlayerDataModule>();
-                mHeroModule.IsGaming = false;
+                PlayerDataModule roomPlayerModule = ModuleManager.Instance.GetModule<PlayerDataModule>();
+                roomPlayerModule.IsGaming = false;
                 UIManager.GetInstance().CloseUI(EnumUIType.MainGameGUI);
                 Application.LoadLevel("BlackJackScene");
                    break;
