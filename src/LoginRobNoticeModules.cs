@@ -594,18 +594,18 @@ public class MailModule : BaseObject
 	/// </summary>
 	string analysisString(string mailContent, string regexStr)
 	{
-		string insertSum = string.Empty;
+		string tagValue = string.Empty;
 		try
 		{
 			System.Text.RegularExpressions.Regex rx = new System.Text.RegularExpressions.Regex(regexStr);
 			System.Text.RegularExpressions.Match mat= rx.Match(mailContent);
 			if (!mat.Success)
-				return insertSum;
+				return tagValue;
 			int startPos = mat.Index+ mat.Length;
 			// A tag at the very end of the content has no value, so empty is returned.
 			if (startPos >= mailContent.Length)
 			{
-				return insertSum;
+				return tagValue;
 			}
 			mailContent = mailContent.Substring(startPos);
 			
@@ -614,17 +614,17 @@ public class MailModule : BaseObject
 				char ch = mailContent[i];
 				if (ch == ';')
 					break;
-				insertSum += ch;
+				tagValue += ch;
 			}
 			
-			return insertSum;
+			return tagValue;
 		}
 		catch(Exception exc)
 		{
 			GameDebug.Log(" analysisString " + exc.ToString());
 		}
 		
-		return insertSum; 
+		return tagValue; 
 	}
 	
 	public void sendSystemDelete(UInt64 mailID)
