@@ -156,36 +156,36 @@ public class LittleGameCell : MonoBehaviour {
         }
     }
 
-    public void SetRoomCell(GameDetailClass m_Detail) {
+    public void SetRoomCell(GameDetailClass detail) {
         // Baseline for the 11-second animation rhythm in Update.
         nFirstSetTime = System.Convert.ToInt32(Game.Instance.GetServerTime() % DAY_SECONDS);
 
-        Texture Bg = ResourcesManager.Instance.GetResources(m_Detail.sRoomBg) as Texture;
+        Texture Bg = ResourcesManager.Instance.GetResources(detail.sRoomBg) as Texture;
         if (Bg != null) {
             TexBG.mainTexture = Bg;
         }
 
-        Texture Role = ResourcesManager.Instance.GetResources(m_Detail.sRoomIcon) as Texture;
+        Texture Role = ResourcesManager.Instance.GetResources(detail.sRoomIcon) as Texture;
         if (Role != null) {
             TexRole.mainTexture = Role;
         }
 
         //设置元素
-        LblRoomName.text = m_Detail.sRoomName.ToString();
-        EnterSceneName = m_Detail.sRoomScene;
+        LblRoomName.text = detail.sRoomName.ToString();
+        EnterSceneName = detail.sRoomScene;
 
-        if (m_Detail.eChallengeType == GameOrChallenge.Challenge) {
+        if (detail.eChallengeType == GameOrChallenge.Challenge) {
             PanelChallenge.gameObject.SetActive(true);
             LblRoomName.alpha = 0;
             SkelChallenge.gameObject.SetActive(true);
             m_bIsChallenge = true;
-            m_sRoomType = m_Detail.sRoomType;
+            m_sRoomType = detail.sRoomType;
         } else {
             PanelChallenge.gameObject.SetActive(false);
             LblRoomName.alpha = 1;
             SkelNormal.gameObject.SetActive(true);
             // RoomCoinDict must hold this room type.
-            List<int> roomCoins = PlayerDataModule.RoomCoinDict[m_Detail.sRoomType];
+            List<int> roomCoins = PlayerDataModule.RoomCoinDict[detail.sRoomType];
             string MinBet = string.Empty;
             string MaxBet = string.Empty;
             int MinBetNum = roomCoins[0];

@@ -10,20 +10,20 @@ public class MainGameCell : MonoBehaviour {
     public TweenPosition TPos;
     public string EnterSceneName;
 
-    public void SetMainGameCell(GameIndexClass m_Index)
+    public void SetMainGameCell(GameIndexClass gameIndex)
     {
-        Texture Bg = ResourcesManager.Instance.GetResources(m_Index.sGameBg) as Texture;
+        Texture Bg = ResourcesManager.Instance.GetResources(gameIndex.sGameBg) as Texture;
         if (Bg != null) {
             TexBG.mainTexture = Bg;
         }
 
-        Texture Role = ResourcesManager.Instance.GetResources(m_Index.sGameIcon) as Texture;
+        Texture Role = ResourcesManager.Instance.GetResources(gameIndex.sGameIcon) as Texture;
         if (Role != null) {
             TexRole.mainTexture = Role;
         }
 
         LblGameName.text = string.Empty;
-        EnterSceneName = m_Index.sEnterScene;
+        EnterSceneName = gameIndex.sEnterScene;
     }
 
     public void SetTween(int index,float weidth) {
