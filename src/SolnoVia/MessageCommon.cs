@@ -64,9 +64,7 @@ namespace SolnoVia {
         [ProtoEnum(Name = @"MSG_CHAT", Value = 1)]
         MSG_CHAT = 1,
 
-        // Names the serializer and the client give these values.
-        TMsgChannel_World = 0,
-        TMsgChannel_Private = 1,
+        // The name the client gives this value.
         CHAT_CHANNEL_NOTICE = MSG_SYSTEM
     }
     
@@ -138,27 +136,7 @@ namespace SolnoVia {
         SYNC_ARENA_RANKING = 16,
             
         [ProtoEnum(Name = @"SYNC_BUILD_LEVEL", Value = 17)]
-        SYNC_BUILD_LEVEL = 17,
-
-        // Names the serializer gives these values.
-        SYNC_DATA_START = 0,
-        SYNC_DATA_POSITION = 1,
-        SYNC_DATA_ROTATION = 2,
-        SYNC_DATA_SIZE = 3,
-        SYNC_DATA_SCALE = 4,
-        SYNC_DATA_BLENDSHAPE = 5,
-        SYNC_DATA_BONEDPOSITION = 6,
-        SYNC_DATA_BONEDROTATION = 7,
-        SYNC_DATA_BONEDSIZE = 8,
-        SYNC_DATA_BONEDSCALE = 9,
-        SYNC_DATA_ANIMEVENT = 10,
-        SYNC_DATA_TERRAINPATCH = 11,
-        SYNC_DATA_TERRAINHOLE = 12,
-        SYNC_DATA_GRASSPLACE = 13,
-        SYNC_DATA_MODIFY_GRASS = 14,
-        SYNC_DATA_STATUSEVENT = 15,
-        SYNC_DATA_CUSTOMEVENT = 16,
-        SYNC_DATA_END = 17
+        SYNC_BUILD_LEVEL = 17
     }
     
     /// <summary>

@@ -58,23 +58,7 @@ namespace SolnoVia
 		TexasPokerStateEndRiver = 12,
 		
 		[global::ProtoBuf.ProtoEnumAttribute(Name=@"TexasPokerStateShowdown", Value=13)]
-		TexasPokerStateShowdown = 13,
-
-		// Names the serializer gives these values.
-		EPS_NULL = 0,
-		EPS_START = 1,
-		EPS_SMALLBLIND = 2,
-		EPS_BIGBLIND = 3,
-		EPS_BUTTON = 4,
-		EPS_CALL = 5,
-		EPS_ALLIN = 6,
-		EPS_FOLD = 7,
-		EPS_CHECK = 8,
-		EPS_RAISE = 9,
-		EPS_WIN = 10,
-		EPS_LOSE = 11,
-		EPS_TIE = 12,
-		EPS_LEAVE = 13
+		TexasPokerStateShowdown = 13
 	}
 	
 	[global::ProtoBuf.ProtoContractAttribute(Name=@"TUdpControlCmd")]
@@ -88,11 +72,7 @@ namespace SolnoVia
 		PROTO_CMD_ACK = 1,
 		
 		[global::ProtoBuf.ProtoEnumAttribute(Name=@"PROTO_CMD_HEARTBEAT", Value=2)]
-		PROTO_CMD_HEARTBEAT = 2,
-
-		// Names the serializer gives these values.
-		EUDP_CONTROLL_SYN = 1,
-		EUDP_CONTROLL_ACK = 2
+		PROTO_CMD_HEARTBEAT = 2
 	}
 	
 	[global::ProtoBuf.ProtoContractAttribute(Name=@"TUdpControlFlag")]
@@ -107,11 +87,7 @@ namespace SolnoVia
 		/// tested separately.
 		/// </summary>
 		[global::ProtoBuf.ProtoEnumAttribute(Name=@"PROTO_NEED_ACK", Value=128)]
-		PROTO_NEED_ACK = 128,
-
-		// Names the serializer gives these values.
-		EUDP_CONTROLL_CRC = 1,
-		EUDP_CONTROLL_ENCRYPT = 128
+		PROTO_NEED_ACK = 128
 	}
 	
 	[global::ProtoBuf.ProtoContractAttribute(Name=@"TViewState")]
@@ -125,11 +101,7 @@ namespace SolnoVia
 		VIEW_NONE = 1,
 		
 		[global::ProtoBuf.ProtoEnumAttribute(Name=@"VIEW_HAVE", Value=2)]
-		VIEW_HAVE = 2,
-
-		// Names the serializer gives these values.
-		UI_PREVIEW = 1,
-		UI_MAINMENU = 2
+		VIEW_HAVE = 2
 	}
 	
 }

@@ -440,10 +440,10 @@ namespace SolnoVia
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 				switch (channel)
 				{
-				case TMsgChannel.TMsgChannel_World:
+				case TMsgChannel.MSG_SYSTEM:
 					ProtoWriter.WriteInt32(0, dest);
 					break;
-				case TMsgChannel.TMsgChannel_Private:
+				case TMsgChannel.MSG_CHAT:
 					ProtoWriter.WriteInt32(1, dest);
 					break;
 				default:
@@ -539,10 +539,10 @@ namespace SolnoVia
 					switch (num)
 					{
 					case 0:
-						channel = TMsgChannel.TMsgChannel_World;
+						channel = TMsgChannel.MSG_SYSTEM;
 						break;
 					case 1:
-						channel = TMsgChannel.TMsgChannel_Private;
+						channel = TMsgChannel.MSG_CHAT;
 						break;
 					default:
 						source.ThrowEnumException(typeof(TMsgChannel), num);

@@ -825,16 +825,16 @@ public sealed partial class ProtobufSerializer : pb::Meta.TypeModel {
             // the wire therefore stay the same even if the enum's own numbering changes.
             switch (instance.kpi_type)
             {
-                case global::SolnoVia.TKPIType.DARK_RK_P1:
+                case global::SolnoVia.TKPIType.KPI_BJ_WIN_COUNT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::SolnoVia.TKPIType.DARK_RK_P2:
+                case global::SolnoVia.TKPIType.KPI_BJ_WIN_MONEY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::SolnoVia.TKPIType.LAND_RK:
+                case global::SolnoVia.TKPIType.KPI_BJ_LOSE_COUNT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case global::SolnoVia.TKPIType.MONEY:
+                case global::SolnoVia.TKPIType.KPI_BJ_LOSE_MONEY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
                 default:

@@ -38,16 +38,16 @@ namespace SolnoVia
                         switch (rawValue)
                         {
                             case 1:
-                                kpiType = TKPIType.TKT_PLAYER_RECHARGE;
+                                kpiType = TKPIType.KPI_BJ_WIN_COUNT;
                                 break;
                             case 2:
-                                kpiType = TKPIType.TKT_PAOWA_BLOCK;
+                                kpiType = TKPIType.KPI_BJ_WIN_MONEY;
                                 break;
                             case 3:
-                                kpiType = TKPIType.TKT_3;
+                                kpiType = TKPIType.KPI_BJ_LOSE_COUNT;
                                 break;
                             case 4:
-                                kpiType = TKPIType.TKT_4;
+                                kpiType = TKPIType.KPI_BJ_LOSE_MONEY;
                                 break;
                             default:
                                 // ThrowEnumException throws, so the assignment after this switch

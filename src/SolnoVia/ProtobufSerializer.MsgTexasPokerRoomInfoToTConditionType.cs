@@ -313,7 +313,7 @@ namespace SolnoVia
 
 		static void WriteTexasPokerState(TTexasPokerState value, ProtoWriter dest)
 		{
-			WriteInRange((int)value, (int)TTexasPokerState.EPS_NULL, (int)TTexasPokerState.EPS_LEAVE, value, dest);
+			WriteInRange((int)value, (int)TTexasPokerState.TexasPokerStateStartGame, (int)TTexasPokerState.TexasPokerStateShowdown, value, dest);
 		}
 
 		static void WriteInRange(int number, int min, int max, object value, ProtoWriter dest)

@@ -19,48 +19,48 @@ namespace SolnoVia
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (value)
 			{
-			case TPokerModle.START:
-				ProtoWriter.WriteInt32((int)TPokerModle.START, dest);
+			case TPokerModle.POKER_NULL:
+				ProtoWriter.WriteInt32((int)TPokerModle.POKER_NULL, dest);
 				break;
 
-			case TPokerModle.FIRSTHAND:
-				ProtoWriter.WriteInt32((int)TPokerModle.FIRSTHAND, dest);
+			case TPokerModle.POKER_HIGT_CARD:
+				ProtoWriter.WriteInt32((int)TPokerModle.POKER_HIGT_CARD, dest);
 				break;
 
-			case TPokerModle.GHOSTPLAY:
-				ProtoWriter.WriteInt32((int)TPokerModle.GHOSTPLAY, dest);
+			case TPokerModle.POKER_ONE_PAIR:
+				ProtoWriter.WriteInt32((int)TPokerModle.POKER_ONE_PAIR, dest);
 				break;
 
-			case TPokerModle.GHOSTUP:
-				ProtoWriter.WriteInt32((int)TPokerModle.GHOSTUP, dest);
+			case TPokerModle.POKER_TWO_PAIRS:
+				ProtoWriter.WriteInt32((int)TPokerModle.POKER_TWO_PAIRS, dest);
 				break;
 
-			case TPokerModle.BLACK3PLAY:
-				ProtoWriter.WriteInt32((int)TPokerModle.BLACK3PLAY, dest);
+			case TPokerModle.POKER_THREE_KIND:
+				ProtoWriter.WriteInt32((int)TPokerModle.POKER_THREE_KIND, dest);
 				break;
 
-			case TPokerModle.BLACK3UP:
-				ProtoWriter.WriteInt32((int)TPokerModle.BLACK3UP, dest);
+			case TPokerModle.POKER_STRAIGHT:
+				ProtoWriter.WriteInt32((int)TPokerModle.POKER_STRAIGHT, dest);
 				break;
 
-			case TPokerModle.TIANGUANPLAY:
-				ProtoWriter.WriteInt32((int)TPokerModle.TIANGUANPLAY, dest);
+			case TPokerModle.POKER_FLUSH:
+				ProtoWriter.WriteInt32((int)TPokerModle.POKER_FLUSH, dest);
 				break;
 
-			case TPokerModle.TIANGUANUP:
-				ProtoWriter.WriteInt32((int)TPokerModle.TIANGUANUP, dest);
+			case TPokerModle.POKER_FULL_HOUSE:
+				ProtoWriter.WriteInt32((int)TPokerModle.POKER_FULL_HOUSE, dest);
 				break;
 
-			case TPokerModle.PAODEKUAIPLAY:
-				ProtoWriter.WriteInt32((int)TPokerModle.PAODEKUAIPLAY, dest);
+			case TPokerModle.POKER_FOUR_KIND:
+				ProtoWriter.WriteInt32((int)TPokerModle.POKER_FOUR_KIND, dest);
 				break;
 
-			case TPokerModle.PAODEKUAIUP:
-				ProtoWriter.WriteInt32((int)TPokerModle.PAODEKUAIUP, dest);
+			case TPokerModle.POKER_STRAIGHT_FLUSH:
+				ProtoWriter.WriteInt32((int)TPokerModle.POKER_STRAIGHT_FLUSH, dest);
 				break;
 
-			case TPokerModle.PAOHUZIPLAY:
-				ProtoWriter.WriteInt32((int)TPokerModle.PAOHUZIPLAY, dest);
+			case TPokerModle.POKER_ROYAL_FLUSH:
+				ProtoWriter.WriteInt32((int)TPokerModle.POKER_ROYAL_FLUSH, dest);
 				break;
 
 			default:
@@ -84,34 +84,34 @@ namespace SolnoVia
 			switch (value)
 			{
 			case 0:
-				return TPokerModle.START;
+				return TPokerModle.POKER_NULL;
 			case 1:
-				return TPokerModle.FIRSTHAND;
+				return TPokerModle.POKER_HIGT_CARD;
 			case 2:
-				return TPokerModle.GHOSTPLAY;
+				return TPokerModle.POKER_ONE_PAIR;
 			case 3:
-				return TPokerModle.GHOSTUP;
+				return TPokerModle.POKER_TWO_PAIRS;
 			case 4:
-				return TPokerModle.BLACK3PLAY;
+				return TPokerModle.POKER_THREE_KIND;
 			case 5:
-				return TPokerModle.BLACK3UP;
+				return TPokerModle.POKER_STRAIGHT;
 			case 6:
-				return TPokerModle.TIANGUANPLAY;
+				return TPokerModle.POKER_FLUSH;
 			case 7:
-				return TPokerModle.TIANGUANUP;
+				return TPokerModle.POKER_FULL_HOUSE;
 			case 8:
-				return TPokerModle.PAODEKUAIPLAY;
+				return TPokerModle.POKER_FOUR_KIND;
 			case 9:
-				return TPokerModle.PAODEKUAIUP;
+				return TPokerModle.POKER_STRAIGHT_FLUSH;
 			case 10:
-				return TPokerModle.PAOHUZIPLAY;
+				return TPokerModle.POKER_ROYAL_FLUSH;
 			default:
 				source.ThrowEnumException(typeof (TPokerModle), value);
 				break;
 			}
 			// This is reached only if ThrowEnumException returns. C# requires a value on every
 			// path.
-			return TPokerModle.START;
+			return TPokerModle.POKER_NULL;
 		}
 
 		static void Write(TPokerRoleState value, ProtoWriter dest)
@@ -120,25 +120,25 @@ namespace SolnoVia
 			switch (value)
 			{
 			// Only the five single states are written; a combined value such as
-			// EFS_ACTIVE|EFS_LOSE falls to the default and throws.
-			case TPokerRoleState.EFS_NULL:
-				ProtoWriter.WriteInt32((int)TPokerRoleState.EFS_NULL, dest);
+			// ROLE_MAKERS|ROLE_BIG_POUR falls to the default and throws.
+			case TPokerRoleState.ROLE_NORMAL:
+				ProtoWriter.WriteInt32((int)TPokerRoleState.ROLE_NORMAL, dest);
 				break;
 
-			case TPokerRoleState.EFS_ACTIVE:
-				ProtoWriter.WriteInt32((int)TPokerRoleState.EFS_ACTIVE, dest);
+			case TPokerRoleState.ROLE_MAKERS:
+				ProtoWriter.WriteInt32((int)TPokerRoleState.ROLE_MAKERS, dest);
 				break;
 
-			case TPokerRoleState.EFS_INACTIVE:
-				ProtoWriter.WriteInt32((int)TPokerRoleState.EFS_INACTIVE, dest);
+			case TPokerRoleState.ROLE_LESS_POUR:
+				ProtoWriter.WriteInt32((int)TPokerRoleState.ROLE_LESS_POUR, dest);
 				break;
 
-			case TPokerRoleState.EFS_LOSE:
-				ProtoWriter.WriteInt32((int)TPokerRoleState.EFS_LOSE, dest);
+			case TPokerRoleState.ROLE_BIG_POUR:
+				ProtoWriter.WriteInt32((int)TPokerRoleState.ROLE_BIG_POUR, dest);
 				break;
 
-			case TPokerRoleState.EFS_QUIT:
-				ProtoWriter.WriteInt32((int)TPokerRoleState.EFS_QUIT, dest);
+			case TPokerRoleState.ROLE_ABANDON:
+				ProtoWriter.WriteInt32((int)TPokerRoleState.ROLE_ABANDON, dest);
 				break;
 
 			default:
@@ -157,22 +157,22 @@ namespace SolnoVia
 			// (int)value, so each member's numeric value must equal the number mapped here or it
 			// cannot be read back.
 			case 1:
-				return TPokerRoleState.EFS_NULL;
+				return TPokerRoleState.ROLE_NORMAL;
 			case 2:
-				return TPokerRoleState.EFS_ACTIVE;
+				return TPokerRoleState.ROLE_MAKERS;
 			case 4:
-				return TPokerRoleState.EFS_INACTIVE;
+				return TPokerRoleState.ROLE_LESS_POUR;
 			case 8:
-				return TPokerRoleState.EFS_LOSE;
+				return TPokerRoleState.ROLE_BIG_POUR;
 			case 16:
-				return TPokerRoleState.EFS_QUIT;
+				return TPokerRoleState.ROLE_ABANDON;
 			default:
 				source.ThrowEnumException(typeof (TPokerRoleState), value);
 				break;
 			}
-			// This is reached only if ThrowEnumException returns. EFS_NULL maps to 1 on the wire,
+			// This is reached only if ThrowEnumException returns. ROLE_NORMAL maps to 1 on the wire,
 			// not 0.
-			return TPokerRoleState.EFS_NULL;
+			return TPokerRoleState.ROLE_NORMAL;
 		}
 
 		static void Write(TRobotLuaEvent value, ProtoWriter dest)
@@ -180,16 +180,16 @@ namespace SolnoVia
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (value)
 			{
-			case TRobotLuaEvent.EVENT_NONE:
-				ProtoWriter.WriteInt32((int)TRobotLuaEvent.EVENT_NONE, dest);
+			case TRobotLuaEvent.ROBOT_EVENT_INVALID:
+				ProtoWriter.WriteInt32((int)TRobotLuaEvent.ROBOT_EVENT_INVALID, dest);
 				break;
 
-			case TRobotLuaEvent.EVENT_SITDOWN:
-				ProtoWriter.WriteInt32((int)TRobotLuaEvent.EVENT_SITDOWN, dest);
+			case TRobotLuaEvent.ROBOT_EVENT_REGSTEREVENT:
+				ProtoWriter.WriteInt32((int)TRobotLuaEvent.ROBOT_EVENT_REGSTEREVENT, dest);
 				break;
 
-			case TRobotLuaEvent.EVENT_READY:
-				ProtoWriter.WriteInt32((int)TRobotLuaEvent.EVENT_READY, dest);
+			case TRobotLuaEvent.ROBOT_EVENT_USEITEM:
+				ProtoWriter.WriteInt32((int)TRobotLuaEvent.ROBOT_EVENT_USEITEM, dest);
 				break;
 
 			default:
@@ -200,21 +200,21 @@ namespace SolnoVia
 
 		static TRobotLuaEvent Read(TRobotLuaEvent existingValue, ProtoReader source)
 		{
-			// Accepts 0 to 2 only. Any larger value throws instead of being treated as EVENT_NONE.
+			// Accepts 0 to 2 only. Any larger value throws instead of being treated as ROBOT_EVENT_INVALID.
 			int value = source.ReadInt32();
 			switch (value)
 			{
 			case 0:
-				return TRobotLuaEvent.EVENT_NONE;
+				return TRobotLuaEvent.ROBOT_EVENT_INVALID;
 			case 1:
-				return TRobotLuaEvent.EVENT_SITDOWN;
+				return TRobotLuaEvent.ROBOT_EVENT_REGSTEREVENT;
 			case 2:
-				return TRobotLuaEvent.EVENT_READY;
+				return TRobotLuaEvent.ROBOT_EVENT_USEITEM;
 			default:
 				source.ThrowEnumException(typeof (TRobotLuaEvent), value);
 				break;
 			}
-			return TRobotLuaEvent.EVENT_NONE;
+			return TRobotLuaEvent.ROBOT_EVENT_INVALID;
 		}
 
 		static void Write(TSyncDataType value, ProtoWriter dest)
@@ -222,78 +222,76 @@ namespace SolnoVia
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (value)
 			{
-			// SYNC_DATA_START and SYNC_DATA_END are valid payloads and are written, not treated as
-			// bounds.
-			case TSyncDataType.SYNC_DATA_START:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_START, dest);
+			case TSyncDataType.SYNC_LEADER_HERO_ID:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_LEADER_HERO_ID, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_POSITION:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_POSITION, dest);
+			case TSyncDataType.SYNC_ROLE_NAME:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_ROLE_NAME, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_ROTATION:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_ROTATION, dest);
+			case TSyncDataType.SYNC_ROLE_LEVEL:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_ROLE_LEVEL, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_SIZE:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_SIZE, dest);
+			case TSyncDataType.SYNC_FRIEND_FIGHT_COUNT:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_FRIEND_FIGHT_COUNT, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_SCALE:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_SCALE, dest);
+			case TSyncDataType.SYNC_MONEY:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_MONEY, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_BLENDSHAPE:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_BLENDSHAPE, dest);
+			case TSyncDataType.SYNC_ADD_MONEY:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_ADD_MONEY, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_BONEDPOSITION:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_BONEDPOSITION, dest);
+			case TSyncDataType.SYNC_LEVEL:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_LEVEL, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_BONEDROTATION:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_BONEDROTATION, dest);
+			case TSyncDataType.SYNC_ARENA_COUNT:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_ARENA_COUNT, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_BONEDSIZE:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_BONEDSIZE, dest);
+			case TSyncDataType.SYNC_FRIEND_COUNT:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_FRIEND_COUNT, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_BONEDSCALE:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_BONEDSCALE, dest);
+			case TSyncDataType.SYNC_ADD_RMB:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_ADD_RMB, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_ANIMEVENT:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_ANIMEVENT, dest);
+			case TSyncDataType.SYNC_ADD_FRIEND:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_ADD_FRIEND, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_TERRAINPATCH:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_TERRAINPATCH, dest);
+			case TSyncDataType.SYNC_ADD_BLACK:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_ADD_BLACK, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_TERRAINHOLE:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_TERRAINHOLE, dest);
+			case TSyncDataType.SYNC_DEL_FRIEND:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DEL_FRIEND, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_GRASSPLACE:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_GRASSPLACE, dest);
+			case TSyncDataType.SYNC_DEL_BLACK:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DEL_BLACK, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_MODIFY_GRASS:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_MODIFY_GRASS, dest);
+			case TSyncDataType.SYNC_PVP_SCORE:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_PVP_SCORE, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_STATUSEVENT:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_STATUSEVENT, dest);
+			case TSyncDataType.SYNC_ROLE_STATE:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_ROLE_STATE, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_CUSTOMEVENT:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_CUSTOMEVENT, dest);
+			case TSyncDataType.SYNC_ARENA_RANKING:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_ARENA_RANKING, dest);
 				break;
 
-			case TSyncDataType.SYNC_DATA_END:
-				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_DATA_END, dest);
+			case TSyncDataType.SYNC_BUILD_LEVEL:
+				ProtoWriter.WriteInt32((int)TSyncDataType.SYNC_BUILD_LEVEL, dest);
 				break;
 
 			default:
@@ -307,49 +305,48 @@ namespace SolnoVia
 			int value = source.ReadInt32();
 			switch (value)
 			{
-			// The values 0–17 are contiguous. SYNC_DATA_START and SYNC_DATA_END are ordinary
-			// values here and are read like any other.
+			// The values 0–17 are contiguous.
 			case 0:
-				return TSyncDataType.SYNC_DATA_START;
+				return TSyncDataType.SYNC_LEADER_HERO_ID;
 			case 1:
-				return TSyncDataType.SYNC_DATA_POSITION;
+				return TSyncDataType.SYNC_ROLE_NAME;
 			case 2:
-				return TSyncDataType.SYNC_DATA_ROTATION;
+				return TSyncDataType.SYNC_ROLE_LEVEL;
 			case 3:
-				return TSyncDataType.SYNC_DATA_SIZE;
+				return TSyncDataType.SYNC_FRIEND_FIGHT_COUNT;
 			case 4:
-				return TSyncDataType.SYNC_DATA_SCALE;
+				return TSyncDataType.SYNC_MONEY;
 			case 5:
-				return TSyncDataType.SYNC_DATA_BLENDSHAPE;
+				return TSyncDataType.SYNC_ADD_MONEY;
 			case 6:
-				return TSyncDataType.SYNC_DATA_BONEDPOSITION;
+				return TSyncDataType.SYNC_LEVEL;
 			case 7:
-				return TSyncDataType.SYNC_DATA_BONEDROTATION;
+				return TSyncDataType.SYNC_ARENA_COUNT;
 			case 8:
-				return TSyncDataType.SYNC_DATA_BONEDSIZE;
+				return TSyncDataType.SYNC_FRIEND_COUNT;
 			case 9:
-				return TSyncDataType.SYNC_DATA_BONEDSCALE;
+				return TSyncDataType.SYNC_ADD_RMB;
 			case 10:
-				return TSyncDataType.SYNC_DATA_ANIMEVENT;
+				return TSyncDataType.SYNC_ADD_FRIEND;
 			case 11:
-				return TSyncDataType.SYNC_DATA_TERRAINPATCH;
+				return TSyncDataType.SYNC_ADD_BLACK;
 			case 12:
-				return TSyncDataType.SYNC_DATA_TERRAINHOLE;
+				return TSyncDataType.SYNC_DEL_FRIEND;
 			case 13:
-				return TSyncDataType.SYNC_DATA_GRASSPLACE;
+				return TSyncDataType.SYNC_DEL_BLACK;
 			case 14:
-				return TSyncDataType.SYNC_DATA_MODIFY_GRASS;
+				return TSyncDataType.SYNC_PVP_SCORE;
 			case 15:
-				return TSyncDataType.SYNC_DATA_STATUSEVENT;
+				return TSyncDataType.SYNC_ROLE_STATE;
 			case 16:
-				return TSyncDataType.SYNC_DATA_CUSTOMEVENT;
+				return TSyncDataType.SYNC_ARENA_RANKING;
 			case 17:
-				return TSyncDataType.SYNC_DATA_END;
+				return TSyncDataType.SYNC_BUILD_LEVEL;
 			default:
 				source.ThrowEnumException(typeof (TSyncDataType), value);
 				break;
 			}
-			return TSyncDataType.SYNC_DATA_START;
+			return TSyncDataType.SYNC_LEADER_HERO_ID;
 		}
 
 		static void Write(TTexasPokerState value, ProtoWriter dest)
@@ -359,60 +356,60 @@ namespace SolnoVia
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (value)
 			{
-			case TTexasPokerState.EPS_NULL:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_NULL, dest);
+			case TTexasPokerState.TexasPokerStateStartGame:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateStartGame, dest);
 				break;
 
-			case TTexasPokerState.EPS_START:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_START, dest);
+			case TTexasPokerState.TexasPokerStateStartPerflop:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateStartPerflop, dest);
 				break;
 
-			case TTexasPokerState.EPS_SMALLBLIND:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_SMALLBLIND, dest);
+			case TTexasPokerState.TexasPokerStateOneAction:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateOneAction, dest);
 				break;
 
-			case TTexasPokerState.EPS_BIGBLIND:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_BIGBLIND, dest);
+			case TTexasPokerState.TexasPokerStateEndPerflop:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateEndPerflop, dest);
 				break;
 
-			case TTexasPokerState.EPS_BUTTON:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_BUTTON, dest);
+			case TTexasPokerState.TexasPokerStateStartflop:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateStartflop, dest);
 				break;
 
-			case TTexasPokerState.EPS_CALL:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_CALL, dest);
+			case TTexasPokerState.TexasPokerStateTwoAction:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateTwoAction, dest);
 				break;
 
-			case TTexasPokerState.EPS_ALLIN:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_ALLIN, dest);
+			case TTexasPokerState.TexasPokerStateEndFlop:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateEndFlop, dest);
 				break;
 
-			case TTexasPokerState.EPS_FOLD:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_FOLD, dest);
+			case TTexasPokerState.TexasPokerStateStartTurn:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateStartTurn, dest);
 				break;
 
-			case TTexasPokerState.EPS_CHECK:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_CHECK, dest);
+			case TTexasPokerState.TexasPokerStateThreeAction:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateThreeAction, dest);
 				break;
 
-			case TTexasPokerState.EPS_RAISE:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_RAISE, dest);
+			case TTexasPokerState.TexasPokerStateEndTurn:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateEndTurn, dest);
 				break;
 
-			case TTexasPokerState.EPS_WIN:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_WIN, dest);
+			case TTexasPokerState.TexasPokerStateStartRiver:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateStartRiver, dest);
 				break;
 
-			case TTexasPokerState.EPS_LOSE:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_LOSE, dest);
+			case TTexasPokerState.TexasPokerStateFourAction:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateFourAction, dest);
 				break;
 
-			case TTexasPokerState.EPS_TIE:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_TIE, dest);
+			case TTexasPokerState.TexasPokerStateEndRiver:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateEndRiver, dest);
 				break;
 
-			case TTexasPokerState.EPS_LEAVE:
-				ProtoWriter.WriteInt32((int)TTexasPokerState.EPS_LEAVE, dest);
+			case TTexasPokerState.TexasPokerStateShowdown:
+				ProtoWriter.WriteInt32((int)TTexasPokerState.TexasPokerStateShowdown, dest);
 				break;
 
 			default:
@@ -429,38 +426,38 @@ namespace SolnoVia
 			switch (value)
 			{
 			case 0:
-				return TTexasPokerState.EPS_NULL;
+				return TTexasPokerState.TexasPokerStateStartGame;
 			case 1:
-				return TTexasPokerState.EPS_START;
+				return TTexasPokerState.TexasPokerStateStartPerflop;
 			case 2:
-				return TTexasPokerState.EPS_SMALLBLIND;
+				return TTexasPokerState.TexasPokerStateOneAction;
 			case 3:
-				return TTexasPokerState.EPS_BIGBLIND;
+				return TTexasPokerState.TexasPokerStateEndPerflop;
 			case 4:
-				return TTexasPokerState.EPS_BUTTON;
+				return TTexasPokerState.TexasPokerStateStartflop;
 			case 5:
-				return TTexasPokerState.EPS_CALL;
+				return TTexasPokerState.TexasPokerStateTwoAction;
 			case 6:
-				return TTexasPokerState.EPS_ALLIN;
+				return TTexasPokerState.TexasPokerStateEndFlop;
 			case 7:
-				return TTexasPokerState.EPS_FOLD;
+				return TTexasPokerState.TexasPokerStateStartTurn;
 			case 8:
-				return TTexasPokerState.EPS_CHECK;
+				return TTexasPokerState.TexasPokerStateThreeAction;
 			case 9:
-				return TTexasPokerState.EPS_RAISE;
+				return TTexasPokerState.TexasPokerStateEndTurn;
 			case 10:
-				return TTexasPokerState.EPS_WIN;
+				return TTexasPokerState.TexasPokerStateStartRiver;
 			case 11:
-				return TTexasPokerState.EPS_LOSE;
+				return TTexasPokerState.TexasPokerStateFourAction;
 			case 12:
-				return TTexasPokerState.EPS_TIE;
+				return TTexasPokerState.TexasPokerStateEndRiver;
 			case 13:
-				return TTexasPokerState.EPS_LEAVE;
+				return TTexasPokerState.TexasPokerStateShowdown;
 			default:
 				source.ThrowEnumException(typeof (TTexasPokerState), value);
 				break;
 			}
-			return TTexasPokerState.EPS_NULL;
+			return TTexasPokerState.TexasPokerStateStartGame;
 		}
 
 		static void Write(TUdpControlCmd value, ProtoWriter dest)
@@ -470,12 +467,12 @@ namespace SolnoVia
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (value)
 			{
-			case TUdpControlCmd.EUDP_CONTROLL_SYN:
-				ProtoWriter.WriteInt32((int)TUdpControlCmd.EUDP_CONTROLL_SYN, dest);
+			case TUdpControlCmd.PROTO_CMD_ACK:
+				ProtoWriter.WriteInt32((int)TUdpControlCmd.PROTO_CMD_ACK, dest);
 				break;
 
-			case TUdpControlCmd.EUDP_CONTROLL_ACK:
-				ProtoWriter.WriteInt32((int)TUdpControlCmd.EUDP_CONTROLL_ACK, dest);
+			case TUdpControlCmd.PROTO_CMD_HEARTBEAT:
+				ProtoWriter.WriteInt32((int)TUdpControlCmd.PROTO_CMD_HEARTBEAT, dest);
 				break;
 
 			default:
@@ -492,14 +489,14 @@ namespace SolnoVia
 			// Numbering starts at 1, so a 0 on the wire throws instead of mapping to a default
 			// member.
 			case 1:
-				return TUdpControlCmd.EUDP_CONTROLL_SYN;
+				return TUdpControlCmd.PROTO_CMD_ACK;
 			case 2:
-				return TUdpControlCmd.EUDP_CONTROLL_ACK;
+				return TUdpControlCmd.PROTO_CMD_HEARTBEAT;
 			default:
 				source.ThrowEnumException(typeof (TUdpControlCmd), value);
 				break;
 			}
-			return TUdpControlCmd.EUDP_CONTROLL_SYN;
+			return TUdpControlCmd.PROTO_CMD_ACK;
 		}
 
 		static void Write(TUdpControlFlag value, ProtoWriter dest)
@@ -509,12 +506,12 @@ namespace SolnoVia
 			{
 			// Each flag is written alone. Setting both bits gives a value that matches neither
 			// case and throws.
-			case TUdpControlFlag.EUDP_CONTROLL_CRC:
-				ProtoWriter.WriteInt32((int)TUdpControlFlag.EUDP_CONTROLL_CRC, dest);
+			case TUdpControlFlag.PROTO_CMD:
+				ProtoWriter.WriteInt32((int)TUdpControlFlag.PROTO_CMD, dest);
 				break;
 
-			case TUdpControlFlag.EUDP_CONTROLL_ENCRYPT:
-				ProtoWriter.WriteInt32((int)TUdpControlFlag.EUDP_CONTROLL_ENCRYPT, dest);
+			case TUdpControlFlag.PROTO_NEED_ACK:
+				ProtoWriter.WriteInt32((int)TUdpControlFlag.PROTO_NEED_ACK, dest);
 				break;
 
 			default:
@@ -532,29 +529,29 @@ namespace SolnoVia
 			// here, just as it does in Write. As a varint, 128 takes two bytes (0x80 0x01), while
 			// 1 takes one.
 			case 1:
-				return TUdpControlFlag.EUDP_CONTROLL_CRC;
+				return TUdpControlFlag.PROTO_CMD;
 			case 128:
-				return TUdpControlFlag.EUDP_CONTROLL_ENCRYPT;
+				return TUdpControlFlag.PROTO_NEED_ACK;
 			default:
 				source.ThrowEnumException(typeof (TUdpControlFlag), value);
 				break;
 			}
-			return TUdpControlFlag.EUDP_CONTROLL_CRC;
+			return TUdpControlFlag.PROTO_CMD;
 		}
 
 		static void Write(TViewState value, ProtoWriter dest)
 		{
-			// Only UI_PREVIEW and UI_MAINMENU are writable. Any other value throws after the
+			// Only VIEW_NONE and VIEW_HAVE are writable. Any other value throws after the
 			// header has been written.
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (value)
 			{
-			case TViewState.UI_PREVIEW:
-				ProtoWriter.WriteInt32((int)TViewState.UI_PREVIEW, dest);
+			case TViewState.VIEW_NONE:
+				ProtoWriter.WriteInt32((int)TViewState.VIEW_NONE, dest);
 				break;
 
-			case TViewState.UI_MAINMENU:
-				ProtoWriter.WriteInt32((int)TViewState.UI_MAINMENU, dest);
+			case TViewState.VIEW_HAVE:
+				ProtoWriter.WriteInt32((int)TViewState.VIEW_HAVE, dest);
 				break;
 
 			default:
@@ -569,16 +566,16 @@ namespace SolnoVia
 			switch (value)
 			{
 			// Numbering starts at 1, so a 0 on the wire throws. The fallback return below is
-			// UI_PREVIEW, not a zero value.
+			// VIEW_NONE, not a zero value.
 			case 1:
-				return TViewState.UI_PREVIEW;
+				return TViewState.VIEW_NONE;
 			case 2:
-				return TViewState.UI_MAINMENU;
+				return TViewState.VIEW_HAVE;
 			default:
 				source.ThrowEnumException(typeof (TViewState), value);
 				break;
 			}
-			return TViewState.UI_PREVIEW;
+			return TViewState.VIEW_NONE;
 		}
 
 		/// <summary>

@@ -20,15 +20,7 @@ namespace SolnoVia {
         [ProtoEnum(Name = @"KPI_BJ_LOSE_MONEY", Value = 4)]
         KPI_BJ_LOSE_MONEY = 4,
 
-        // Names the serializer and the client give these values.
-        DARK_RK_P1 = 1,
-        DARK_RK_P2 = 2,
-        LAND_RK = 3,
-        MONEY = 4,
-        TKT_PLAYER_RECHARGE = 1,
-        TKT_PAOWA_BLOCK = 2,
-        TKT_3 = 3,
-        TKT_4 = 4,
+        // Names the client gives these values.
         TKPIType_Win = KPI_BJ_WIN_COUNT,
         TKPIType_Lose = KPI_BJ_LOSE_COUNT,
         TKT_WIN_COUNT = KPI_BJ_WIN_COUNT,

@@ -42,20 +42,7 @@ namespace SolnoVia {
         POKER_STRAIGHT_FLUSH = 9,
             
         [ProtoEnum(Name = @"POKER_ROYAL_FLUSH", Value = 10)]
-        POKER_ROYAL_FLUSH = 10,
-
-        // Names the serializer gives these values.
-        START = 0,
-        FIRSTHAND = 1,
-        GHOSTPLAY = 2,
-        GHOSTUP = 3,
-        BLACK3PLAY = 4,
-        BLACK3UP = 5,
-        TIANGUANPLAY = 6,
-        TIANGUANUP = 7,
-        PAODEKUAIPLAY = 8,
-        PAODEKUAIUP = 9,
-        PAOHUZIPLAY = 10
+        POKER_ROYAL_FLUSH = 10
     }
     
 }

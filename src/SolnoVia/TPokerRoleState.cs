@@ -21,14 +21,7 @@ namespace SolnoVia {
         ROLE_BIG_POUR = 8,
             
         [ProtoEnum(Name = @"ROLE_ABANDON", Value = 16)]
-        ROLE_ABANDON = 16,
-
-        // Names the serializer gives these values.
-        EFS_NULL = 1,
-        EFS_ACTIVE = 2,
-        EFS_INACTIVE = 4,
-        EFS_LOSE = 8,
-        EFS_QUIT = 16
+        ROLE_ABANDON = 16
     }
     
 }

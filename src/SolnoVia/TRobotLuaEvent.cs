@@ -15,12 +15,7 @@ namespace SolnoVia {
         ROBOT_EVENT_REGSTEREVENT = 1,
             
         [ProtoEnum(Name = @"ROBOT_EVENT_USEITEM", Value = 2)]
-        ROBOT_EVENT_USEITEM = 2,
-
-        // Names the serializer gives these values.
-        EVENT_NONE = 0,
-        EVENT_SITDOWN = 1,
-        EVENT_READY = 2
+        ROBOT_EVENT_USEITEM = 2
     }
     
 }
