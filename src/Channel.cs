@@ -1,5 +1,5 @@
 /// <summary>
-/// Account channel of a player (channel_id); the code compares it with 10 for Facebook throughout.
+/// Account channel of a player (channel_id); a Facebook account has 10.
 /// </summary>
 public enum Channel
 {

@@ -407,7 +407,7 @@ public class PlayerDataModule : BaseObject
         TalkingDataGA.OnStart("YOUR_TALKINGDATA_APP_ID", mLoginModule.ChannelNow.ToString());
         TDGAAccount talkAccount = TDGAAccount.SetAccount(playerInfo.pid.ToString());
         int ChannleID = Convert.ToInt32(Game.Instance.GameState["roleChannle"]);
-        if (ChannleID == 10) {
+        if (ChannleID == (int)Channel.CHANNEL_FACEBOOK) {
             talkAccount.SetAccountType(AccountType.TYPE10);
         } else {
             talkAccount.SetAccountType(AccountType.TYPE1);
@@ -672,7 +672,7 @@ public class PlayerDataModule : BaseObject
         //比如是bb渠道，并且是首次绑定ff，则显示可以领取按钮
         bool bshow = true;
         int channelID = Convert.ToInt32(Game.Instance.GameState["roleChannle"]);
-        if (channelID == 10)
+        if (channelID == (int)Channel.CHANNEL_FACEBOOK)
         {
             bshow = bshow && true;
         }

@@ -37,9 +37,9 @@ public class RankCellGUI : MonoBehaviour
             sprite.spriteName = "Num_Chal_" + digit;
         }
         PlayerDataModule pdModule = ModuleManager.Instance.GetModule<PlayerDataModule>();
-        // Channel 10 is a Facebook player. It uses the cached profile picture, or else shows the
+        // A Facebook player uses the cached profile picture, or else shows the
         // built-in role icon while the picture downloads.
-        if (ply_info.channel_id == 10)
+        if (ply_info.channel_id == (int)Channel.CHANNEL_FACEBOOK)
         {
             SptFb.alpha = 1;
             Texture tex = pdModule.PoPFBTexture(ply_info.username);

@@ -24,7 +24,7 @@ public class RequestCellGUI : MonoBehaviour
         mUserID = data.userID;
         PlayerDataModule pdModule = ModuleManager.Instance.GetModule<PlayerDataModule>();
         if (pdModule == null) return;
-        if (data.channel_id == 10)
+        if (data.channel_id == (int)Channel.CHANNEL_FACEBOOK)
         {
             SptFacebook.alpha = 1;
             Texture tex=pdModule.PoPFBTexture(data.userID);

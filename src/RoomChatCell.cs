@@ -136,7 +136,7 @@ public class RoomChatCell : MonoBehaviour
     public void SetSp(ulong pid, int channle,string username)
     {
         pri_username = username;
-        if (channle == 10)
+        if (channle == (int)Channel.CHANNEL_FACEBOOK)
         {
             if(!string.IsNullOrEmpty(username))
             {
