@@ -249,8 +249,8 @@ public class FriendDetailGUI : BaseUI {
             BtnAdd.gameObject.SetActive(true);
         } else {
             LoginModule login = ModuleManager.Instance.GetModule<LoginModule>();
-            // Renaming is offered only for the local player on the RELEASE channel.
-            if (login.ChannelNow == TChannel.RELEASE && myRoleID == data.pid) {
+            // Renaming is offered only for the local player on a guest login.
+            if (login.ChannelNow == TChannel.CHANNEL_GUEST && myRoleID == data.pid) {
                 BtnChangeName.gameObject.SetActive(true);
                 UIManager.SetButtonEventHandler(BtnChangeName.gameObject, EnumButtonEvent.OnClick, OpenChangeNamePanel, 0, 0);
             }
