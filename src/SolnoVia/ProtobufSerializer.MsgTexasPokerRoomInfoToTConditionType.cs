@@ -248,8 +248,8 @@ namespace SolnoVia
 		}
 
 		/// <summary>
-		/// The enum writers below put out field 1 as a varint, like the ones in ProtobufSerializer.cs; a value outside
-		/// the enum's wire numbers throws.
+		/// The enum writers below put out field 1 as a varint, like the ones in ProtobufSerializer.cs;
+		/// a value outside the enum's wire numbers throws.
 		/// </summary>
 		static void Write(TBlackJackState value, ProtoWriter dest)
 		{
